@@ -1,0 +1,3619 @@
+using System;
+using System.Diagnostics;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace マリオ風アクションマップエディタβ
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Text rows of the map file, indexed the same way as the file lines: in each group of 31,
+        /// slot 0 is the column header and slots 1 to 30 hold one row of 30 comma-separated cells
+        /// each.
+        /// </summary>
+        private string[] str;
+        private string[] strinfo;
+        /// <summary>
+        /// Tile grid indexed [column, row], allocated elsewhere. The loops below clear it as 301 by
+        /// 301, so jmax and imax must stay at or below that size.
+        /// </summary>
+        private int[,] data;
+        /// <summary>
+        /// Ten undo snapshots of data, newest at index 0. Each snapshot must have the same length
+        /// as data because Array.Copy copies data.Length cells.
+        /// </summary>
+        private int[][,] olddata;
+        private Bitmap[] bmp;
+        private static Bitmap bgimg;
+        private string fname;
+        private string safefname;
+        private string imgfname;
+        private string lastdirfname;
+        private string[] savedfname;
+        private string bgimgname;
+        private string[] imgptfname;
+        private string masao3fname;
+        /// <summary>
+        /// Top row and left column of the visible window. Every mouse position is turned into a
+        /// cell as jmin + x / 32 and imin + y / 32.
+        /// </summary>
+        private static int imin;
+        private static int jmin;
+        /// <summary>
+        /// Cell under the last press or release. Cut, copy, paste, delete and object placement all
+        /// act on this cell.
+        /// </summary>
+        private static int X;
+        private static int Y;
+        /// <summary>
+        /// Cell where the current drag started. The move, rectangle and range tools measure their
+        /// offsets from here.
+        /// </summary>
+        private static int oldX;
+        private static int oldY;
+        /// <summary>
+        /// Opposite corner of a rectangle or range drag. While dragging it is clamped to jmax and
+        /// imax, not to jmax - 1 and imax - 1.
+        /// </summary>
+        private static int drX;
+        private static int drY;
+        private static int spX;
+        private static int spY;
+        /// <summary>
+        /// Range selection bounds, inclusive on both ends. rcX1 == -1 means no selection has been
+        /// made since the range tool was picked.
+        /// </summary>
+        private static int rcX2;
+        private static int rcY1;
+        private static int rcY2;
+        /// <summary>
+        /// Clipboard block, indexed [column, row] from the block's top-left corner. Only the first
+        /// clipX by clipY cells are meaningful.
+        /// </summary>
+        private int[,] clipdata;
+        private bool fileopen;
+        private bool pb_clicked;
+        private bool dragging;
+        /// <summary>
+        /// False after any grid change. The new, open, drop, recent-file and close paths ask before
+        /// discarding the map while this is false.
+        /// </summary>
+        private bool saved_flag;
+        private bool loadimage;
+        private bool loadbgimg;
+        private string[] strchar;
+        private static int dummy;
+        public Stage_Options sopt;
+
+        /// <summary>
+        /// Grid width and height in cells. A sheet counted as 0 is stored as 1 with msx1 or msy1
+        /// set, and is then 20 wide or 15 high instead of 30.
+        /// </summary>
+        private static int jmax = 301;
+        private static int imax = 31;
+        /// <summary>
+        /// Number of text lines in the map part of the file: one header plus 30 rows per 30 by 30
+        /// block.
+        /// </summary>
+        private static int lines = 0;
+        /// <summary>
+        /// Number of valid entries in strinfo. Every Save_STAGE_OPTION call adds its return value
+        /// to this count.
+        /// </summary>
+        private static int inlns = 0;
+        private static bool rcselect = false;
+        private static int rcX1 = -1;
+        /// <summary>
+        /// undo counts usable snapshots and is capped at 10, the size of olddata. redo counts how
+        /// many undos can still be taken back.
+        /// </summary>
+        private static int undo = 0;
+        private static int redo = 0;
+        /// <summary>
+        /// Tile written by the brush mode. selecteddata is written by the plain pen, rectangle and
+        /// paste tools.
+        /// </summary>
+        private static int brushdata = 1;
+        /// <summary>
+        /// Values above 99 are stored as 1000 + 26 * (first letter - 'A') + (second letter - 'A').
+        /// Here 1401 encodes as 'P', 'L': 401 / 26 = 15 and 401 % 26 = 11.
+        /// </summary>
+        private static int selecteddata = 1401;
+        private static int clipX = 1;
+        private static int clipY = 1;
+        /// <summary>
+        /// Active tool, as set by BrushButton: 0 move one cell, 1 pen, 2 rectangle, 3 eraser, 4
+        /// fill, 5 pick up a tile, 6 water pen, 7 water fill, 8 range select.
+        /// </summary>
+        private static int brushstyle = 0;
+        private static string version = "Mapeditor ver0.963";
+        /// <summary>
+        /// Size of the map view in pixels. Divided by 32 it gives the visible cell count, 20 by 15
+        /// for 640 by 480.
+        /// </summary>
+        private static int WIDTH_SIZE = 640;
+        private static int HEIGHT_SIZE = 480;
+
+        public Form1()
+        {
+            InitializeComponent();
+            // Lets files be dropped on the picture box as well as on the form. The designer wires
+            // both to the same drag handlers.
+            MappictureBox.AllowDrop = true;
+        }
+
+        
+        //構造体からデータを抽出
+        private void Load_STAGE_INFORMATION(string[] info)
+        {
+            //0-3
+            sopt.usebgimg = Module1.Load_STAGE_OPTION_INT("[USE BACKGROUND IMAGE]", info, inlns, 0);
+            sopt.usebgimg2 = Module1.Load_STAGE_OPTION_INT("[USE BACKGROUND IMAGE2]", info, inlns, 0);
+            sopt.fnameBG = Module1.Load_FILENAME_BACKGROUND(info, inlns);
+            sopt.fnameBG2 = Module1.Load_STAGE_OPTION_STR("[FILENAME BACKGROUND2]", info, inlns);
+
+            //4-10
+            sopt.BGC_src = Module1.Load_BACKGROUND_COLOR(info, inlns);
+
+            sopt.bright = Module1.Load_BRIGHT(info, inlns);
+            sopt.time_max = Module1.Load_TIME_MAX(info, inlns);
+            sopt.scroll_mode = Module1.Load_SCROLL_MODE(info, inlns);
+            sopt.fnameClear = Module1.Load_STAGE_OPTION_STR("[FILENAME STAGECLEAR]", info, inlns);
+
+            //11-15
+            sopt.mapchip_num = Module1.Load_MAPCHIP_NUM(info, inlns);
+            sopt.mapset_y_num = Module1.Load_STAGE_OPTION_INT("[MAPSET Y NUM]", info, inlns, 0);
+            sopt.next_stage = Module1.Load_STAGE_OPTION_INT("[NEXT STAGE]", info, inlns, 0);
+            sopt.next_stage2 = Module1.Load_STAGE_OPTION_INT("[NEXT STAGE2]", info, inlns, 0);
+
+            sopt.DoD[0] = Module1.Load_STAGE_OPTION_3INTs("[DESTINATION OF DOKAN 1]", info, inlns);
+            sopt.DoD[1] = Module1.Load_STAGE_OPTION_3INTs("[DESTINATION OF DOKAN 2]", info, inlns);
+            sopt.DoD[2] = Module1.Load_STAGE_OPTION_3INTs("[DESTINATION OF DOKAN 3]", info, inlns);
+            sopt.DoD[3] = Module1.Load_STAGE_OPTION_3INTs("[DESTINATION OF DOKAN 4]", info, inlns);
+
+            sopt.fnameBGM = Module1.Load_STAGE_OPTION_STR("[BACKGROUND MUSIC]", info, inlns);
+            sopt.bgm_volume = Module1.Load_STAGE_OPTION_INT("[BACKGROUND MUSIC VOLUME]", info, inlns, 0);
+
+            sopt.mg_beaten_enemies[0] = Module1.Load_STAGE_OPTION_INT("[MISSIONGATE 1 BEATEN ENEMIES NUM]", info, inlns, 0);
+
+            sopt.mg_beaten_enemies[1] = Module1.Load_STAGE_OPTION_INT("[MISSIONGATE 2 BEATEN ENEMIES NUM]", info, inlns, 0);
+
+            sopt.infotextcolor1 = Module1.Load_STAGE_OPTION_3INTs("[INFO TEXT COLOR 1]", info, inlns);
+            sopt.infotextcolor2 = Module1.Load_STAGE_OPTION_3INTs("[INFO TEXT COLOR 2]", info, inlns);
+
+            // Six speakers with five keys each. Key 0 is the NAME entry and keys 1 to 4 are the
+            // numbered lines, giving the 30 entries of the Hitokoto array.
+            for (int i = 0; i < 6; i++)
+            {
+                for (int j = 0; j < 5; j++)
+                {
+                    string tmp;
+                    if (j == 0)
+                    {
+                        tmp = string.Format("[HITOKOTO{0:D} NAME]", (i + 1));
+                    }
+                    else
+                    {
+                        tmp = string.Format("[HITOKOTO{0:D} {1:D}]", (i + 1), j);
+                    }
+                    sopt.Hitokoto[i, j] = Module1.Load_STAGE_OPTION_STR(tmp, info, inlns);
+                }
+            }
+            sopt.size_enemy = Module1.Load_STAGE_OPTION_INT("[IMAGE SIZE ENEMY]", info, inlns, 0);
+
+            sopt.fnamePattern[0] = Module1.Load_STAGE_OPTION_STR("[FILENAME BLOCK]", info, inlns);
+            sopt.fnamePattern[1] = Module1.Load_STAGE_OPTION_STR("[FILENAME ENEMY]", info, inlns);
+            sopt.fnamePattern[2] = Module1.Load_STAGE_OPTION_STR("[FILENAME ENEMY2]", info, inlns);
+            sopt.fnamePattern[3] = Module1.Load_STAGE_OPTION_STR("[FILENAME BOSS]", info, inlns);
+            sopt.fnamePattern[4] = Module1.Load_STAGE_OPTION_STR("[FILENAME ITEM]", info, inlns);
+            sopt.fnamePattern[5] = Module1.Load_STAGE_OPTION_STR("[FILENAME OBJECT]", info, inlns);
+
+            sopt.draw_water = Module1.Load_STAGE_OPTION_INT("[DRAW WATER]", info, inlns, 0);
+
+            sopt.str_time = Module1.Load_STAGE_OPTION_STR("[STRING TIME]", info, inlns);
+
+            sopt.str_score = Module1.Load_STAGE_OPTION_STR("[STRING SCORE]", info, inlns);
+
+            sopt.str_highscore = Module1.Load_STAGE_OPTION_STR("[STRING HIGHSCORE]", info, inlns);
+
+            sopt.str_blockoin = Module1.Load_STAGE_OPTION_STR("[STRING BLOCKOIN]", info, inlns);
+
+            sopt.str_HP = Module1.Load_STAGE_OPTION_STR("[STRING HP]", info, inlns);
+
+            sopt.display_redcoins = Module1.Load_STAGE_OPTION_INT("[DISPLAY REDCOINS]", info, inlns, 0);
+
+            sopt.pt_HP = Module1.Load_STAGE_OPTION_2INTs("[POINT HP]", info, inlns);
+
+            sopt.stagetitle = Module1.Load_STAGE_OPTION_STR("[STRING STAGETITLE]", info, inlns);
+            //とりあえず...
+            if (sopt.stagetitle == "_00err")
+            {
+                string[] vs = new string[] { "\\", "/" };
+                string[] sep = new string[] { ".tx" };
+                string[] tmp = new string[1];
+                string[] slice = fname.Split(vs, StringSplitOptions.None);
+                tmp = slice[slice.Length - 1].Split(sep, StringSplitOptions.None);
+                sopt.stagetitle = tmp[0];
+            }
+
+            for (int i = 0; i < 4; i++)
+            {
+                string tmp = string.Format("[INTRO COMMENT {0:D}]", (i + 1));
+                sopt.intro_comment[i] = Module1.Load_STAGE_OPTION_STR(tmp, info, inlns);
+            }
+
+            sopt.fnameIntro = Module1.Load_STAGE_OPTION_STR("[FILENAME INTRO]", info, inlns);
+
+            sopt.fnameBGMIntro = Module1.Load_STAGE_OPTION_STR("[BGM INTRO]", info, inlns);
+
+            sopt.dropped_item = Module1.Load_STAGE_OPTION_INT("[DROPPED ITEM]", info, inlns, 0);
+
+            sopt.dropped_item_option = Module1.Load_STAGE_OPTION_INT("[DROPPED ITEM OPTION]", info, inlns, 0);
+
+            sopt.hard_mode = Module1.Load_STAGE_OPTION_INT("[HARD MODE]", info, inlns, 0);
+
+            sopt.changetochar = Module1.Load_STAGE_OPTION_INT("[CHANGETOCHAR]", info, inlns, 0);
+
+            sopt.story = Module1.Load_STAGE_OPTION_INT("[INSERT STORY]", info, inlns, 0);
+
+            sopt.str_story = Module1.Load_STAGE_OPTION_STRs("[STRING STORY]", info, inlns);
+
+            sopt.fnameStoryIMG = Module1.Load_STAGE_OPTION_STR("[FILENAME STORY]", info, inlns);
+
+            sopt.fnameStoryBGM = Module1.Load_STAGE_OPTION_STR("[BGM STORY]", info, inlns);
+
+            sopt.gameover = Module1.Load_STAGE_OPTION_INT("[GAMEOVER]", info, inlns, 0);
+        }
+
+        //構造体にデータを上書き
+        private void Save_STAGE_INFORMATION(string[] info)
+        {
+
+            //ここからセーブ作業
+            if (inlns == 0) //設定が一つもない場合にセーブしようとしたとき..
+            {
+                strinfo[0] = "<--- MAP DATA END --->";
+                inlns = inlns + 1;
+            }
+
+            int[] ParamInt2;
+            int[] ParamInt3;
+            object[] ParamObj4;
+            string ParamStr;
+            string tmp, tmp2;
+            string strsrc, strsrc2;
+            int n;
+
+            strsrc = "[USE BACKGROUND IMAGE]";
+            tmp = string.Format("[USE BACKGROUND IMAGE] = {0:D}", sopt.usebgimg);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //0
+
+            // The file name entry is written only when the image is in use. An unused file name
+            // keeps whatever line the info already had.
+            if (sopt.usebgimg != 0)
+            {
+                strsrc = "[FILENAME BACKGROUND]";
+                tmp = "[FILENAME BACKGROUND] = \"" + sopt.fnameBG + "\"";
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //1
+            }
+            strsrc2 = "[USE BACKGROUND IMAGE2]";
+            tmp2 = string.Format("[USE BACKGROUND IMAGE2] = {0:D}", sopt.usebgimg2);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns; //0
+
+            if (sopt.usebgimg2 != 0)
+            {
+                strsrc2 = "[FILENAME BACKGROUND2]";
+                tmp2 = "[FILENAME BACKGROUND2] = \"" + sopt.fnameBG2 + "\"";
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns; //1
+            }
+            string strFreeMapset, ParamStrFreeMapset;
+            strsrc = "[BACKGROUND COLOR]";
+            ParamInt3 = sopt.BGC_src;
+            ParamStr = string.Format("[BACKGROUND COLOR] = {0:D}, {1:D}, {2:D}",
+                                                      ParamInt3[0],
+                                                      ParamInt3[1],
+                                                      ParamInt3[2]);                      //2
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;
+
+
+
+            strsrc = "[BRIGHT]";
+            ParamStr = string.Format("[BRIGHT] = {0:D}", sopt.bright);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;   //3
+
+            strsrc = "[TIME MAX]";
+            ParamStr = string.Format("[TIME MAX] = {0:D}", sopt.time_max);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;   //4
+
+            strsrc = "[SCROLL MODE]";
+            ParamStr = string.Format("[SCROLL MODE] = {0:D}", sopt.scroll_mode);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;   //5
+
+            strsrc = "[FILENAME STAGECLEAR]";
+            ParamStr = "[FILENAME STAGECLEAR] = \"" + sopt.fnameClear + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;   //6
+
+            strsrc = "[MAPCHIP NUM]";
+            // A width counted as 0 is held in memory as 1 with msx1 set. This writes the 0 back
+            // out and then restores the in-memory value of 1.
+            if (sopt.msx1 == 1)
+            {
+                sopt.mapchip_num = 0;
+            }
+            ParamStr = string.Format("[MAPCHIP NUM] = {0:D}", sopt.mapchip_num);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;   //7
+            if (sopt.msx1 == 1)
+            {
+                sopt.mapchip_num = 1;
+            }
+
+            strFreeMapset = "[MAPSET Y NUM]";
+            // Same round trip for the vertical count, using msy1.
+            if (sopt.msy1 == 1)
+            {
+                sopt.mapset_y_num = 0;
+            }
+            ParamStrFreeMapset = strFreeMapset + string.Format(" = {0:D}", sopt.mapset_y_num);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strFreeMapset, ParamStrFreeMapset, 0, false) + inlns; //8
+            if (sopt.msy1 == 1)
+            {
+                sopt.mapset_y_num = 1;
+            }
+
+            strsrc2 = "[NEXT STAGE]";
+            tmp2 = string.Format("[NEXT STAGE] = {0:D}", sopt.next_stage);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns;     //9
+
+            strsrc2 = "[NEXT STAGE2]";
+            tmp2 = string.Format("[NEXT STAGE2] = {0:D}", sopt.next_stage2);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns;     //10
+
+
+
+            for (int i = 0; i < 4; i++)
+            {
+                strsrc2 = "[DESTINATION OF DOKAN " + (i + 1) + "]";
+                // string.Format takes the array as its params argument, so the four boxed values
+                // fill {0} to {3}.
+                ParamObj4 = new object[] { (i + 1),
+                                           sopt.DoD[i][0],
+                                           sopt.DoD[i][1],
+                                           sopt.DoD[i][2] };
+
+                tmp2 = string.Format("[DESTINATION OF DOKAN {0:D}] = {1:D}, {2:D}, {3:D}",
+                                                               ParamObj4);
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns; //10~13
+            }
+
+            strsrc = "[BACKGROUND MUSIC]";
+            tmp = "[BACKGROUND MUSIC] = \"" + sopt.fnameBGM + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;       //14
+            strsrc = "[BACKGROUND MUSIC VOLUME]";
+            tmp = string.Format("[BACKGROUND MUSIC VOLUME] = {0:D}", sopt.bgm_volume);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;  //15
+
+            for (int i = 0; i < 2; i++)
+            {
+                strsrc = "[MISSIONGATE " + (i + 1) + " BEATEN ENEMIES NUM]";
+                tmp = string.Format("[MISSIONGATE {0:D} BEATEN ENEMIES NUM] = {1:D}", (i + 1), sopt.mg_beaten_enemies[i]);
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;  //16, 17
+            }
+
+            string strsrcT1 = "[INFO TEXT COLOR 1]";
+            ParamInt3 = sopt.infotextcolor1;
+            ParamStr = string.Format("[INFO TEXT COLOR 1] = {0:D}, {1:D}, {2:D}", ParamInt3[0], ParamInt3[1], ParamInt3[2]);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //18
+
+
+            strsrcT1 = "[INFO TEXT COLOR 2]";
+            // ParamInt2 holds a three-element colour here despite its name. Only indexes 0 to 2
+            // are read.
+            ParamInt2 = sopt.infotextcolor2;
+            ParamStr = string.Format("[INFO TEXT COLOR 2] = {0:D}, {1:D}, {2:D}", ParamInt2[0], ParamInt2[1], ParamInt2[2]);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //19
+
+
+            for (int i = 0; i < 6; i++)
+            {
+                for (int j = 0; j < 5; j++)
+                {
+                    if (j == 0)
+                    {
+                        strsrcT1 = "[HITOKOTO" + (i + 1) + " NAME]";
+                    }
+                    else
+                    {
+                        strsrcT1 = "[HITOKOTO" + (i + 1) + " " + j + "]";
+                    }
+                    ParamStr = strsrcT1 + " = \"" + sopt.Hitokoto[i, j] + "\"";
+                    inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //20-49
+                }
+            }
+
+            strsrcT1 = "[IMAGE SIZE ENEMY]";
+            ParamStr = string.Format("[IMAGE SIZE ENEMY] = {0:D}", sopt.size_enemy);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //50
+
+
+            strsrcT1 = "[FILENAME BLOCK]";
+            ParamStr = "[FILENAME BLOCK] = \"" + sopt.fnamePattern[0] + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //51
+
+            strsrcT1 = "[FILENAME ENEMY]";
+            ParamStr = "[FILENAME ENEMY] = \"" + sopt.fnamePattern[1] + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //52
+
+            strsrcT1 = "[FILENAME ENEMY2]";
+            ParamStr = "[FILENAME ENEMY2] = \"" + sopt.fnamePattern[2] + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //53
+
+            strsrcT1 = "[FILENAME BOSS]";
+            ParamStr = "[FILENAME BOSS] = \"" + sopt.fnamePattern[3] + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //54
+
+            strsrcT1 = "[FILENAME ITEM]";
+            ParamStr = "[FILENAME ITEM] = \"" + sopt.fnamePattern[4] + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //55
+
+            strsrcT1 = "[FILENAME OBJECT]";
+            ParamStr = "[FILENAME OBJECT] = \"" + sopt.fnamePattern[5] + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //56
+
+            strsrcT1 = "[DRAW WATER]";
+            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.draw_water);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //57
+
+            strsrcT1 = "[STRING TIME]";
+            ParamStr = "[STRING TIME] = \"" + sopt.str_time + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //58
+
+            strsrcT1 = "[STRING SCORE]";
+            ParamStr = "[STRING SCORE] = \"" + sopt.str_score + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //59
+
+            strsrcT1 = "[STRING HIGHSCORE]";
+            ParamStr = "[STRING HIGHSCORE] = \"" + sopt.str_highscore + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //60
+
+            strsrcT1 = "[STRING BLOCKOIN]";
+            ParamStr = "[STRING BLOCKOIN] = \"" + sopt.str_blockoin + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //61
+
+            strsrcT1 = "[STRING HP]";
+            ParamStr = "[STRING HP] = \"" + sopt.str_HP + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //62
+
+            strsrcT1 = "[DISPLAY REDCOINS]";
+            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.display_redcoins);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //63
+
+            strsrcT1 = "[POINT HP]";
+            ParamStr = string.Format("[POINT HP] = {0:D}, {1:D}", sopt.pt_HP.X, sopt.pt_HP.Y);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //64
+
+
+            strsrcT1 = "[STRING STAGETITLE]";
+            ParamStr = "[STRING STAGETITLE] = \"" + sopt.stagetitle + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //115
+
+            for (int i = 0; i < 4; i++)
+            {
+                strsrcT1 = "[INTRO COMMENT " + (i + 1) + "]";
+                ParamStr = strsrcT1 + " = \"" + sopt.intro_comment[i] + "\"";
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //116-119
+            }
+
+            strsrcT1 = "[FILENAME INTRO]";
+            ParamStr = "[FILENAME INTRO] = \"" + sopt.fnameIntro + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //120
+
+            strsrcT1 = "[BGM INTRO]";
+            ParamStr = "[BGM INTRO] = \"" + sopt.fnameBGMIntro + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //121
+
+            strsrcT1 = "[DROPPED ITEM]";
+            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.dropped_item);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //122
+
+            strsrcT1 = "[DROPPED ITEM OPTION]";
+            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.dropped_item_option);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //123
+
+            strsrcT1 = "[HARD MODE]";
+            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.hard_mode);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //124
+
+            strsrcT1 = "[CHANGETOCHAR]";
+            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.changetochar);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //125
+
+            strsrcT1 = "[INSERT STORY]";
+            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.story);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //126
+
+            n = 0;
+            // At least five story lines are always written, with a single space for each one
+            // missing. n is passed as the occurrence index so each write targets its own "[STRING
+            // STORY]" line.
+            while ((n < sopt.str_story.Length) || (n < 5))
+            {
+                strsrcT1 = "[STRING STORY]";
+                if (n < sopt.str_story.Length)
+                {
+                    ParamStr = strsrcT1 + " = \"" + sopt.str_story[n] + "\"";
+                }
+                else
+                {
+                    ParamStr = strsrcT1 + " = \" \"";
+                }
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, n, false) + inlns; //127-191
+                n = n + 1;
+            }
+            // After the real lines, 101 - n more calls go out with the flag set to true and the
+            // index fixed at str_story.Length. With 5 lines that is 96 calls.
+            if (n <= 100)
+            {
+                int t = 101 - n;
+                do
+                {
+                    strsrcT1 = "[STRING STORY]";
+                    ParamStr = "test";
+                    inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, sopt.str_story.Length, true) + inlns;
+                    t = t - 1;
+                }
+                while (t > 0);
+            }
+
+            strFreeMapset = "[FILENAME STORY]";
+            ParamStrFreeMapset = strFreeMapset + " = \"" + sopt.fnameStoryIMG + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strFreeMapset, ParamStrFreeMapset, 0, false) + inlns; //191
+
+            strFreeMapset = "[BGM STORY]";
+            ParamStrFreeMapset = strFreeMapset + " = \"" + sopt.fnameStoryBGM + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strFreeMapset, ParamStrFreeMapset, 0, false) + inlns; //192
+
+
+            strFreeMapset = "[GAMEOVER]";
+            ParamStrFreeMapset = strFreeMapset + string.Format(" = {0:D}", sopt.gameover);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strFreeMapset, ParamStrFreeMapset, 0, false) + inlns; //193
+        }
+
+        /// <summary>
+        /// Pushes the current grid onto the undo stack and clears redo. Every edit calls this
+        /// before it changes data, so the snapshot holds the state before the edit.
+        /// </summary>
+        private void Pop_undo()
+        {
+            bool TRG = true;
+            int i;
+            int j;
+
+            // Shift from the back so each slot is copied before it is overwritten. The oldest
+            // snapshot at index 9 is dropped.
+            for (j = 9; j >= 1; j = j - 1)
+            {
+                i = j - 1;
+                Array.Copy(olddata[i], olddata[j], olddata[i].Length);
+            }
+
+            Array.Copy(data, olddata[0], data.Length);
+
+            if (undo < 10)
+            {
+                undo = undo + 1;    //アンドゥ回数をひとつ増やす
+            }
+
+            if (元に戻すToolStripMenuItem.Enabled == false)
+            {
+                元に戻すToolStripMenuItem.Enabled = true;   //元に戻すメニューを有効化
+            }
+
+            // A new edit makes the undone states unreachable, so redo is cleared and its menu
+            // disabled.
+            redo = 0;   //やり直し回数を初期化
+
+            if (やり直しToolStripMenuItem.Enabled == TRG)
+            {
+                やり直しToolStripMenuItem.Enabled = false;  //やり直しメニューを無効化
+            }
+
+            saved_flag = false;
+        }
+
+
+
+
+        /// <summary>
+        /// Flood fill over the 4-neighbours that equal pre, limited to the visible window. Cells
+        /// are marked -100 first so a filled cell never matches pre again, even when the fill value
+        /// equals pre.
+        /// </summary>
+        private void Fill(int x, int y, int pre)
+            {
+            // Up, right and down recurse, while left is followed by this loop. That keeps one
+            // stack frame per leftward step off the call chain.
+            while (true)
+            {
+                //pre:塗りつぶし元データ
+                data[x, y] = -100;
+
+                //上、同色であれば再帰呼び出し
+                if (y > imin && data[x, y - 1] == pre)
+                {
+                    Fill(x, y - 1, pre);
+                }
+
+                int mr;
+                //右、同色であれば再帰呼び出し
+                mr = (WIDTH_SIZE / 32) - 1;
+                if (x < (jmin + mr) && data[x + 1, y] == pre)
+                {
+                    Fill(x + 1, y, pre);
+                }
+
+                //下、同色であれば再帰呼び出し
+                int mu;
+                mu = (HEIGHT_SIZE / 32) - 1;
+                if (y < (imin + mu) && data[x, y + 1] == pre)
+                {
+                    Fill(x, y + 1, pre);
+                }
+                //左、同色であれば続けて処理
+                if (x > jmin && data[x - 1, y] == pre)
+                {
+                    x = x - 1;
+                }
+                else
+                {
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills from the last pressed cell, then turns every -100 mark in the visible window into
+        /// nuridata. Marks can only be inside the window because Fill stops at its edges.
+        /// </summary>
+        private void Nuritubusi(int nuridata)
+        {
+            Fill(X, Y, data[X, Y]);
+            for (int i = 0; i < HEIGHT_SIZE / 32; i++)
+            {
+                for (int j = 0; j < WIDTH_SIZE / 32; j++)
+                {
+                    if (data[jmin + j, imin + i] == -100)
+                        data[jmin + j, imin + i] = nuridata;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds the text view for field maps, which are 20 cells wide, from data into Maptextbox
+        /// and the str rows.
+        /// </summary>
+        private void ShowFieldText()
+        {
+            int i, k;
+            string buf;
+
+            for (int j = 0; j < jmax; j++)
+            {
+                // j mod 100 keeps each column header two characters wide, so column 100 prints as
+                // " 0".
+                buf = string.Format("{0,2:D},", j - (j / 100) * 100);
+                Maptextbox.AppendText(buf);
+            }
+
+            Maptextbox.AppendText("|   .\r\n---|");
+            for (int j = 0; j < jmax; j++)
+            {
+                Maptextbox.AppendText("---");
+            }
+
+            Maptextbox.AppendText("|---.\r\n  0|");
+            dummy = 3;
+
+            //文字列の挿入
+            for (i = 1; i < lines; i++)
+            {
+                // The row number inside the current 31-line group. Slot 0 is the header and has no
+                // row.
+                k = i % 31;
+
+                if (k != 0)
+                {
+                    buf = "";
+
+                    for (int j = 0; j < 20; j++)
+                    {
+                        if (data[j, (k - 1)] <= 99)
+                        {
+                            buf = buf.Insert(buf.Length, string.Format("{0,2:D},", data[j, (k - 1)]));
+                        }
+                        else
+                        {
+                            Int32 format;
+
+                            // Splits the value into two letters with the code described at
+                            // selecteddata. For example, 1027 gives 'B' and 'B'.
+                            format = (data[j, (k - 1)] - 1000) / 26 + 65;
+                            char[] chara = new char[3];
+                            chara[0] = (char)format;
+
+                            format = (data[j, (k - 1)] - 1000) % 26 + 65;
+                            chara[1] = (char)format;
+                            buf = buf.Insert(buf.Length, chara[0].ToString());
+                            buf = buf.Insert(buf.Length, chara[1].ToString());
+                            buf = buf.Insert(buf.Length, ",");
+                        }
+                    }
+
+                    str[i] = buf;
+                }
+            }
+            dummy = 4;
+
+            for (int j = 1; j <= imax; j++)
+            {
+                Maptextbox.AppendText(str[j]);
+
+                // For jmax of 30 or less this inner loop does not run, so each row is written
+                // once.
+                for (int l = 1; l < jmax / 30; l++)
+                {
+                    Maptextbox.AppendText(str[j]);
+                }
+
+                string tmp;
+                tmp = string.Format("|{0,3:D}.", (j - 1));
+                Maptextbox.AppendText(tmp);
+
+                if (j != imax)
+                {
+                    tmp = string.Format("\r\n{0,3:D}|", j);
+                    Maptextbox.AppendText(tmp);
+                }
+            }
+
+            dummy = 5;
+        }
+
+        /// <summary>
+        /// Parses the field part of str into data. The field is always 20 by 15, and any earlier
+        /// stage size is reset first.
+        /// </summary>
+        private void LoadFieldFile()
+        {
+            int i;
+            int j;
+            int x;
+            string[] item;
+            char[] splitseparator = new char[] { '{', '}' };
+            char[] splitseparator2 = new char[] { ',' };
+            char[] chara = new char[3];
+            string[] hsize = new string[3];
+            string[] vsize = new string[lines];
+
+            jmax = 20;	//初期化
+            imax = 15;
+            sopt.msx1 = 0;
+            sopt.msy1 = 0;
+            hScrollBar1.Maximum = 0;
+            hScrollBar1.Value = 0;
+            vScrollBar1.Maximum = 0;
+            vScrollBar1.Value = 0;
+
+            //	dataをゼロクリア
+            for (j = 0; j < 301; j++)
+            {
+                for (i = 0; i < 301; i++)
+                    data[i, j] = 0;
+            }
+
+            dummy = 1;
+
+            //文字列の分解
+            for (i = 1; i < lines; i++)
+            {
+                // (i - 1) % 31 skips the header at slot 0 of each group. j - 1 is then the row
+                // number.
+                j = (i - 1) % 31;
+                if (j != 0)
+                {
+                    item = str[i].Split(splitseparator, StringSplitOptions.None);
+                    str[i] = item[1];
+                    item = item[1].Split(splitseparator2, StringSplitOptions.None);
+
+                    for (x = 0; x < jmax; x++)
+                    {
+                        // A numeric cell is parsed directly. Otherwise it must be two letters with
+                        // the first in A to Z.
+                        if (!int.TryParse(item[x], out data[x, j - 1]))
+                        {
+                            chara = item[x].ToCharArray(0, 2);
+                            if ((item[x].Length > 2) || !(chara[0] <= 90 && chara[0] >= 65))
+                            {
+                                MessageBox.Show("マップデータに規定外の文字列が入力されています。", "エラー",
+                                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                                // Returns at the first bad cell. Rows before it are already parsed
+                                // and the text view is not rebuilt.
+                                return;
+                            }
+                            // Inverse of the letter code: 755 is 65 * 26 + 65 - 1000. For example,
+                            // "PL" gives 80 * 26 + 76 - 755 = 1401.
+                            data[x, j - 1] = (chara[0] * 26) + chara[1] - 755;
+                        }
+                    }
+                }
+            }
+            dummy = 2;
+            Maptextbox.Visible = false;
+            Maptextbox.Text = "   |";
+            ShowFieldText();
+        }
+
+        /// <summary>
+        /// Creates a new stage file. It asks for the path, puts the file at the top of the recent
+        /// list, writes an all-zero map with default options, and shows its text view.
+        /// </summary>
+        private void 新規作成ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool TRG = true;
+            sopt.info_ck = false;
+            string[] hsara = new string[3];
+            if ((fileopen == TRG) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            if (Module1.fieldmode == TRG)
+            {
+                MessageBox.Show("現在のヴァージョンではフィールドマップは新規作成できません。\n" +
+                                "只今作成されるファイルはステージマップですのでご注意ください。",
+                                "注意", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            SaveFileDialog dlg = new SaveFileDialog();
+            //ロード対象のファイルのフィルタを設定する
+            dlg.Filter = "テキストファイル(*.txt)|*.txt";
+            //ダイアログを表示する
+            dlg.InitialDirectory = lastdirfname;
+
+            
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                int sr1, idx;
+                fileopen = true;
+                fname = dlg.FileName;
+                safefname = dlg.FileName;
+                lastdirfname = Path.GetDirectoryName(dlg.FileName);
+
+                Module1.fieldmode = false;
+
+                sr1 = 4;
+
+                // Looks the chosen path up among the five recent entries. sr1 ends at -1 when it
+                // is not there.
+                while ((sr1 >= 0) && (savedfname[sr1] != fname))
+                {
+                    sr1 = sr1 - 1;
+                }
+
+                if (sr1 >= 0)
+                {
+                    idx = sr1;
+
+                    // The path is already listed. Entries above it move down one slot, overwriting
+                    // its old place, and it then goes to slot 0.
+                    while (idx >= 1)
+                    {
+                        int isrt;
+                        isrt = idx - 1;
+                        savedfname[idx] = savedfname[isrt];
+
+                        switch (isrt)
+                        {
+                            case 0:                             //0
+                                なんとか1ToolStripMenuItem.Text = savedfname[idx];
+                                break;
+
+                            case 1:                             //1
+                                なんとか2ToolStripMenuItem.Text = savedfname[idx];
+                                break;
+
+                            case 2:                             //2
+                                なんとか3ToolStripMenuItem.Text = savedfname[idx];
+                                break;
+
+                            case 3:                             //3
+                                なんとか4ToolStripMenuItem.Text = savedfname[idx];
+                                break;
+                            default:
+                                break;
+                        }
+                        idx = isrt;
+                    }
+                }
+                else
+                {
+                    // The path is new. Entries move down one slot and slot 4 drops off. "ぬるぽ"
+                    // marks an empty slot, which is not copied.
+                    for (int i = 4; i >= 1; i = i - 1)          //FILENAMEshift
+                    {
+                        int isrt = i - 1;
+
+                        if (savedfname[isrt] != "ぬるぽ")
+                        {
+                            savedfname[i] = savedfname[isrt];
+
+                            switch (isrt)
+                            {
+                                case 0:                             //0
+                                    なんとか1ToolStripMenuItem.Visible = true;
+                                    なんとか1ToolStripMenuItem.Text = savedfname[i];
+                                    break;
+
+                                case 1:                             //1
+                                    なんとか2ToolStripMenuItem.Visible = true;
+                                    なんとか2ToolStripMenuItem.Text = savedfname[i];
+                                    break;
+
+                                case 2:                             //2
+                                    なんとか3ToolStripMenuItem.Visible = true;
+                                    なんとか3ToolStripMenuItem.Text = savedfname[i];
+                                    break;
+
+                                case 3:                             //3
+                                    なんとか4ToolStripMenuItem.Visible = true;
+                                    なんとか4ToolStripMenuItem.Text = savedfname[i];
+                                    break;
+                                default:
+                                    break;
+                            }
+                        }
+                    }
+                }
+
+                savedfname[0] = fname;
+                なんとか0ToolStripMenuItem.Visible = true;
+                なんとか0ToolStripMenuItem.Text = savedfname[0];
+                最近開いたファイルToolStripMenuItem.Enabled = true;
+
+                undo = 0;
+                redo = 0;
+                元に戻すToolStripMenuItem.Enabled = false;
+                やり直しToolStripMenuItem.Enabled = false;
+
+
+                //マップファイルを書き込みモードで作成
+                StreamWriter sv = new StreamWriter(fname);
+                // Room for the map text lines. This caps lines, which is ysets * xsets * 31, at
+                // 3112.
+                str = new string[3112];
+                hsara[0] = "/*j   =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29 */";
+                strinfo[0] = "<--- MAP DATA END --->";
+                // The info starts as only the end marker. Loading from it gives every option its
+                // default value.
+                inlns = 1;
+                sopt.info_ck = true;
+                Load_STAGE_INFORMATION(strinfo);
+                int[] ParamInt3;
+                ParamInt3 = sopt.BGC_src;
+                System.Drawing.Color BGColor = System.Drawing.Color.FromArgb(
+                                                                             ParamInt3[0],
+                                                                             ParamInt3[1],
+                                                                             ParamInt3[2]);        //0-3
+
+                MappictureBox.BackColor = BGColor;                                                   //背景色の設定
+
+                /*   マップチップ種類数の編集・解除   */
+
+                if (new MapSetNumDialog().ShowDialog() == DialogResult.OK)
+                {
+                    sopt.mapchip_num = MapSetNumDialog.mapset_x_num;
+                    sopt.mapset_y_num = MapSetNumDialog.mapset_y_num;
+                }
+
+                // Each count is a number of 30-cell sheets. 0 means a single 20 by 15 screen,
+                // stored as 1 with msx1 or msy1 set.
+                jmax = sopt.mapchip_num * 30;
+                imax = sopt.mapset_y_num * 30;
+                sopt.msx1 = 0;
+                sopt.msy1 = 0;
+
+                if (sopt.mapchip_num == 0)
+                {
+                    jmax = 20;
+                    sopt.mapchip_num = 1;
+                    sopt.msx1 = 1;
+                }
+
+                if (sopt.mapset_y_num == 0)
+                {
+                    imax = 15;
+                    sopt.mapset_y_num = 1;
+                    sopt.msy1 = 1;
+                }
+
+                /*   マップチップ種類数の編集・解除終わり   */
+
+                lines = sopt.mapset_y_num * sopt.mapchip_num * 31;
+
+                for (int j = 0; j < 301; ++j)
+                {
+                    for (int i = 0; i < 301; ++i)
+                    {
+                        data[i, j] = 0;
+                    }
+                }
+
+                hsara[1] = "";
+
+                for (uint tmp = 30; tmp > 0; --tmp)
+                {
+                    hsara[1] = hsara[1].Insert(hsara[1].Length, " 0,");
+                }
+
+                // Lines are written block by block. The row label is the row within the block plus
+                // 30 times its vertical sheet, mcy % ysets.
+                for (int i = 0; i < lines; ++i)
+                {
+                    int mcy;
+                    mcy = i / 31;
+                    var cymod = i - mcy * 31;
+
+                    if (cymod == 0)
+                    {
+                        sv.WriteLine(hsara[0]);
+                    }
+                    else
+                    {
+                        str[i] = hsara[1];
+
+                        hsara[2] = hsara[1].Insert(0, "{");
+                        hsara[2] = hsara[2].Insert(0, string.Format("/*i={0,3:D}*/", cymod + mcy % sopt.mapset_y_num * 30 - 1));
+                        hsara[2] = hsara[2].Insert(hsara[2].Length, "},");
+                        sv.WriteLine(hsara[2]);
+                    }
+                }
+                
+
+                if (sopt.info_ck == TRG)
+                {
+                    Save_STAGE_INFORMATION(strinfo);
+                }
+
+                //マップファイル内にステージ情報を挿入する
+                int n;
+
+                n = 0;
+
+                if (0 < inlns)
+                {
+                    do
+                    {
+                        sv.WriteLine(strinfo[n]);
+                        n = n + 1;
+                    }
+
+                    while (n < inlns);
+                }
+
+                sv.Close();
+
+                // Both scroll bars get a Maximum of size + 9 - visible cells. With the default
+                // LargeChange of 10, the top Value is then size - visible, so the view stops at
+                // the last cell. For example, 30 + 9 - 20 = 19 allows values up to 10.
+                hScrollBar1.Maximum = jmax - 11;
+                vScrollBar1.Maximum = imax - 6;
+                int sss, sss2;
+                sss = 9 - WIDTH_SIZE / 32;
+                hScrollBar1.Maximum = jmax + sss;
+                sss2 = WIDTH_SIZE / 32;
+                if (hScrollBar1.Value > jmax - sss2)
+                {
+                    int kkk = WIDTH_SIZE / 32;
+                    hScrollBar1.Value = jmax - kkk;
+                }
+                int sssh, sss2h;
+                sssh = 9 - HEIGHT_SIZE / 32;
+                vScrollBar1.Maximum = imax + sssh;
+                sss2h = HEIGHT_SIZE / 32;
+                if (vScrollBar1.Value > imax - sss2h)
+                {
+                    int kkkh = HEIGHT_SIZE / 32;
+                    vScrollBar1.Value = imax - kkkh;
+                }
+
+
+                /* テキスト表示 */
+                Maptextbox.Visible = false;
+                Maptextbox.Text = "  |";
+
+
+                for (int j = 0; j < jmax; j++)
+                {
+                    string buf = string.Format("{0,2:D},", j - (j / 100) * 100);
+                    Maptextbox.AppendText(buf);
+                }
+
+                Maptextbox.AppendText("|   .\r\n--|");
+
+                for (int i = 0; i < jmax; i++)
+                {
+                    Maptextbox.AppendText("---");
+                }
+                Maptextbox.AppendText("|---.\r\n  0|");
+
+                //文字列の挿入
+                for (int i = 1; i < lines; i++)
+                {
+                    int mcy;
+                    mcy = i / 31;
+                    var cymod = i - mcy * 31;
+
+                    if (cymod != 0)
+                    {
+                        string buf;
+                        buf = "";
+
+                        for (int k = 0; k < 30; k++)
+                        {
+                            int sswtype;
+                            char[] itemStrs;
+                            sswtype = sopt.mapset_y_num;
+
+                            int mmx;
+                            int mmy;
+                            // Block columns come first in file order. The horizontal sheet is i /
+                            // (ysets * 31), and within it the vertical sheet is mcy % ysets. With
+                            // ysets = 2 and i = 63 this gives column 30 + k and row 0.
+                            mmx = i / (sswtype * 31) * 30 + k;
+                            mmy = cymod + mcy % sswtype * 30 - 1;
+
+
+
+                            if (data[mmx, mmy] <= 99)
+                            {
+                                buf = buf.Insert(buf.Length, string.Format("{0,2:D},", data[mmx, mmy]));
+                            }
+                            else
+                            {
+                                itemStrs = new char[3];
+                                itemStrs[0] = (char)((data[mmx, mmy] - 1000) / 26 + 65);
+                                itemStrs[1] = (char)((data[mmx, mmy] - 1000) % 26 + 65);
+
+                                char zw1;
+                                char zw2;
+                                zw1 = itemStrs[0];
+                                buf = buf.Insert(buf.Length, zw1.ToString());
+
+                                zw2 = itemStrs[1];
+                                buf = buf.Insert(buf.Length, zw2.ToString());
+
+                                buf = buf.Insert(buf.Length, ",");
+                            }
+                        }
+
+                        str[i] = buf;
+                    }
+                }
+
+
+                int sswim;
+                sswim = 1;
+
+                if (sswim <= imax)
+                {
+                    int templiner;
+
+                    do
+                    {
+                        templiner = sswim - 1;
+                        int yswitchSize;
+                        // Picks the str line for map row sswim inside the first column of sheets.
+                        // Later columns of sheets are found ysets * 31 lines further on.
+                        yswitchSize = (templiner / 30 + sswim) / 31 % sopt.mapset_y_num + sswim;
+                        //9位の文字列を表示してつなげる
+                        Maptextbox.AppendText(str[yswitchSize]);
+                        int jm;
+                        jm = 1;
+
+                        if (jm < jmax / 30)
+                        {
+                            do
+                            {
+                                Maptextbox.AppendText(str[sopt.mapset_y_num * jm * 31 + yswitchSize]);
+                                jm = jm + 1;
+                            }
+                            while (jm < jmax / 30);
+                        }
+
+                        string tmpbuf;
+                        tmpbuf = string.Format("|{0,3:D}.", templiner);
+                        Maptextbox.AppendText(tmpbuf);
+
+                        if (sswim != imax)
+                        {
+                            tmpbuf = string.Format("\r\n{0,3:D}|", sswim);
+                            Maptextbox.AppendText(tmpbuf);
+                        }
+                        sswim = sswim + 1;
+                    }
+                    while (sswim <= imax);
+                }
+                /* テキスト表示ここまで */
+                Maptextbox.Visible = true;
+
+                編集EToolStripMenuItem.Enabled = true;
+                Text = version + " [" + fname + "]";
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Asks to discard unsaved edits, then opens the chosen file through OpenMapFile. info_ck
+        /// and pb_clicked are reset first, so no drag from the old map carries over.
+        /// </summary>
+        private void 開くToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool trg = true;
+
+            sopt.info_ck = false;
+
+            pb_clicked = false;
+
+            if ((fileopen == trg) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            OpenFileDialog dlg = new OpenFileDialog();
+            //ロード対象のファイルのフィルタを設定する
+
+            dlg.Filter = "テキストファイル(*txt)|*.txt";
+            dlg.InitialDirectory = lastdirfname;
+            //ダイアログを表示する
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                fname = dlg.FileName;
+                safefname = dlg.FileName;
+                lastdirfname = Path.GetDirectoryName(dlg.FileName);
+
+                OpenMapFile();
+            }
+        }
+
+        /// <summary>
+        /// Rewrites the whole file as Shift_JIS text: the grid lines, then the info lines in
+        /// strinfo.
+        /// </summary>
+        private void SaveFile()
+        {
+            bool dum = true;
+            string[] dummy = new string[36];
+            char[] chara = new Char[3];
+
+            //ファイルを上書きして書き込む
+            StreamWriter sw = new StreamWriter(fname, false, Encoding.GetEncoding("Shift_JIS"));
+
+            if (Module1.fieldmode == false)
+            {
+                dummy[0] = "/*j    =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29 */";
+
+                int PyNum;
+                PyNum = sopt.mapset_y_num * sopt.mapchip_num * 31;
+
+                // Grows lines when the sheet counts now need more rows than were loaded, so new
+                // blocks get written.
+                if (lines < PyNum)
+                {
+                    lines = sopt.mapset_y_num * sopt.mapchip_num * 31;
+                }
+
+                for (int i = 0; i < lines; ++i)
+                {
+                    int lm;
+                    lm = i / 31;
+                    var lmd = i - lm * 31;
+
+                    if (lmd == 0)
+                    {
+                        sw.WriteLine(dummy[0]);
+                    }
+                    else
+                    {
+                        dummy[1] = "";
+                        for (int j = 0; j < 30; j++)
+                        {
+                            int hplace;
+                            int jtype;
+                            int ww;
+                            jtype = sopt.mapset_y_num;
+                            // The same block-to-cell mapping as the text view, so load and save
+                            // use the same layout.
+                            hplace = i / (jtype * 31) * 30 + j;
+                            ww = lmd + lm % jtype * 30 - 1;
+
+                            if (data[hplace, ww] <= 99)
+                            {
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, string.Format("{0,2:D},", data[hplace, ww]));
+                            }
+                            else
+                            {
+                                chara[0] = (char)((data[hplace, ww] - 1000) / 26 + 65);
+                                chara[1] = (char)((data[hplace, ww] - 1000) % 26 + 65);
+                                char ach1;
+                                char ach2;
+                                ach1 = chara[0];
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, ach1.ToString());
+
+                                ach2 = chara[1];
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, ach2.ToString());
+
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, ",");
+
+                            }
+                        }
+
+                        str[i] = dummy[1];
+
+                        dummy[1] = dummy[1].Insert(0, "{");
+                        dummy[1] = dummy[1].Insert(0, string.Format("/*i={0,3:D}*/", lmd + lm % sopt.mapset_y_num * 30 - 1));
+                        dummy[1] = dummy[1].Insert(dummy[1].Length, "},");
+                        sw.WriteLine(dummy[1]);
+                    }
+                }
+
+                // Options are merged into strinfo only when info_ck is set. The strinfo lines are
+                // written either way below.
+                if (sopt.info_ck == dum)
+                {
+                    Save_STAGE_INFORMATION(strinfo);    //構造体の内容をステージ情報に書き込む
+                }
+            }
+
+            // Field maps get a begin marker and 20 numbered columns. They use data rows i - 1
+            // directly, with no block layout.
+            if (Module1.fieldmode == dum)
+            {
+                int i;
+                int j, k;
+                sw.WriteLine("<--- FIELD DATA BEGIN --->");
+
+                dummy[0] = "/*j    =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19 */";
+
+                for (i = 0; i < lines; ++i)
+                {
+                    k = i - (i / 31) * 31;
+
+                    if (k == 0)
+                    {
+                        sw.WriteLine(dummy[0]);
+                    }
+                    else
+                    {
+                        dummy[1] = "";
+                        for (j = 0; j < 20; j++)
+                        {
+                            int j2 = i - 1;
+                            if (data[j, j2] <= 99)
+                            {
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, string.Format("{0,2:D},", data[j, j2]));
+                            }
+                            else
+                            {
+                                chara[0] = (char)((data[j, j2] - 1000) / 26 + 65);
+                                chara[1] = (char)((data[j, j2] - 1000) % 26 + 65);
+                                char ach1;
+                                char ach2;
+                                ach1 = chara[0];
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, ach1.ToString());
+
+                                ach2 = chara[1];
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, ach2.ToString());
+
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, ",");
+                            }
+                        }
+
+                        str[i] = dummy[1];
+
+                        dummy[1] = dummy[1].Insert(0, "{");
+                        dummy[1] = dummy[1].Insert(0, string.Format("/*i={0,3:D}*/", k - 1));
+                        dummy[1] = dummy[1].Insert(dummy[1].Length, "},");
+                        sw.WriteLine(dummy[1]);
+                    }
+                }
+            }
+
+            int kla;
+            kla = 0;
+            if (0 < inlns)
+            {
+                do
+                {
+                    sw.WriteLine(strinfo[kla]);
+                    kla = kla + 1;
+                }
+
+                while (kla < inlns);
+            }
+
+            // Set before the file is closed. An exception from Close would still leave the map
+            // marked saved.
+            saved_flag = true;
+
+            sw.Close();//ファイルを閉じる
+        }
+
+        private void 終了XToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Rebuilds the text view from data and shows it in place of the picture box. Showing
+        /// Maptextbox hides MappictureBox through its VisibleChanged handler.
+        /// </summary>
+        private void テキスト表示ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool trg = true;
+
+            if (fileopen == false)
+            {
+                MessageBox.Show("マップデータを開いてください。", "エラー",
+                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            int i;
+            Maptextbox.Visible = false;
+            Maptextbox.Text = "   |";
+
+            if (Module1.fieldmode == false)
+            {
+                int k;
+                string buf;
+
+
+                for (int j = 0; j < jmax; j++)
+                {
+                    buf = string.Format("{0,2:D},", j - (j / 100) * 100);
+                    Maptextbox.AppendText(buf);
+                }
+
+                Maptextbox.AppendText("|   .\r\n---|");
+
+                for (int j = 0; j < jmax; j++)
+                {
+                    Maptextbox.AppendText("---");
+                }
+                Maptextbox.AppendText("|---.\r\n  0|");
+
+                //文字列の挿入
+                for (i = 1; i < sopt.mapset_y_num * sopt.mapchip_num * 31; i++)
+                {
+                    int gmcy;
+                    gmcy = i / 31;
+                    k = i - gmcy * 31;
+                    if (k != 0)
+                    {
+                        buf = "";
+
+                        for (int j = 0; j < 30; j++)
+                        {
+                            char[] chara = new Char[3];
+                            int gswtype;
+                            gswtype = sopt.mapset_y_num;
+                            int gmx;
+                            int gmy;
+                            gmx = i / (gswtype * 31) * 30 + j;
+                            gmy = k + gmcy % sopt.mapset_y_num * 30 - 1;
+
+                            if (data[gmx, gmy] <= 99)
+                            {
+                                buf = buf.Insert(buf.Length, string.Format("{0,2:D},", data[gmx, gmy]));
+                            }
+                            else
+                            {
+                                chara[0] = (char)((data[gmx, gmy] - 1000) / 26 + 65);
+                                chara[1] = (char)((data[gmx, gmy] - 1000) % 26 + 65);
+
+                                char _c;
+                                char _d;
+                                _c = chara[0];
+                                buf = buf.Insert(buf.Length, _c.ToString());
+
+                                _d = chara[1];
+                                buf = buf.Insert(buf.Length, _d.ToString());
+
+                                buf = buf.Insert(buf.Length, ",");
+
+                            }
+                        }
+
+                        str[i] = buf;
+                    }
+                }
+
+                //文字列の挿入
+                for (i = 1; i <= imax; i++)
+                {
+                    int gtemp;
+                    gtemp = i - 1;
+                    int gswy;
+                    gswy = (gtemp / 30 + i) / 31 % sopt.mapset_y_num + i;
+                    Maptextbox.AppendText(str[gswy]);
+                    int gj;
+                    gj = 1;
+
+                    if (gj < jmax / 30)
+                    {
+                        do
+                        {
+                            Maptextbox.AppendText(str[sopt.mapset_y_num * gj * 31 + gswy]);
+                            gj = gj + 1;
+                        }
+                        while (gj < jmax / 30);
+                    }
+
+                    string gbuf;
+                    gbuf = string.Format("|{0,3:D}.", gtemp);
+                    Maptextbox.AppendText(gbuf);
+
+                    if (i != imax)
+                    {
+                        gbuf = string.Format("\r\n{0,3:D}|", i);
+                        Maptextbox.AppendText(gbuf);
+                    }
+                }
+            }
+
+            if (Module1.fieldmode == trg)
+            {
+                ShowFieldText();
+            }
+
+            Maptextbox.Visible = true;
+        }
+
+        /// <summary>
+        /// The two views take turns: showing the text hides the map.
+        /// </summary>
+        private void Maptextbox_VisibleChanged(object sender, EventArgs e)
+        {
+            MappictureBox.Visible = false;
+        }
+
+        /// <summary>
+        /// Shows or hides everything that belongs to the picture view, and resets the edit menus
+        /// for whichever view is now active.
+        /// </summary>
+        private void MappictureBox_VisibleChanged(object sender, EventArgs e)
+        {
+            bool hyoji = true;
+            vScrollBar1.Visible = MappictureBox.Visible;     //ステージマップを表示しているときのみスクロールバー表示
+            hScrollBar1.Visible = MappictureBox.Visible;
+            オブジェクト配置PToolStripMenuItem.Enabled = MappictureBox.Visible;
+            toolStripButton8.Enabled = MappictureBox.Visible;
+            brushpictureBox.Visible = MappictureBox.Visible;
+            label3.Visible = MappictureBox.Visible;
+
+            SelectObjectcomboBox.Enabled = MappictureBox.Visible;
+            SelectObjectcomboBox.Visible = MappictureBox.Visible;
+
+            if (Module1.fieldmode == false)
+            {
+                int before;
+                before = SelectObjectcomboBox.SelectedIndex;
+                SelectObjectcomboBox.BeginUpdate();                     //再描画を停止
+                SelectObjectcomboBox.Items.Clear();
+                object[] ob1 = new object[] { "空白", "プレイヤー", "ブロック", "敵キャラ", "アイテム", "アイテムブロック", "固定オブジェクト", "可動オブジェクト", "ボスキャラ" };
+                SelectObjectcomboBox.Items.AddRange(ob1);
+                SelectObjectcomboBox.EndUpdate();                       //再描画再開
+                // Clamps the old selection so it stays inside the list. MaxDropDownItems defaults
+                // to 8, which is the last index of the nine stage groups.
+                if (before >= SelectObjectcomboBox.MaxDropDownItems)
+                {
+                    before = SelectObjectcomboBox.MaxDropDownItems - 1;
+                }
+                SelectObjectcomboBox.SelectedIndex = before;
+            }
+
+            if (Module1.fieldmode == hyoji)
+            {
+                int before;
+                before = SelectObjectcomboBox.SelectedIndex;
+                SelectObjectcomboBox.BeginUpdate();                     //再描画を停止
+                SelectObjectcomboBox.Items.Clear();
+                object[] ob2 = new object[] { "空白", "プレイヤー", "フィールド" };
+                SelectObjectcomboBox.Items.AddRange(ob2);
+                SelectObjectcomboBox.EndUpdate();                       //再描画再開
+                if (before >= SelectObjectcomboBox.MaxDropDownItems)
+                {
+                    before = SelectObjectcomboBox.MaxDropDownItems - 1;
+                }
+                SelectObjectcomboBox.SelectedIndex = before;
+            }
+            panel1.Visible = MappictureBox.Visible;
+            panel2.Visible = MappictureBox.Visible;
+
+            if ((MappictureBox.Visible == hyoji))
+            {
+                int sel;
+                // clipdata[0, 0] == -1 is taken to mean an empty clipboard, so paste stays
+                // disabled.
+                if (clipdata[0, 0] == -1)
+                {
+                    sel = 0;
+                }
+                else
+                {
+                    sel = 1;
+                }
+                bool bbb;
+                bool bbb2;
+                bool furer5 = sel != 0;
+                貼り付けToolStripMenuItem.Enabled = furer5;
+
+                bbb2 = undo > 0;
+                元に戻すToolStripMenuItem.Enabled = bbb2;
+
+                bbb = redo > 0;
+                やり直しToolStripMenuItem.Enabled = bbb;
+            }
+
+            // In the text view, paste, undo and redo follow the system clipboard and the TextBox's
+            // own undo.
+            if (MappictureBox.Visible == false)
+            {
+                貼り付けToolStripMenuItem.Enabled = Clipboard.GetDataObject().GetDataPresent(DataFormats.Text);
+                やり直しToolStripMenuItem.Enabled = false;
+
+                if (Maptextbox.CanUndo == false)
+                {
+                    元に戻すToolStripMenuItem.Enabled = false;
+                }
+                else
+                {
+                    元に戻すToolStripMenuItem.Enabled = true;
+                }
+            }
+
+            GridtoolStripButton.Enabled = MappictureBox.Visible;
+            EnphasistoolStripButton.Enabled = MappictureBox.Visible;
+            BgimgcheckBox.Visible = MappictureBox.Visible;
+            GrsizecomboBox.Visible = MappictureBox.Visible;
+
+            this.Invalidate();
+        }
+
+        private void hScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        {
+            textBox1.Text = string.Format("v={0:D}, h={1:D}", vScrollBar1.Value, hScrollBar1.Value);
+            MappictureBox.Invalidate();
+        }
+
+        private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        {
+            textBox1.Text = string.Format("v={0:D}, h={1:D}", vScrollBar1.Value, hScrollBar1.Value);
+            MappictureBox.Invalidate();
+        }
+
+        private void hScrollBar1_ValueChanged(object sender, EventArgs e)
+        {
+            textBox1.Text = string.Format("v={0:D}, h={1:D}", vScrollBar1.Value, hScrollBar1.Value);
+            MappictureBox.Invalidate();
+        }
+
+        private void vScrollBar1_ValueChanged(object sender, EventArgs e)
+        {
+            textBox1.Text = string.Format("v={0:D}, h={1:D}", vScrollBar1.Value, hScrollBar1.Value);
+            MappictureBox.Invalidate();
+        }
+
+        /// <summary>
+        /// A double click writes selecteddata at the cell of the first press, with one undo
+        /// snapshot.
+        /// </summary>
+        private void MappictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                Pop_undo();
+                data[oldX, oldY] = selecteddata;
+                MappictureBox.Invalidate();
+            }
+        }
+
+        private void MappictureBox_MouseDown(object sender, MouseEventArgs e)
+        {
+            bool hyoji = true;
+            int x = e.X, y = e.Y;
+            char[] chara = new Char[3];
+
+            // With the range tool, a right click leaves X and Y alone, so the context menu acts on
+            // the selection and not on the cell under the cursor.
+            if ((brushstyle != 8) || (e.Button == MouseButtons.Left))
+            {
+                X = jmin + (x / 32);
+                Y = imin + (y / 32);
+                oldX = X;
+                oldY = Y;
+
+                pb_clicked = true;
+            }
+
+            MaptoolStripStatusLabel.Text = string.Format("X ={0,3:D}, Y ={1,3:D}, ObjectNo. = ",
+                X, Y);
+
+            // The status bar shows the cell value, using two letters for codes above 99 as in the
+            // file.
+            if (data[X, Y] <= 99)
+            {
+                int dat;
+                dat = data[X, Y];
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + dat.ToString();
+            }
+            else
+            {
+                chara[0] = (char)((data[X, Y] - 1000) / 26 + 65);
+                chara[1] = (char)((data[X, Y] - 1000) % 26 + 65);
+                char c1;
+                char c2;
+                c1 = chara[0];
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + c1.ToString();
+
+                c2 = chara[1];
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + c2.ToString();
+            }
+
+            // The brush checkbox takes over from the tool buttons. List index 0 paints brushdata
+            // per cell and index 1 drags a rectangle.
+            if ((brushcheckBox.Checked == hyoji) && (e.Button == MouseButtons.Left))
+            {
+                if (brushlistBox1.SelectedIndex == 0)
+                {
+                    Pop_undo();
+                    data[X, Y] = brushdata;
+                }
+
+                if (brushlistBox1.SelectedIndex == 1)
+                {
+                    drX = X;
+                    drY = Y;
+                }
+            }
+
+            if (!(brushcheckBox.Checked) && (e.Button == MouseButtons.Left))
+            {
+                switch (brushstyle)
+                {
+                    case 1:     //ペン
+                        Pop_undo();
+                        data[X, Y] = selecteddata;
+                        break;
+
+                    case 2:     //四角
+                        drX = X;
+                        drY = Y;
+                        break;
+
+                    case 3:     //消しゴム
+                        Pop_undo();
+                        data[X, Y] = 0;
+                        break;
+
+                    case 4:     //塗りつぶし
+                        Pop_undo();
+                        Nuritubusi(selecteddata);
+                        break;
+
+                    case 5:     //スポイド
+
+                        selecteddata = data[X, Y];
+                        brushpictureBox.Invalidate();
+                        break;
+
+                    case 6:     //水ペン
+                        Pop_undo();
+                        data[X, Y] = 80;
+                        break;
+
+                    case 7:     //水塗りつぶし
+                        Pop_undo();
+                        Nuritubusi(80);
+                        break;
+
+                    case 8:     //範囲選択
+                        drX = X;
+                        drY = Y;
+
+                        // Pressing inside an existing selection keeps it, so the release can move
+                        // it. Pressing outside starts a new selection.
+                        if ((rcX1 != -1) && ((drX >= rcX1) && (drX <= rcX2)) && ((drY >= rcY1) && (drY <= rcY2)))
+                        {
+                            //選択終了時に範囲内をクリックした場合に選択状態を解除しない
+                        }
+                        else
+                        {
+                            rcselect = false;
+                        }
+                        break;
+
+                    default:
+
+                        break;
+
+                }
+            }
+            MappictureBox.Invalidate();
+        }
+
+        /// <summary>
+        /// Handles dragging. Painting tools write each newly entered cell within the grid. Only the
+        /// first cell of a stroke took an undo snapshot on press, so a whole stroke undoes as one
+        /// step.
+        /// </summary>
+        private void MappictureBox_MouseMove(object sender, MouseEventArgs e)
+        {
+            bool hyoji = true;
+            int x = e.X;
+            int y = e.Y;
+
+            int mx1 = jmin + (x / 32);
+            int my1 = imin + (y / 32);
+
+            if ((brushcheckBox.Checked == hyoji) && (e.Button == MouseButtons.Left))
+            {
+                if (brushlistBox1.SelectedIndex == 0)
+                {
+                    // Writes only when the pointer enters a new cell, so holding still does not
+                    // repaint.
+                    if ((mx1 != X) || (my1 != Y))
+                    {
+                        if ((mx1 < jmax) && (mx1 >= 0) && (my1 < imax) && (my1 >= 0))
+                        {
+
+                            data[mx1, my1] = brushdata;
+                            X = mx1;
+                            Y = my1;
+                            MappictureBox.Invalidate();
+                        }
+                    }
+                }
+                if (brushlistBox1.SelectedIndex == 1)
+                {
+                    drX = (mx1 <= jmax) ? mx1 : jmax;
+                    drY = (my1 <= imax) ? my1 : imax;
+                    MappictureBox.Invalidate();
+                }
+            }
+            else
+            {
+                if (e.Button == MouseButtons.Left)
+                {
+                    switch (brushstyle)
+                    {
+                        case 0:
+                            dragging = true;
+                            X = mx1;
+                            Y = my1;
+                            break;
+
+                        case 1:
+                            if ((mx1 != X) || (my1 != Y))
+                            {
+                                if ((mx1 < jmax) && (mx1 >= 0) && (my1 < imax) && (my1 >= 0))
+                                {
+
+                                    data[mx1, my1] = selecteddata;
+                                    X = mx1;
+                                    Y = my1;
+                                }
+                            }
+                            break;
+
+                        case 2:
+                            drX = (mx1 <= jmax) ? mx1 : jmax;
+                            drY = (my1 <= imax) ? my1 : imax;
+                            break;
+
+                        case 3:
+                            if ((mx1 != X) || (my1 != Y))
+                            {
+                                if ((mx1 < jmax) && (mx1 >= 0) && (my1 < imax) && (my1 >= 0))
+                                {
+                                    data[mx1, my1] = 0;
+                                    X = mx1;
+                                    Y = my1;
+                                }
+                            }
+                            break;
+
+                        case 6:
+                            if ((mx1 != X) || (my1 != Y))
+                            {
+                                if ((mx1 < jmax) && (mx1 >= 0) && (my1 < imax) && (my1 >= 0))
+                                {
+                                    data[mx1, my1] = 80;
+                                    X = mx1;
+                                    Y = my1;
+                                }
+                            }
+                            break;
+
+                        case 8:
+                            dragging = true;
+                            drX = (mx1 <= jmax) ? mx1 : jmax;
+                            drY = (my1 <= imax) ? my1 : imax;
+                            break;
+
+                        default:
+                            break;
+                    }
+
+                    // The move, range and rectangle tools scroll the view one cell when the
+                    // pointer goes past an edge. The upper limit Maximum - 9 matches the top
+                    // reachable Value described for the scroll bars.
+                    if ((brushstyle == 0) || (brushstyle == 8) || (brushstyle == 2))
+                    {
+                        int jm, jm2;
+                        int im, im2;
+                        if (mx1 <= jmin - 1 && hScrollBar1.Value > 0)
+                        {
+                            jm = hScrollBar1.Value - 1;
+                            hScrollBar1.Value = jm;
+                        }
+
+                        jm2 = WIDTH_SIZE / 32;
+                        if (mx1 >= jmin + jm2)
+                        {
+                            if (hScrollBar1.Value < hScrollBar1.Maximum - 9)
+                            {
+                                hScrollBar1.Value = hScrollBar1.Value + 1;
+                            }
+                        }
+
+                        if (my1 <= imin - 1 && vScrollBar1.Value > 0)
+                        {
+                            im = vScrollBar1.Value - 1;
+                            vScrollBar1.Value = im;
+                        }
+
+                        im2 = HEIGHT_SIZE / 32;
+                        if (my1 >= imin + im2)
+                        {
+                            if (vScrollBar1.Value < vScrollBar1.Maximum - 9)
+                            {
+                                vScrollBar1.Value = vScrollBar1.Value + 1;
+                            }
+                        }
+                    }
+                }
+                MappictureBox.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Finishes a drag that began on this picture box. pb_clicked is false for presses that
+        /// started elsewhere, such as the open-file dialog.
+        /// </summary>
+        private void MappictureBox_MouseUp(object sender, MouseEventArgs e)
+        {
+            bool hyoji = true;
+            int x = e.X;
+            int y = e.Y;
+            char[] chara;
+
+            int mx1 = jmin + (x / 32);
+            int my1 = imin + (y / 32);
+
+            if (pb_clicked)
+            {
+                if (!(brushcheckBox.Checked))
+                {
+                    switch (brushstyle)
+                    {
+                        case 0:             //選択移動
+                            // Moves one cell's tile to the release cell and leaves 0 behind. Empty
+                            // cells are not moved.
+                            if ((mx1 != oldX) || (my1 != oldY))
+                            {
+                                if (data[oldX, oldY] != 0)
+                                {
+                                    if (mx1 < 0)
+                                    {
+                                        mx1 = 0;
+                                    }
+
+                                    if (mx1 > jmax)
+                                    {
+                                        mx1 = jmax;
+                                    }
+
+                                    if (my1 < 0)
+                                    {
+                                        my1 = 0;
+                                    }
+
+                                    if (my1 > imax - 1)
+                                    {
+                                        my1 = imax - 1;
+                                    }
+
+                                    Pop_undo();
+                                    data[mx1, my1] = data[oldX, oldY];
+                                    data[oldX, oldY] = 0;
+                                }
+                            }
+                            break;
+
+
+                        case 2:             //四角
+                            // Fills the rectangle between the press cell and drY, drX, whichever
+                            // corner was dragged to, with selecteddata. Rows are kept below imax
+                            // and negative cells are skipped.
+                            if ((mx1 != X) || (my1 != Y))
+                            {
+                                Pop_undo();
+
+                                int is1;
+                                if (oldY < drY)
+                                {
+                                    is1 = oldY;
+                                }
+                                else
+                                {
+                                    is1 = drY;
+                                }
+
+                                for (int i = is1; ((i <= oldY) || (i <= drY)) && (i <= imax - 1); ++i)
+                                {
+                                    int js2;
+                                    if (oldX < drX)
+                                    {
+                                        js2 = oldX;
+                                    }
+                                    else
+                                    {
+                                        js2 = drX;
+                                    }
+
+                                    for (int j = js2; ((j <= oldX) || (j <= drX)) && (j <= jmax); ++j)
+                                    {
+                                        if ((i >= 0) && (j >= 0))
+                                        {
+                                            data[j, i] = selecteddata;
+                                        }
+                                    }
+                                }
+                            }
+                            break;
+
+                        case 8:             //範囲選択
+                            if ((mx1 != X) || (my1 != Y))
+                            {
+                                // The first release sets the selection. A later drag from inside
+                                // it moves the contents.
+                                if (rcselect == false)
+                                {
+                                    int rt1;
+                                    if (oldX < drX)
+                                    {
+                                        rt1 = oldX;
+                                    }
+                                    else
+                                    {
+                                        rt1 = drX;
+                                    }
+
+                                    rcX1 = rt1;
+
+                                    int rt2;
+                                    // Whichever of the two ends was taken as the minimum, the
+                                    // other becomes the maximum.
+                                    if (rcX1 == drX)
+                                    {
+                                        rt2 = oldX;
+                                    }
+                                    else
+                                    {
+                                        rt2 = drX;
+                                    }
+
+                                    rcX2 = rt2;
+
+                                    if (rcX1 < 0)
+                                    {
+                                        rcX1 = 0;
+                                    }
+
+                                    if (rcX2 >= jmax)
+                                    {
+                                        rcX2 = jmax - 1;
+                                    }
+
+                                    int r21;
+                                    if (oldY < drY)
+                                    {
+                                        r21 = oldY;
+                                    }
+                                    else
+                                    {
+                                        r21 = drY;
+                                    }
+
+                                    rcY1 = r21;
+
+                                    int r22;
+                                    if (rcY1 == drY)
+                                    {
+                                        r22 = oldY;
+                                    }
+                                    else
+                                    {
+                                        r22 = drY;
+                                    }
+
+                                    rcY2 = r22;
+
+                                    if (rcY1 < 0)
+                                    {
+                                        rcY1 = 0;
+                                    }
+
+                                    if (rcY2 >= imax)
+                                    {
+                                        rcY2 = imax - 1;
+                                    }
+
+                                    rcselect = true;
+                                }
+                                else if (rcselect == hyoji)
+                                {
+                                    // Sized with two extra cells per axis, so indexes from 0 to
+                                    // rcX2 - rcX1 and rcY2 - rcY1 fit.
+                                    int hosei2 = 2 - rcY1;
+                                    int hosei = 2 - rcX1;
+
+                                    int[,] saveselect = new int[rcX2 + hosei, rcY2 + hosei2];
+
+                                    Pop_undo();
+
+                                    int i, j;
+
+                                    // Lifts the whole selection and clears it before writing
+                                    // anything. Overlapping source and target areas then do not
+                                    // read cells that were already moved.
+                                    for (i = 0; i < rcY2 + (1 - rcY1); ++i)
+                                    {
+                                        for (j = 0; j < rcX2 + (1 - rcX1); ++j)
+                                        {
+                                            if (((rcY1 + i) >= 0) && ((i + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
+                                            {
+                                                saveselect[j, i] = data[(rcX1 + j), (rcY1 + i)];
+                                                data[(rcX1 + j), (rcY1 + i)] = 0;
+                                            }
+                                        }
+                                    }
+
+                                    for (i = 0; i < rcY2 + (1 - rcY1); ++i)
+                                    {
+                                        for (j = 0; j < rcX2 + (1 - rcX1); ++j)
+                                        {
+                                            if (((my1 + i - oldY + rcY1) >= 0) && ((my1 + i - oldY + rcY1) <= imax) &&
+                                                ((mx1 + j - oldX + rcX1) >= 0) && ((mx1 + j - oldX + rcX1) <= jmax))
+                                            {
+                                                // Zero cells are transparent, so the move does not
+                                                // erase tiles under the empty parts of the
+                                                // selection.
+                                                if (saveselect[j, i] != 0)
+                                                {
+                                                    data[j + mx1 - oldX + rcX1, i + my1 - oldY + rcY1] = saveselect[j, i];
+                                                }
+                                            }
+                                        }
+                                    }
+
+                                    // The selection follows its contents by the drag offset,
+                                    // clamped to the grid.
+                                    rcX1 += mx1 - oldX;
+
+                                    if (rcX1 < 0)
+                                    {
+                                        rcX1 = 0;
+                                    }
+
+                                    rcX2 += mx1 - oldX;
+
+                                    if (rcX2 >= jmax)
+                                    {
+                                        rcX2 = jmax - 1;
+                                    }
+
+                                    rcY1 += my1 - oldY;
+
+                                    if (rcY1 < 0)
+                                    {
+                                        rcY1 = 0;
+                                    }
+
+                                    rcY2 += my1 - oldY;
+
+                                    if (rcY2 >= imax)
+                                    {
+                                        rcY2 = imax - 1;
+                                    }
+                                }
+                            }
+
+                            break;
+
+                        default:
+
+                            break;
+
+                    }
+                }
+                else
+                {
+                    //範囲選択
+                    if ((brushcheckBox.Checked == hyoji) && (brushlistBox1.SelectedIndex == 1))
+                    {
+                        if ((mx1 != X) || (my1 != Y))
+                        {
+                            Pop_undo();
+
+                            int qt1;
+                            if (oldY < drY)
+                            {
+                                qt1 = oldY;
+                            }
+                            else
+                            {
+                                qt1 = drY;
+                            }
+
+                            // The brush rectangle writes brushdata without clamping to the grid,
+                            // unlike the tool version above.
+                            for (int q = qt1; (q <= oldY) || (q <= drY); ++q)
+                            {
+                                int qt2;
+                                if (oldX < drX)
+                                {
+                                    qt2 = oldX;
+                                }
+                                else
+                                {
+                                    qt2 = drX;
+                                }
+
+                                for (int w = qt2; (w <= oldX) || (w <= drX); ++w)
+                                {
+                                    data[w, q] = brushdata;
+                                }
+                            }
+                        }
+                    }
+                }
+
+                // The release cell becomes the new press cell, clamped to rows 0 to imax - 1 and
+                // columns 0 to jmax.
+                X = mx1;
+                Y = my1;
+
+                if (X < 0)
+                {
+                    X = 0;
+                }
+
+                if (X > jmax)
+                {
+                    X = jmax;
+                }
+
+                if (Y < 0)
+                {
+                    Y = 0;
+                }
+
+                if (Y > imax - 1)
+                {
+                    Y = imax - 1;
+                }
+
+                oldX = X;
+                oldY = Y;
+                dragging = false;
+
+                chara = new Char[3];
+
+                MaptoolStripStatusLabel.Text = string.Format("X ={0,3:D}, Y ={1,3:D}, ObjectNo. = ",
+                                                              X, Y);
+
+                if (data[X, Y] <= 99)
+                {
+                    int hash1;
+                    hash1 = data[X, Y];
+                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + hash1.ToString();
+                }
+                else
+                {
+                    chara[0] = (char)((data[X, Y] - 1000) / 26 + 65);
+                    chara[1] = (char)((data[X, Y] - 1000) % 26 + 65);
+                    char ac1;
+                    char ac2;
+                    ac1 = chara[0];
+                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + ac1.ToString();
+
+                    ac2 = chara[1];
+                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + ac2.ToString();
+                }
+
+                pb_clicked = false;
+
+                MappictureBox.Invalidate();
+            }
+        }
+
+
+        /// <summary>
+        /// Opens the object picker and writes the chosen value at X, Y only when the dialog reports
+        /// a change.
+        /// </summary>
+        private void オブジェクト配置ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool trg = true;
+            //オブジェクトリストを開く
+            SelectFormDialog fr = new SelectFormDialog();
+            fr.Text = "オブジェクトの選択";
+
+            fr.SendFormParentdata(imgfname, bmp);
+
+            fr.ShowDialog();
+
+            if (SelectFormDialog.IsChanged == trg)
+            {
+                Pop_undo();
+                data[X, Y] = SelectFormDialog.datanum;
+                MappictureBox.Invalidate();
+            }
+        }
+
+        private void オブジェクト配置PToolStripMenuItem_EnabledChanged(object sender, EventArgs e)
+        {
+            toolStripButton8.Enabled = オブジェクト配置PToolStripMenuItem.Enabled;
+        }
+
+        private void ブラシの選択ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            bool trg = true;
+            SelectFormDialog fr = new SelectFormDialog();
+
+            fr.Text = "ブラシの選択";
+
+            fr.SendFormParentdata(imgfname, bmp);
+
+            fr.ShowDialog();
+            if (SelectFormDialog.IsChanged == trg)
+            {
+                brushdata = SelectFormDialog.datanum;
+                brushpictureBox.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Picks the last pressed cell's value for both the brush and the tool, and shows it in the
+        /// status bar.
+        /// </summary>
+        private void このオブジェクトをブラシに選択ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            brushdata = data[X, Y];
+            selecteddata = data[X, Y];
+            brushpictureBox.Invalidate();
+
+            char[] chara = new Char[3];
+            MaptoolStripStatusLabel.Text = "BrushObjectNo. = ";
+
+            if (selecteddata <= 99)
+            {
+                int ahah;
+                ahah = selecteddata;
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + ahah.ToString();
+            }
+            else
+            {
+                chara[0] = (char)((selecteddata - 1000) / 26 + 65);
+                chara[1] = (char)((selecteddata - 1000) % 26 + 65);
+                char zw1;
+                char zw2;
+                zw1 = chara[0];
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + zw1.ToString();
+
+                zw2 = chara[1];
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + zw2.ToString();
+            }
+        }
+
+        private void オブジェクト削除ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool hyoji = true;
+            if ((MappictureBox.Visible == hyoji))
+            {
+                Pop_undo();
+
+                // With an active range selection, every cell in it is cleared. Otherwise only the
+                // last pressed cell is cleared.
+                if ((brushstyle == 8) && (rcselect == hyoji))
+                {
+                    int j;
+                    int x = 0, hosei1;
+                    int hosei2 = 1 - rcY1;
+                    if (0 < rcY2 + hosei2)
+                    {
+                        do
+                        {
+                            j = 0;
+                            hosei1 = 1 - rcX1;
+                            if (0 < rcX2 + hosei1)
+                            {
+                                do
+                                {
+                                    if (((rcY1 + x) >= 0) && ((x + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
+                                    {
+                                        data[rcX1 + j, rcY1 + x] = 0;
+                                    }
+                                    j = j + 1;
+                                }
+                                while (j < rcX2 + (1 - rcX1));
+                            }
+                            x = x + 1;
+                        }
+                        while (x < rcY2 + (1 - rcY1));
+                    }
+                }
+                else
+                {
+                    data[X, Y] = 0;
+                }
+
+                // The last pressed cell is cleared in both cases.
+                data[X, Y] = 0;
+                MappictureBox.Invalidate();
+            }
+
+            if ((Maptextbox.Visible == hyoji) && (Maptextbox.SelectionLength > 0))
+            {
+                Maptextbox.SelectedText = "";
+            }
+        }
+
+        private void brushpictureBox_VisibleChanged(object sender, EventArgs e)
+        {
+            label1.Visible = brushpictureBox.Visible;
+            brushcheckBox.Visible = brushpictureBox.Visible;
+            label2.Visible = brushpictureBox.Visible;
+            brushlistBox1.Visible = brushpictureBox.Visible;
+            ブラシの選択button1.Visible = brushpictureBox.Visible;
+        }
+
+        private void brushcheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            brushlistBox1.Enabled = brushcheckBox.Checked;
+            ブラシの選択button1.Enabled = brushcheckBox.Checked;
+        }
+
+        /// <summary>
+        /// Edits stage options. A size change can shift the existing tiles so the new rows or
+        /// columns are added on the chosen side.
+        /// </summary>
+        private void 設定ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool hyoji = true, sw;
+
+            if (fileopen && (Module1.fieldmode != hyoji))
+            {
+                // The dialog sees the file's form of the counts, where 0 means a single screen, so
+                // the stored 1 is turned back into 0 first.
+                if (sopt.msx1 == 1)
+                {
+                    sopt.mapchip_num = 0;
+                }
+
+                if (sopt.msy1 == 1)
+                {
+                    sopt.mapset_y_num = 0;
+                }
+
+                StageOptionFormDialog so = new StageOptionFormDialog();
+                so.SendFormParentdata(sopt);
+                so.ShowDialog();
+
+                if (StageOptionFormDialog.Ischanged == hyoji)
+                {
+                    int oldw;
+
+                    // Old and new sizes in cells: 30 per sheet, or 20 wide and 15 high when the
+                    // count is 0.
+                    if (sopt.mapchip_num > 0)
+                    {
+                        oldw = sopt.mapchip_num * 30;
+                    }
+                    else
+                    {
+                        oldw = 20;
+                    }
+
+                    int neww;
+
+                    if (StageOptionFormDialog.fso.mapchip_num > 0)
+                    {
+                        neww = StageOptionFormDialog.fso.mapchip_num * 30;
+                    }
+                    else
+                    {
+                        neww = 20;
+                    }
+
+                    int oldh;
+
+                    if (sopt.mapset_y_num > 0)
+                    {
+                        oldh = sopt.mapset_y_num * 30;
+                    }
+                    else
+                    {
+                        oldh = 15;
+                    }
+
+                    int newh;
+
+                    if (StageOptionFormDialog.fso.mapset_y_num > 0)
+                    {
+                        newh = StageOptionFormDialog.fso.mapset_y_num * 30;
+                    }
+                    else
+                    {
+                        newh = 15;
+                    }
+
+                    if ((neww != oldw) || (newh != oldh))
+                    {
+                        sw = neww != oldw;
+
+                        int w3;
+
+                        if (newh == oldh)
+                        {
+                            w3 = 0;
+                        }
+                        else
+                        {
+                            w3 = 1;
+                        }
+
+                        bool hhh = w3 != 0;
+                        ShiftMapset fr = new ShiftMapset();
+                        fr.SendFormParentdata(sw, hhh);
+
+                        int ichange, jchange, k, ksw;
+
+                        fr.ShowDialog();
+
+                        if (ShiftMapset.shift_x == 1)
+                        {
+                            // Widening while shifting copies columns from right to left, so no
+                            // source column is overwritten before it is read. The new columns on
+                            // the left are set to 0.
+                            if (neww > oldw)
+                            {
+                                jchange = neww - 1;
+
+                                if (jchange >= 0)
+                                {
+                                    ksw = oldh - 1;
+                                    for (ichange = jchange - neww + oldw; jchange >= 0; jchange -= 1)
+                                    {
+                                        for (k = ksw; k >= 0; --k)
+                                        {
+                                            if (ichange >= 0)
+                                            {
+                                                data[jchange, k] = data[ichange, k];
+                                            }
+                                            else
+                                            {
+                                                data[jchange, k] = 0;
+                                            }
+                                        }
+                                        ichange -= 1;
+                                    }
+                                }
+                            }
+                            else if (neww < oldw)
+                            {
+                                // Narrowing while shifting drops the leftmost oldw - neww columns
+                                // by copying from left to right.
+                                int hosei, hosei2;
+                                ichange = 0;
+
+                                if (0 < neww)
+                                {
+                                    for (hosei2 = neww - 1, hosei = oldw - neww; hosei2 >= 0; hosei2 = hosei2 - 1)
+                                    {
+                                        for (jchange = oldh - 1; jchange >= 0; jchange -= 1)
+                                        {
+                                            data[ichange, jchange] = data[ichange + hosei, jchange];
+                                        }
+                                        ichange = ichange + 1;
+                                    }
+                                }
+                            }
+                        }
+
+                        if (ShiftMapset.shift_y == 1)
+                        {
+                            // Growing taller while shifting pushes rows down from the bottom, with
+                            // zero rows added at the top. Shrinking drops the top oldh - newh
+                            // rows.
+                            if (newh > oldh)
+                            {
+                                for (jchange = neww - 1; jchange >= 0; jchange -= 1)
+                                {
+                                    k = oldh - 1;
+                                    for (ichange = newh - 1; ichange >= 0; ichange -= 1)
+                                    {
+                                        if (k >= 0)
+                                        {
+                                            data[jchange, ichange] = data[jchange, k];
+                                        }
+                                        else
+                                        {
+                                            data[jchange, ichange] = 0;
+                                        }
+                                        k -= 1;
+                                    }
+                                }
+                            }
+                            else if (newh < oldh)
+                            {
+                                int hosei1;
+                                ichange = 0;
+
+                                if (0 < neww)
+                                {
+                                    do
+                                    {
+                                        jchange = 0;
+                                        if (0 < newh)
+                                        {
+                                            hosei1 = oldh - newh;
+                                            do
+                                            {
+                                                data[ichange, jchange] = data[ichange, hosei1 + jchange];
+                                                jchange = jchange + 1;
+                                            }
+                                            while (jchange < newh);
+                                        }
+                                        ichange = ichange + 1;
+                                    }
+                                    while (ichange < neww);
+                                }
+                            }
+                        }
+                    }
+
+                    saved_flag = false;
+
+                    sopt.info_ck = StageOptionFormDialog.info_ck;
+                    sopt.usebgimg = StageOptionFormDialog.fso.usebgimg;
+                    sopt.fnameBG = StageOptionFormDialog.fnameBG;
+                    sopt.usebgimg2 = StageOptionFormDialog.fso.usebgimg2;
+                    sopt.fnameBG2 = StageOptionFormDialog.fso.fnameBG2;
+                    // The colour components come from static fields of the dialog, not from fso
+                    // like most other options.
+                    sopt.BGC_src[0] = StageOptionFormDialog.R;          //0
+                    sopt.BGC_src[1] = StageOptionFormDialog.G;
+                    sopt.BGC_src[2] = StageOptionFormDialog.B;          //2
+                    sopt.bright = StageOptionFormDialog.bright;          //3
+                    sopt.time_max = StageOptionFormDialog.time_max;      //4
+                    sopt.scroll_mode = StageOptionFormDialog.fso.scroll_mode;          //5
+                    sopt.fnameClear = StageOptionFormDialog.fnameClear;  //6
+                    sopt.mapchip_num = StageOptionFormDialog.fso.mapchip_num;          //7
+                    sopt.next_stage = StageOptionFormDialog.fso.next_stage;            //10
+                    sopt.next_stage2 = StageOptionFormDialog.fso.next_stage2;          //11
+                    sopt.DoD = StageOptionFormDialog.fso.DoD;                          //12-15
+                    sopt.fnameBGM = StageOptionFormDialog.fso.fnameBGM;                //16
+                    sopt.bgm_volume = StageOptionFormDialog.fso.bgm_volume;            //17
+                    sopt.infotextcolor1 = StageOptionFormDialog.fso.infotextcolor1;    //20-22
+                    sopt.infotextcolor2 = StageOptionFormDialog.fso.infotextcolor2;    //23-25
+                    sopt.Hitokoto = StageOptionFormDialog.fso.Hitokoto;                //26-55
+                    sopt.size_enemy = StageOptionFormDialog.fso.size_enemy;            //56
+                    sopt.fnamePattern = StageOptionFormDialog.fso.fnamePattern;        //57-62
+                    sopt.draw_water = StageOptionFormDialog.fso.draw_water;            //63
+                    sopt.str_time = StageOptionFormDialog.fso.str_time;                //64
+                    sopt.str_score = StageOptionFormDialog.fso.str_score;              //65
+                    sopt.str_highscore = StageOptionFormDialog.fso.str_highscore;      //66
+                    sopt.str_blockoin = StageOptionFormDialog.fso.str_blockoin;        //67
+                    sopt.str_HP = StageOptionFormDialog.fso.str_HP;                    //68
+                    sopt.mapset_y_num = StageOptionFormDialog.fso.mapset_y_num;        //71
+                    sopt.display_redcoins = StageOptionFormDialog.fso.display_redcoins;//72
+                    sopt.pt_HP = StageOptionFormDialog.fso.pt_HP;//73-74
+                    sopt.stagetitle = StageOptionFormDialog.fso.stagetitle;            //120
+                    sopt.intro_comment = StageOptionFormDialog.fso.intro_comment;      //121-124
+                    sopt.fnameIntro = StageOptionFormDialog.fso.fnameIntro;            //125
+                    sopt.fnameBGMIntro = StageOptionFormDialog.fso.fnameBGMIntro;      //126
+                    sopt.dropped_item = StageOptionFormDialog.fso.dropped_item;        //127
+                    sopt.dropped_item_option = StageOptionFormDialog.fso.dropped_item_option;//128
+                    sopt.hard_mode = StageOptionFormDialog.fso.hard_mode;              //129
+                    sopt.changetochar = StageOptionFormDialog.fso.changetochar;        //130
+                    sopt.story = StageOptionFormDialog.fso.story;                      //131
+                    sopt.str_story = StageOptionFormDialog.fso.str_story;              //132-202
+                    sopt.fnameStoryIMG = StageOptionFormDialog.fso.fnameStoryIMG;      //203
+                    sopt.fnameStoryBGM = StageOptionFormDialog.fso.fnameStoryBGM;      //204
+                    sopt.gameover = StageOptionFormDialog.fso.gameover;                //205
+                    int[] ParamInt3;
+                    ParamInt3 = sopt.BGC_src;
+                    System.Drawing.Color BGColor = System.Drawing.Color.FromArgb(
+                                                                                 ParamInt3[0],
+                                                                                 ParamInt3[1],
+                                                                                 ParamInt3[2]);         //0-3
+
+                    MappictureBox.BackColor = BGColor;
+
+                    // Same normalization as for a new file: a count of 0 becomes 1 with the flag
+                    // set and a 20 by 15 size.
+                    jmax = sopt.mapchip_num * 30;
+                    imax = sopt.mapset_y_num * 30;
+                    sopt.msx1 = 0;
+                    sopt.msy1 = 0;
+
+                    if (sopt.mapchip_num == 0)
+                    {
+                        jmax = 20;
+                        sopt.mapchip_num = 1;
+                        sopt.msx1 = 1;
+                    }
+
+                    if (sopt.mapset_y_num == 0)
+                    {
+                        imax = 15;
+                        sopt.mapset_y_num = 1;
+                        sopt.msy1 = 1;
+                    }
+
+                    int kkk, kkk2, kkk3, kkkh, kkk2h, kkk3h;
+
+                    kkk = 9 - (WIDTH_SIZE / 32);
+                    hScrollBar1.Maximum = jmax + kkk;
+                    kkk2 = WIDTH_SIZE / 32;
+
+                    if (hScrollBar1.Value > jmax - kkk2)
+                    {
+                        kkk3 = WIDTH_SIZE / 32;
+                        hScrollBar1.Value = jmax - kkk3;
+                    }
+
+                    kkkh = 9 - (HEIGHT_SIZE / 32);
+                    vScrollBar1.Maximum = imax + kkkh;
+                    kkk2h = HEIGHT_SIZE / 32;
+
+                    if (vScrollBar1.Value > imax - kkk2h)
+                    {
+                        kkk3h = HEIGHT_SIZE / 32;
+                        vScrollBar1.Value = imax - kkk3h;
+                    }
+
+                    // Rebuilds the text view when it is the one showing, so it reflects the new
+                    // size.
+                    if (Maptextbox.Visible == hyoji)
+                    {
+                        テキスト表示ToolStripMenuItem_Click(sender, e);
+                    }
+
+                    if (MappictureBox.Visible == hyoji)
+                    {
+                        MappictureBox.Invalidate();
+                    }
+                }
+            }
+            else
+            {
+                MessageBox.Show("マップデータを開いてください。", "エラー",
+                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        /// <summary>
+        /// Cut moves the selection, or the single pressed cell, into clipdata and zeroes the
+        /// source, with one undo snapshot. In the text view it uses the TextBox cut.
+        /// </summary>
+        private void 切り取りToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool hyoji = true;
+            if ((MappictureBox.Visible == hyoji))
+            {
+                Pop_undo();
+                if ((brushstyle == 8) && (rcselect == hyoji))
+                {
+                    int j;
+                    int x = 0, tss;
+                    int tempsize = 1 - rcY1;
+                    if (0 < rcY2 + tempsize)
+                    {
+                        do
+                        {
+                            j = 0;
+                            tss = 1 - rcX1;
+                            if (0 < rcX2 + tss)
+                            {
+                                do
+                                {
+                                    if (((rcY1 + x) >= 0) && ((x + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
+                                    {
+                                        clipdata[j, x] = data[rcX1 + j, rcY1 + x];
+                                        data[rcX1 + j, rcY1 + x] = 0;
+                                    }
+                                    j = j + 1;
+                                }
+                                while (j < rcX2 + (1 - rcX1));
+                            }
+                            x = x + 1;
+                        }
+                        while (x < rcY2 + (1 - rcY1));
+                    }
+
+                    // clipX is capped only when it already exceeds the grid. Otherwise it takes
+                    // the width of the selection.
+                    if (clipX > jmax)
+                    {
+                        clipX = jmax;
+                    }
+                    else
+                    {
+                        clipX = rcX2 + (1 - rcX1);
+                    }
+
+                    if (clipY > imax)
+                    {
+                        clipY = imax;
+                    }
+                    else
+                    {
+                        clipY = rcY2 + (1 - rcY1);
+                    }
+                }
+                else
+                {
+                    clipdata[0, 0] = data[X, Y];
+                    data[X, Y] = 0;
+                    clipX = 1;
+                    clipY = 1;
+                }
+                貼り付けToolStripMenuItem.Enabled = true;
+                MappictureBox.Invalidate();
+            }
+
+            if (Maptextbox.Visible == hyoji)
+            {
+                Maptextbox.Cut();
+                貼り付けToolStripMenuItem.Enabled = true;
+            }
+        }
+
+        private void コピーCToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool hyoji = true;
+            if ((MappictureBox.Visible == hyoji))
+            {
+                if ((brushstyle == 8) && (rcselect == hyoji))
+                {
+                    int j;
+                    int x = 0, temp;
+                    int tempsize = 1 - rcY1;
+                    if (0 < rcY2 + tempsize)
+                    {
+                        do
+                        {
+                            j = 0;
+                            temp = 1 - rcX1;
+                            if (0 < rcX2 + temp)
+                            {
+                                do
+                                {
+                                    if (((rcY1 + x) >= 0) && ((x + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
+                                    {
+                                        clipdata[j, x] = data[rcX1 + j, rcY1 + x];
+                                    }
+                                    j = j + 1;
+                                }
+                                while (j < rcX2 + (1 - rcX1));
+                            }
+                            x = x + 1;
+                        }
+                        while (x < rcY2 + (1 - rcY1));
+                    }
+
+                    if (clipX > jmax)
+                    {
+                        clipX = jmax;
+                    }
+                    else
+                    {
+                        clipX = rcX2 + (1 - rcX1);
+                    }
+
+                    if (clipY > imax)
+                    {
+                        clipY = imax;
+                    }
+                    else
+                    {
+                        clipY = rcY2 + (1 - rcY1);
+                    }
+                }
+                else
+                {
+                    clipdata[0, 0] = data[X, Y];
+                    clipX = 1;
+                    clipY = 1;
+                }
+                貼り付けToolStripMenuItem.Enabled = true;
+            }
+
+            if (Maptextbox.Visible == hyoji)
+            {
+                Maptextbox.Copy();
+                貼り付けToolStripMenuItem.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// With the range tool, paste writes the clipboard at X, Y with zero cells transparent and
+        /// selects the pasted area. Otherwise it writes only clipdata[0, 0] to the pressed cell.
+        /// </summary>
+        private void 貼り付けToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool hyoji = true;
+            if ((MappictureBox.Visible == hyoji))
+            {
+                Pop_undo();
+                if (brushstyle == 8)
+                {
+                    int j;
+                    int x = 0;
+                    if (0 < clipY)
+                    {
+                        do
+                        {
+                            j = 0;
+                            if (0 < clipX)
+                            {
+                                do
+                                {
+                                    if (((Y + x) >= 0) && ((Y + x) <= imax) && ((X + j) >= 0) && ((X + j) <= jmax) && (clipdata[j, x] != 0))
+                                    {
+                                        data[X + j, Y + x] = clipdata[j, x];
+                                    }
+                                    j = j + 1;
+                                }
+                                while (j < clipX);
+                            }
+                            x = x + 1;
+                        }
+                        while (x < clipY);
+                    }
+
+                    rcX1 = X;
+                    if (rcX1 < 0)
+                    {
+                        rcX1 = 0;
+                    }
+
+                    rcX2 = X + clipX - 1;
+                    if (rcX2 > jmax)
+                    {
+                        rcX2 = jmax;
+                    }
+
+                    rcY1 = Y;
+                    if (rcY1 < 0)
+                    {
+                        rcY1 = 0;
+                    }
+
+                    rcY2 = Y + clipY - 1;
+                    if (rcY2 > imax)
+                    {
+                        rcY2 = imax;
+                    }
+                    rcselect = true;
+                }
+                else
+                {
+                    data[X, Y] = clipdata[0, 0];
+                }
+                MappictureBox.Invalidate();
+            }
+
+            if (Maptextbox.Visible == hyoji)
+            {
+                Maptextbox.Paste(Clipboard.GetText());
+            }
+        }
+
+        private void 貼り付けToolStripMenuItem_EnabledChanged(object sender, EventArgs e)
+        {
+            貼り付けtoolStripMenuItem1.Enabled = 貼り付けToolStripMenuItem.Enabled;
+            toolStripButton6.Enabled = 貼り付けToolStripMenuItem.Enabled;
+        }
+
+        private void SelectObjectcomboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string[] lsm;
+            lsm = Module1.GetListBoxText(SelectObjectcomboBox.SelectedIndex, Module1.fieldmode);
+            // Lays out three 34-pixel icons per row. For example, 7 entries need 3 rows, which is
+            // 102 pixels.
+            SelectPanelpictureBox.Height = (((lsm.Length - 1) / 3) + 1) * 34;
+            SelectPanelpictureBox.Invalidate();
+        }
+
+        private void SelectPanelpictureBox_MouseUp(object sender, MouseEventArgs e)
+        {
+            int x = e.X, y = e.Y;
+            string[] lsm;
+            char[] chara;
+            int temp3;
+            lsm = Module1.GetListBoxText(SelectObjectcomboBox.SelectedIndex, Module1.fieldmode);
+            if (e.Button == MouseButtons.Left)
+            {
+                // Turns a click into a list index in the same three-column layout, for example
+                // (40, 70) gives 2 * 3 + 1 = 7.
+                temp3 = ((y / 34) * 3) + x / 34;
+
+                if (temp3 < (lsm.Length))
+                {
+                    selecteddata = Module1.SelectObjectNum(SelectObjectcomboBox.SelectedIndex, temp3, Module1.fieldmode);
+                    brushpictureBox.Invalidate();
+
+                    chara = new Char[3];
+                    MaptoolStripStatusLabel.Text = "BrushObjectNo. = ";
+
+                    if (selecteddata <= 99)
+                    {
+                        int te;
+                        te = selecteddata;
+                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + te.ToString();
+                    }
+                    else
+                    {
+                        chara[0] = (char)((selecteddata - 1000) / 26 + 65);
+                        chara[1] = (char)((selecteddata - 1000) % 26 + 65);
+                        char b1;
+                        char b2;
+                        b1 = chara[0];
+                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + b1.ToString();
+
+                        b2 = chara[1];
+                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + b2.ToString();
+                    }
+                }
+            }
+        }
+
+        private void SelectPanelpictureBox_MouseDown(object sender, MouseEventArgs e)
+        {
+            int x = e.X, y = e.Y;
+            spX = x / 34;
+            spY = y / 34;
+            SelectPanelpictureBox.Invalidate();
+        }
+
+        private void MappictureBox_MouseLeave(object sender, EventArgs e)
+        {
+            dragging = false;
+        }
+
+        /// <summary>
+        /// Checks exactly the button for the chosen tool and records it in brushstyle.
+        /// </summary>
+        private void BrushButton(int brush)
+        {
+            bool sss;
+            bool sds;
+            bool asd;
+            bool iui;
+            bool kik;
+            bool lol;
+            bool mom;
+            bool ww;
+            toolStripButton1.Checked = (brush == 0);
+            ww = brush == 1;
+            toolStripButton2.Checked = ww;
+            mom = brush == 2;
+            toolStripButton3.Checked = mom;
+            lol = brush == 3;
+            toolStripButton14.Checked = lol;
+            kik = brush == 4;
+            toolStripButton15.Checked = kik;
+            iui = brush == 5;
+            toolStripButton16.Checked = iui;
+            asd = brush == 6;
+            toolStripButton17.Checked = asd;
+            sds = brush == 7;
+            toolStripButton18.Checked = sds;
+            sss = brush == 8;
+            toolStripButton19.Checked = sss;
+            brushstyle = brush;
+        }
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            BrushButton(0);
+        }
+
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            BrushButton(1);
+        }
+
+        private void toolStripButton3_Click(object sender, EventArgs e)
+        {
+            BrushButton(2);
+        }
+
+        private void toolStripButton14_Click(object sender, EventArgs e)
+        {
+            BrushButton(3);
+        }
+
+        private void toolStripButton15_Click(object sender, EventArgs e)
+        {
+            BrushButton(4);
+        }
+
+        private void toolStripButton16_Click(object sender, EventArgs e)
+        {
+            BrushButton(5);
+        }
+
+        private void toolStripButton17_Click(object sender, EventArgs e)
+        {
+            BrushButton(6);
+        }
+
+        private void toolStripButton18_Click(object sender, EventArgs e)
+        {
+            BrushButton(7);
+        }
+
+        private void toolStripButton19_Click(object sender, EventArgs e)
+        {
+            BrushButton(8);
+            // Choosing the range tool drops any earlier selection.
+            rcselect = false;
+            rcX1 = -1;
+        }
+
+        /// <summary>
+        /// Undo moves snapshot 0 into data and rotates the current grid into slot 9. Redo takes it
+        /// back from there, so the ten slots work as a ring.
+        /// </summary>
+        private void 元に戻すToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool trg = true;
+            if ((MappictureBox.Visible == trg))
+            {
+                int i;
+                int[,] dummy = new int[301, 301];
+
+                Array.Copy(data, dummy, data.Length);
+                Array.Copy(olddata[0], data, data.Length);
+
+                for (i = 0; i < 9; i++)
+                {
+                    Array.Copy(olddata[i + 1], olddata[i], olddata[i + 1].Length);
+                }
+
+                Array.Copy(dummy, olddata[9], dummy.Length );
+
+
+
+                undo = undo - 1;    //アンドゥ回数をひとつ減らす
+
+                if (undo <= 0)
+                {
+                    元に戻すToolStripMenuItem.Enabled = false;  //元に戻すメニューを無効化
+                }
+
+                redo = redo + 1;    //やり直し回数をひとつ増やす
+                やり直しToolStripMenuItem.Enabled = true;
+                MappictureBox.Invalidate();
+            }
+            if ((Maptextbox.Visible == trg) && (Maptextbox.CanUndo == trg))
+            {
+                Maptextbox.Undo();
+            }
+        }
+
+        private void 元に戻すToolStripMenuItem_EnabledChanged(object sender, EventArgs e)
+        {
+            toolStripButton9.Enabled = 元に戻すToolStripMenuItem.Enabled;
+            元に戻すUToolStripMenuItem.Enabled = 元に戻すToolStripMenuItem.Enabled;
+        }
+
+        private void やり直しToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool trg = true;
+
+            if (MappictureBox.Visible == trg)
+            {
+                int i;
+                int[,] dummy = new int[301, 301];
+
+
+                // Redo takes the grid stored in slot 9 by the last undo, moves the other snapshots
+                // back one slot, and puts the current grid in slot 0.
+                Array.Copy(olddata[9], dummy, dummy.Length);
+                
+
+                for (i = 9; i >= 1; i = i - 1)
+                {
+                    Array.Copy(olddata[i - 1], olddata[i], olddata[i].Length);
+                }
+
+                Array.Copy(data, olddata[0], olddata[0].Length); 
+                Array.Copy(dummy, data, data.Length);
+
+                if (undo < 10)
+                {
+                    undo = undo + 1;    //アンドゥ回数をひとつ増やす
+                }
+
+                if (元に戻すToolStripMenuItem.Enabled == false)
+                {
+                    元に戻すToolStripMenuItem.Enabled = true;
+                }
+
+                redo = redo - 1;    //やり直し回数をひとつ減らす
+
+                if (redo <= 0)
+                {
+                    やり直しToolStripMenuItem.Enabled = false;
+                }
+                MappictureBox.Invalidate();
+            }
+        }
+
+        private void やり直しToolStripMenuItem_EnabledChanged(object sender, EventArgs e)
+        {
+            toolStripButton10.Enabled = やり直しToolStripMenuItem.Enabled;
+            やり直しUToolStripMenuItem.Enabled = やり直しToolStripMenuItem.Enabled;
+        }
+
+        /// <summary>
+        /// Asks before discarding unsaved edits. The settings file is written below whether or not
+        /// the close was cancelled.
+        /// </summary>
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            bool trg = true;
+            if ((fileopen == trg) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    e.Cancel = true;
+                }
+            }
+
+
+            StreamWriter sw;
+            sw = new StreamWriter(Application.StartupPath + "\\Masao3MapEditor.ini", false);
+            sw.WriteLine("Lastdir=" + lastdirfname);
+            int i;
+
+            for (i = 0; i < 5; ++i)
+            {
+                // Empty recent slots, marked "ぬるぽ", are left out of the file.
+                if (savedfname[i] != "ぬるぽ")
+                {
+                    int num;
+                    num = i;
+                    sw.WriteLine("PATH" + num + "=" + savedfname[i]);
+                }
+            }
+            sw.WriteLine("Imgdir=" + imgfname);
+            sw.WriteLine("MASAOimg=" + imgptfname[0]);
+            sw.WriteLine("BLOCKimg=" + imgptfname[1]);
+            sw.WriteLine("ENEMYimg=" + imgptfname[2]);
+            sw.WriteLine("ENEMY2img=" + imgptfname[3]);
+            sw.WriteLine("BOSSimg=" + imgptfname[4]);
+            sw.WriteLine("ITEMimg=" + imgptfname[5]);
+            sw.WriteLine("OBJECTimg=" + imgptfname[6]);
+            sw.WriteLine("FIELDOimg=" + imgptfname[7]);
+
+            if (loadbgimg == true)
+            {
+                sw.WriteLine("Bgimg=" + bgimgname);
+            }
+
+            sw.Close();//ファイルを閉じる
+        }
+
+        private void GridtoolStripButton_Click(object sender, EventArgs e)
+        {
+            GridtoolStripButton.Checked = GridtoolStripButton.Checked != true;
+        }
+
+        private void EnphasistoolStripButton_Click(object sender, EventArgs e)
+        {
+            EnphasistoolStripButton.Checked = EnphasistoolStripButton.Checked != true;
+        }
+
+        private void Form1_DragEnter(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+                // Only a single existing file is accepted. Anything else leaves the effect unset,
+                // so the drop is refused.
+                if (fileNames.Length == 1 && System.IO.File.Exists(fileNames[0]))
+                {
+                    e.Effect = DragDropEffects.Copy;
+                }
+            }
+            else
+            {
+                e.Effect = DragDropEffects.None;
+            }
+        }
+
+        private void Form1_DragDrop(object sender, DragEventArgs e)
+        {
+            bool trg = true;
+
+            sopt.info_ck = false;
+
+            pb_clicked = false;
+
+            if ((fileopen == trg) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            string[] drops = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            string temporaryName;
+            temporaryName = drops[0];
+            fname = temporaryName;
+            safefname = temporaryName;
+
+            OpenMapFile();
+        }
+
+        private void GrsizecomboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Indexes 0 and 1 match the two combo entries. Resizing resets the scroll limits with
+            // the same Maximum rule as elsewhere.
+            switch (GrsizecomboBox.SelectedIndex)
+            {
+                case 0:
+                    WIDTH_SIZE = 640;
+                    HEIGHT_SIZE = 480;
+                    break;
+
+                case 1:
+                    WIDTH_SIZE = 512;
+                    HEIGHT_SIZE = 352;
+                    break;
+            }
+
+            MappictureBox.Width = WIDTH_SIZE;
+            MappictureBox.Height = HEIGHT_SIZE;
+            hScrollBar1.Width = WIDTH_SIZE;
+            vScrollBar1.Height = HEIGHT_SIZE;
+
+            //ステージマップの縁(白い部分)を編集可能状態にする
+
+            int hmax, hmax2;
+            hmax = 9 - (WIDTH_SIZE / 32);
+            hScrollBar1.Maximum = jmax + hmax;
+            hmax2 = WIDTH_SIZE / 32;
+
+            if (hScrollBar1.Value > jmax - hmax2)
+            {
+                int hmax3;
+                hmax3 = WIDTH_SIZE / 32;
+                hScrollBar1.Value = jmax - hmax3;
+            }
+
+            int vmax;
+            vmax = 9 - (HEIGHT_SIZE / 32);
+            vScrollBar1.Maximum = imax + vmax;
+            int vmax2;
+            vmax2 = HEIGHT_SIZE / 32;
+
+            if (vScrollBar1.Value > imax - vmax2)
+            {
+                int vmax3;
+                vmax3 = HEIGHT_SIZE / 32;
+                vScrollBar1.Value = imax - vmax3;
+            }
+        }
+
+        /// <summary>
+        /// Each recent-file item opens its slot after the same unsaved-changes check as Open.
+        /// </summary>
+        private void なんとか0ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool TRG = true;
+
+            sopt.info_ck = false;
+
+            pb_clicked = false;
+
+            if ((fileopen == TRG) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            string tempdir = savedfname[0];
+            fname = tempdir;
+            safefname = tempdir;
+
+            OpenMapFile();
+
+        }
+
+        private void なんとか1ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool TRG = true;
+
+            sopt.info_ck = false;
+
+
+            pb_clicked = false;
+
+            if ((fileopen == TRG) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+            string tempdir = savedfname[1];
+            fname = tempdir;
+            safefname = tempdir;
+
+            OpenMapFile();
+        }
+
+        private void なんとか2ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool TRG = true;
+            sopt.info_ck = false;
+
+
+            pb_clicked = false;
+            if ((fileopen == TRG) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            string tempdir = savedfname[2];
+            fname = tempdir;
+            safefname = tempdir;
+
+            OpenMapFile();
+        }
+
+        private void なんとか3ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool TRG = true;
+            sopt.info_ck = false;
+
+            pb_clicked = false;
+
+            if ((fileopen == TRG) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            string tempdir = savedfname[3];
+            fname = tempdir;
+            safefname = tempdir;
+
+            OpenMapFile();
+        }
+
+        private void なんとか4ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool TRG = true;
+            sopt.info_ck = false;
+
+            pb_clicked = false;
+
+            if ((fileopen == TRG) && (!saved_flag))
+            {
+                if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
+                   "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            string tempdir = savedfname[4];
+            fname = tempdir;
+            safefname = tempdir;
+
+            OpenMapFile();
+        }
+
+        private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Runs the chosen game executable in stage debug mode. The arguments are the map path and
+        /// the executable's folder, each in quotes.
+        /// </summary>
+        private void TestplaytoolStripButton_Click(object sender, EventArgs e)
+        {
+            bool TRG = true;
+            if ((fileopen == TRG) && (Module1.fieldmode != TRG))
+            {
+                OpenFileDialog dlg = new OpenFileDialog();
+                //ロード対象のファイルのフィルタを設定する
+
+
+                dlg.Filter = "まさお３(*exe)|*.exe";
+                dlg.InitialDirectory = Application.StartupPath;
+                //ダイアログを表示する
+
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    masao3fname = dlg.FileName;
+                    string sw = Path.GetDirectoryName(dlg.FileName);
+                    Process.Start(masao3fname, "stagedebug \"" + safefname + "\" \"" + sw + "\"");
+                }
+            }
+            else
+            {
+                MessageBox.Show("マップデータを開いてください。", "エラー",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+    }
+}

@@ -39,14 +39,14 @@ internal class Module1 {
                 if (string.CompareOrdinal(info[i], 0, before2, 0, before2.Length) == 0)
                 {
                     *inlns += 4;
-                    // j is the new count. The copy moves j-i-4 elements, which equals the old
+                    // j is the new count. The copy moves j-i-5 elements, which equals the old
                     // count minus (i+1), so every old line after i is moved. For example, with an
                     // old count of 10 and i = 3, the new count is 14 and 6 lines (4..9) move to
                     // 8..13. ConstrainedCopy handles the overlapping ranges inside one array
                     // correctly.
                     var j = *inlns;
                     var start = i + 1;
-                    Array.ConstrainedCopy(info, start, info, i + 5, j - i - 4);
+                    Array.ConstrainedCopy(info, start, info, i + 5, j - i - 5);
                     info[start] = "// 5　ｲｴﾛｰｶﾌﾟｾﾙ or コインx3 が低確率で出る";
                     info[(start + 1)] = "// 6　ｲｴﾛｰｶﾌﾟｾﾙ or コインx3 が中確率で出る";
                     info[(start + 2)] = "// 7　ｲｴﾛｰｶﾌﾟｾﾙ or コインx3 が高確率で出る";
@@ -3410,7 +3410,7 @@ internal class Module1 {
     }
 
 		[STAThread]
-		internal static int main(string[] args)
+		internal static int Main(string[] args)
 		{
             System.Windows.Forms.Application.EnableVisualStyles(); // Visual Stylesを有効にする
             // This must be called before any window is created, or WinForms throws.

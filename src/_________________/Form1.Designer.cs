@@ -355,6 +355,7 @@ namespace マリオ風アクションマップエディタβ
             this.削除DToolStripMenuItem.Name = "削除DToolStripMenuItem";
             this.削除DToolStripMenuItem.Size = new System.Drawing.Size(213, 22);
             this.削除DToolStripMenuItem.Text = "削除(&D)";
+            this.削除DToolStripMenuItem.Click += new System.EventHandler(this.オブジェクト削除ToolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 

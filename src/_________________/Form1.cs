@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using WindowsApplication2;
 
 namespace マリオ風アクションマップエディタβ
 {
@@ -144,6 +145,103 @@ namespace マリオ風アクションマップエディタβ
             // Lets files be dropped on the picture box as well as on the form. The designer wires
             // both to the same drag handlers.
             MappictureBox.AllowDrop = true;
+        }
+
+        /// <summary>
+        /// 配列を用意し、前回終了時の設定ファイル (最近開いたファイル、画像フォルダ、背景画像) を読み込む。
+        /// </summary>
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            data = new int[301, 301];
+            olddata = new int[10][,];
+            for (int i = 0; i < 10; i++)
+            {
+                olddata[i] = new int[301, 301];
+            }
+            clipdata = new int[301, 301];
+            clipdata[0, 0] = -1;    //クリップボードは空
+            str = new string[3112];
+            strinfo = new string[1000];
+            savedfname = new string[] { "ぬるぽ", "ぬるぽ", "ぬるぽ", "ぬるぽ", "ぬるぽ" };
+            bmp = new Bitmap[8];
+            sopt.DoD = new int[4][];
+            sopt.mg_beaten_enemies = new int[2];
+            sopt.Hitokoto = new string[6, 5];
+            sopt.fnamePattern = new string[6];
+            sopt.intro_comment = new string[4];
+
+            //設定ファイルが無いとき(初回起動)の既定値
+            imgfname = Application.StartupPath;
+            imgptfname = new string[] { "player.png", "block.png", "enemy.png", "enemy2.png", "boss.png", "item.png", "object.png", "field.png" };
+
+            string[] imgkeys = { "MASAOimg", "BLOCKimg", "ENEMYimg", "ENEMY2img", "BOSSimg", "ITEMimg", "OBJECTimg", "FIELDOimg" };
+            ToolStripMenuItem[] recent = { なんとか0ToolStripMenuItem, なんとか1ToolStripMenuItem, なんとか2ToolStripMenuItem, なんとか3ToolStripMenuItem, なんとか4ToolStripMenuItem };
+            string ini = Application.StartupPath + "\\Masao3MapEditor.ini";
+
+            if (File.Exists(ini))
+            {
+                foreach (string line in File.ReadAllLines(ini))
+                {
+                    int eq = line.IndexOf('=');
+                    if (eq < 0)
+                    {
+                        continue;
+                    }
+                    string key = line.Substring(0, eq);
+                    string val = line.Substring(eq + 1);
+                    int k = Array.IndexOf(imgkeys, key);
+
+                    if (k >= 0)
+                    {
+                        imgptfname[k] = val;
+                    }
+                    else if (key.StartsWith("PATH"))
+                    {
+                        k = int.Parse(key.Substring(4));
+                        savedfname[k] = val;
+                        recent[k].Text = val;
+                        recent[k].Visible = true;
+                        最近開いたファイルToolStripMenuItem.Enabled = true;
+                    }
+                    else if (key == "Lastdir")
+                    {
+                        lastdirfname = val;
+                    }
+                    else if (key == "Imgdir")
+                    {
+                        imgfname = val;
+                    }
+                    else if ((key == "Bgimg") && File.Exists(val))
+                    {
+                        bgimgname = val;
+                        bgimg = new Bitmap(bgimgname);
+                        loadbgimg = true;
+                    }
+                }
+            }
+            LoadImages();
+
+            GrsizecomboBox.SelectedIndex = 0;
+            brushlistBox1.SelectedIndex = 0;
+            SelectObjectcomboBox.SelectedIndex = 0;
+            Text = version;
+        }
+
+        /// <summary>
+        /// imgfname のフォルダから 8 枚のオブジェクト画像を imgptfname の名前で読み込む。無い画像は null。
+        /// </summary>
+        private void LoadImages()
+        {
+            for (int k = 0; k < 8; k++)
+            {
+                string path = Path.Combine(imgfname, imgptfname[k]);
+                bmp[k] = null;
+                if (File.Exists(path))
+                {
+                    bmp[k] = new Bitmap(path);
+                    loadimage = true;
+                }
+            }
         }
 
         
@@ -892,7 +990,6 @@ namespace マリオ風アクションマップエディタβ
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                int sr1, idx;
                 fileopen = true;
                 fname = dlg.FileName;
                 safefname = dlg.FileName;
@@ -900,94 +997,7 @@ namespace マリオ風アクションマップエディタβ
 
                 Module1.fieldmode = false;
 
-                sr1 = 4;
-
-                // Looks the chosen path up among the five recent entries. sr1 ends at -1 when it
-                // is not there.
-                while ((sr1 >= 0) && (savedfname[sr1] != fname))
-                {
-                    sr1 = sr1 - 1;
-                }
-
-                if (sr1 >= 0)
-                {
-                    idx = sr1;
-
-                    // The path is already listed. Entries above it move down one slot, overwriting
-                    // its old place, and it then goes to slot 0.
-                    while (idx >= 1)
-                    {
-                        int isrt;
-                        isrt = idx - 1;
-                        savedfname[idx] = savedfname[isrt];
-
-                        switch (isrt)
-                        {
-                            case 0:                             //0
-                                なんとか1ToolStripMenuItem.Text = savedfname[idx];
-                                break;
-
-                            case 1:                             //1
-                                なんとか2ToolStripMenuItem.Text = savedfname[idx];
-                                break;
-
-                            case 2:                             //2
-                                なんとか3ToolStripMenuItem.Text = savedfname[idx];
-                                break;
-
-                            case 3:                             //3
-                                なんとか4ToolStripMenuItem.Text = savedfname[idx];
-                                break;
-                            default:
-                                break;
-                        }
-                        idx = isrt;
-                    }
-                }
-                else
-                {
-                    // The path is new. Entries move down one slot and slot 4 drops off. "ぬるぽ"
-                    // marks an empty slot, which is not copied.
-                    for (int i = 4; i >= 1; i = i - 1)          //FILENAMEshift
-                    {
-                        int isrt = i - 1;
-
-                        if (savedfname[isrt] != "ぬるぽ")
-                        {
-                            savedfname[i] = savedfname[isrt];
-
-                            switch (isrt)
-                            {
-                                case 0:                             //0
-                                    なんとか1ToolStripMenuItem.Visible = true;
-                                    なんとか1ToolStripMenuItem.Text = savedfname[i];
-                                    break;
-
-                                case 1:                             //1
-                                    なんとか2ToolStripMenuItem.Visible = true;
-                                    なんとか2ToolStripMenuItem.Text = savedfname[i];
-                                    break;
-
-                                case 2:                             //2
-                                    なんとか3ToolStripMenuItem.Visible = true;
-                                    なんとか3ToolStripMenuItem.Text = savedfname[i];
-                                    break;
-
-                                case 3:                             //3
-                                    なんとか4ToolStripMenuItem.Visible = true;
-                                    なんとか4ToolStripMenuItem.Text = savedfname[i];
-                                    break;
-                                default:
-                                    break;
-                            }
-                        }
-                    }
-                }
-
-                savedfname[0] = fname;
-                なんとか0ToolStripMenuItem.Visible = true;
-                なんとか0ToolStripMenuItem.Text = savedfname[0];
-                最近開いたファイルToolStripMenuItem.Enabled = true;
+                PushRecentFile();
 
                 undo = 0;
                 redo = 0;
@@ -996,7 +1006,7 @@ namespace マリオ風アクションマップエディタβ
 
 
                 //マップファイルを書き込みモードで作成
-                StreamWriter sv = new StreamWriter(fname);
+                StreamWriter sv = new StreamWriter(fname, false, Encoding.GetEncoding("Shift_JIS"));
                 // Room for the map text lines. This caps lines, which is ysets * xsets * 31, at
                 // 3112.
                 str = new string[3112];
@@ -1262,6 +1272,102 @@ namespace マリオ風アクションマップエディタβ
         }
 
         /// <summary>
+        /// fname を最近開いたファイルの先頭に置き、なんとか0～4 のメニューを合わせる。
+        /// </summary>
+        private void PushRecentFile()
+        {
+            int sr1, idx;
+            sr1 = 4;
+
+            // Looks the chosen path up among the five recent entries. sr1 ends at -1 when it
+            // is not there.
+            while ((sr1 >= 0) && (savedfname[sr1] != fname))
+            {
+                sr1 = sr1 - 1;
+            }
+
+            if (sr1 >= 0)
+            {
+                idx = sr1;
+
+                // The path is already listed. Entries above it move down one slot, overwriting
+                // its old place, and it then goes to slot 0.
+                while (idx >= 1)
+                {
+                    int isrt;
+                    isrt = idx - 1;
+                    savedfname[idx] = savedfname[isrt];
+
+                    switch (isrt)
+                    {
+                        case 0:                             //0
+                            なんとか1ToolStripMenuItem.Text = savedfname[idx];
+                            break;
+
+                        case 1:                             //1
+                            なんとか2ToolStripMenuItem.Text = savedfname[idx];
+                            break;
+
+                        case 2:                             //2
+                            なんとか3ToolStripMenuItem.Text = savedfname[idx];
+                            break;
+
+                        case 3:                             //3
+                            なんとか4ToolStripMenuItem.Text = savedfname[idx];
+                            break;
+                        default:
+                            break;
+                    }
+                    idx = isrt;
+                }
+            }
+            else
+            {
+                // The path is new. Entries move down one slot and slot 4 drops off. "ぬるぽ"
+                // marks an empty slot, which is not copied.
+                for (int i = 4; i >= 1; i = i - 1)          //FILENAMEshift
+                {
+                    int isrt = i - 1;
+
+                    if (savedfname[isrt] != "ぬるぽ")
+                    {
+                        savedfname[i] = savedfname[isrt];
+
+                        switch (isrt)
+                        {
+                            case 0:                             //0
+                                なんとか1ToolStripMenuItem.Visible = true;
+                                なんとか1ToolStripMenuItem.Text = savedfname[i];
+                                break;
+
+                            case 1:                             //1
+                                なんとか2ToolStripMenuItem.Visible = true;
+                                なんとか2ToolStripMenuItem.Text = savedfname[i];
+                                break;
+
+                            case 2:                             //2
+                                なんとか3ToolStripMenuItem.Visible = true;
+                                なんとか3ToolStripMenuItem.Text = savedfname[i];
+                                break;
+
+                            case 3:                             //3
+                                なんとか4ToolStripMenuItem.Visible = true;
+                                なんとか4ToolStripMenuItem.Text = savedfname[i];
+                                break;
+                            default:
+                                break;
+                        }
+                    }
+                }
+            }
+
+            savedfname[0] = fname;
+            なんとか0ToolStripMenuItem.Visible = true;
+            なんとか0ToolStripMenuItem.Text = savedfname[0];
+            最近開いたファイルToolStripMenuItem.Enabled = true;
+        }
+
+        /// <summary>
         /// Asks to discard unsaved edits, then opens the chosen file through OpenMapFile. info_ck
         /// and pb_clicked are reset first, so no drag from the old map carries over.
         /// </summary>
@@ -1296,6 +1402,181 @@ namespace マリオ風アクションマップエディタβ
                 lastdirfname = Path.GetDirectoryName(dlg.FileName);
 
                 OpenMapFile();
+            }
+        }
+
+        /// <summary>
+        /// fname のマップファイルを Shift_JIS で読み込み、マップ表示にする。"<--- MAP DATA END --->" より前が
+        /// マップ部分 (str, lines)、その行から後がステージ情報 (strinfo, inlns)。
+        /// </summary>
+        private void OpenMapFile()
+        {
+            string[] filelines = File.ReadAllLines(fname, Encoding.GetEncoding("Shift_JIS"));
+            lines = Array.IndexOf(filelines, "<--- MAP DATA END --->");
+            if (lines < 0)
+            {
+                lines = filelines.Length;
+            }
+            inlns = filelines.Length - lines;
+            Array.Copy(filelines, str, lines);
+            Array.Copy(filelines, lines, strinfo, 0, inlns);
+
+            Module1.fieldmode = (str[0] == "<--- FIELD DATA BEGIN --->");
+
+            Load_STAGE_INFORMATION(strinfo);
+            SetMapSize();
+
+            if (Module1.fieldmode)
+            {
+                LoadFieldFile();
+                lines = lines - 1;  //SaveFile は FIELD DATA BEGIN 行を除いた行数で書く
+            }
+            else
+            {
+                Array.Clear(data, 0, data.Length);
+
+                //SaveFile と同じブロック配置で読み込む
+                for (int i = 0; i < lines; i++)
+                {
+                    int lm = i / 31;
+                    int lmd = i % 31;
+
+                    if (lmd != 0)
+                    {
+                        string[] item = str[i].Split('{', '}')[1].Split(',');
+                        for (int j = 0; j < 30; j++)
+                        {
+                            if (!ParseCell(item[j], out data[i / (sopt.mapset_y_num * 31) * 30 + j, lmd + lm % sopt.mapset_y_num * 30 - 1]))
+                            {
+                                return;
+                            }
+                        }
+                    }
+                }
+            }
+
+            MappictureBox.BackColor = System.Drawing.Color.FromArgb(sopt.BGC_src[0], sopt.BGC_src[1], sopt.BGC_src[2]);
+            fileopen = true;
+            saved_flag = true;
+            undo = 0;
+            redo = 0;
+            元に戻すToolStripMenuItem.Enabled = false;
+            やり直しToolStripMenuItem.Enabled = false;
+            編集EToolStripMenuItem.Enabled = true;
+            Text = version + " [" + fname + "]";
+            PushRecentFile();
+
+            Maptextbox.Visible = false;
+            MappictureBox.Visible = true;
+            MappictureBox.Invalidate();
+        }
+
+        /// <summary>
+        /// 一マス分の文字列を番号にする。数字か、A～Z の二文字 (LoadFieldFile と同じ読み方)。
+        /// それ以外はメッセージを出して false を返す。
+        /// </summary>
+        private static bool ParseCell(string cell, out int num)
+        {
+            cell = cell.Trim();
+            if (int.TryParse(cell, out num))
+            {
+                return true;
+            }
+
+            if ((cell.Length == 2) && (cell[0] >= 'A') && (cell[0] <= 'Z') && (cell[1] >= 'A') && (cell[1] <= 'Z'))
+            {
+                num = (cell[0] * 26) + cell[1] - 755;
+                return true;
+            }
+
+            MessageBox.Show("マップデータに規定外の文字列が入力されています。", "エラー",
+            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        private void 上書き保存ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (fileopen == false)
+            {
+                MessageBox.Show("マップデータを開いてください。", "エラー",
+                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            SaveFile();
+        }
+
+        private void 名前を付けて保存ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (fileopen == false)
+            {
+                MessageBox.Show("マップデータを開いてください。", "エラー",
+                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = "テキストファイル(*.txt)|*.txt";
+            dlg.InitialDirectory = lastdirfname;
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                fname = dlg.FileName;
+                safefname = dlg.FileName;
+                lastdirfname = Path.GetDirectoryName(dlg.FileName);
+
+                SaveFile();
+                PushRecentFile();
+                Text = version + " [" + fname + "]";
+            }
+        }
+
+        /// <summary>
+        /// シート数から jmax, imax とスクロールバーの最大値を決める。
+        /// </summary>
+        private void SetMapSize()
+        {
+            // Same normalization as for a new file: a count of 0 becomes 1 with the flag
+            // set and a 20 by 15 size.
+            jmax = sopt.mapchip_num * 30;
+            imax = sopt.mapset_y_num * 30;
+            sopt.msx1 = 0;
+            sopt.msy1 = 0;
+
+            if (sopt.mapchip_num == 0)
+            {
+                jmax = 20;
+                sopt.mapchip_num = 1;
+                sopt.msx1 = 1;
+            }
+
+            if (sopt.mapset_y_num == 0)
+            {
+                imax = 15;
+                sopt.mapset_y_num = 1;
+                sopt.msy1 = 1;
+            }
+
+            int kkk, kkk2, kkk3, kkkh, kkk2h, kkk3h;
+
+            kkk = 9 - (WIDTH_SIZE / 32);
+            hScrollBar1.Maximum = jmax + kkk;
+            kkk2 = WIDTH_SIZE / 32;
+
+            if (hScrollBar1.Value > jmax - kkk2)
+            {
+                kkk3 = WIDTH_SIZE / 32;
+                hScrollBar1.Value = jmax - kkk3;
+            }
+
+            kkkh = 9 - (HEIGHT_SIZE / 32);
+            vScrollBar1.Maximum = imax + kkkh;
+            kkk2h = HEIGHT_SIZE / 32;
+
+            if (vScrollBar1.Value > imax - kkk2h)
+            {
+                kkk3h = HEIGHT_SIZE / 32;
+                vScrollBar1.Value = imax - kkk3h;
             }
         }
 
@@ -1599,6 +1880,33 @@ namespace マリオ風アクションマップエディタβ
         private void Maptextbox_VisibleChanged(object sender, EventArgs e)
         {
             MappictureBox.Visible = false;
+            画像表示ToolStripMenuItem.Enabled = Maptextbox.Visible;
+        }
+
+        /// <summary>
+        /// テキスト表示の各行の '|' と '|' の間のマスを data に読み戻し、マップ表示に戻す。
+        /// 規定外のマスがあればテキスト表示のまま。
+        /// </summary>
+        private void 画像で表示ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string[] rows = Maptextbox.Lines;
+
+            Pop_undo();
+            //先頭の2行は列番号と区切り線
+            for (int i = 0; i < imax; i++)
+            {
+                string[] item = rows[i + 2].Split('|')[1].Split(',');
+                for (int j = 0; j < jmax; j++)
+                {
+                    if (!ParseCell(item[j], out data[j, i]))
+                    {
+                        return;
+                    }
+                }
+            }
+
+            Maptextbox.Visible = false;
+            MappictureBox.Visible = true;
         }
 
         /// <summary>
@@ -1683,7 +1991,7 @@ namespace マリオ風アクションマップエディタβ
             // own undo.
             if (MappictureBox.Visible == false)
             {
-                貼り付けToolStripMenuItem.Enabled = Clipboard.GetDataObject().GetDataPresent(DataFormats.Text);
+                貼り付けToolStripMenuItem.Enabled = Clipboard.GetDataObject()?.GetDataPresent(DataFormats.Text) == true;
                 やり直しToolStripMenuItem.Enabled = false;
 
                 if (Maptextbox.CanUndo == false)
@@ -1726,6 +2034,137 @@ namespace マリオ風アクションマップエディタβ
         {
             textBox1.Text = string.Format("v={0:D}, h={1:D}", vScrollBar1.Value, hScrollBar1.Value);
             MappictureBox.Invalidate();
+        }
+
+        /// <summary>
+        /// datanum のオブジェクトをシートから dest に描く。シートが読み込まれていなければ何も描かない。
+        /// dest の大きさが 0 のときはオブジェクト本来の大きさで描く。
+        /// </summary>
+        private void DrawObject(Graphics g, int datanum, Rectangle dest)
+        {
+            Rectangle rect = new Rectangle();
+            int kind = 0;
+
+            if (Module1.SelectObject(datanum, ref rect, ref kind, Module1.fieldmode) && (bmp[kind] != null))
+            {
+                if (dest.Width == 0)
+                {
+                    dest.Size = rect.Size;
+                }
+                g.DrawImage(bmp[kind], dest, rect, GraphicsUnit.Pixel);
+            }
+        }
+
+        /// <summary>
+        /// 表示範囲 (jmin, imin から WIDTH_SIZE / 32 × HEIGHT_SIZE / 32 マス) を描く。背景画像、オブジェクト、
+        /// ステージの外の白い縁、グリッド、オブジェクトの注釈、選択範囲とドラッグ中の枠。
+        /// </summary>
+        private void MappictureBox_Paint(object sender, PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            int w = WIDTH_SIZE / 32;
+            int h = HEIGHT_SIZE / 32;
+
+            jmin = hScrollBar1.Value;
+            imin = vScrollBar1.Value;
+
+            if (BgimgcheckBox.Checked && loadbgimg)
+            {
+                g.DrawImage(bgimg, 0, 0);
+            }
+
+            for (int i = 0; i < h; i++)
+            {
+                for (int j = 0; j < w; j++)
+                {
+                    if ((jmin + j >= jmax) || (imin + i >= imax))
+                    {
+                        g.FillRectangle(Brushes.White, j * 32, i * 32, 32, 32);     //ステージの縁
+                    }
+                    else
+                    {
+                        DrawObject(g, data[jmin + j, imin + i], new Rectangle(j * 32, i * 32, 0, 0));
+                    }
+                }
+            }
+
+            if (GridtoolStripButton.Checked)
+            {
+                for (int j = 1; j < w; j++)
+                {
+                    g.DrawLine(Pens.Gray, j * 32, 0, j * 32, HEIGHT_SIZE);
+                }
+                for (int i = 1; i < h; i++)
+                {
+                    g.DrawLine(Pens.Gray, 0, i * 32, WIDTH_SIZE, i * 32);
+                }
+            }
+
+            if (EnphasistoolStripButton.Checked)
+            {
+                for (int i = 0; (i < h) && (imin + i < imax); i++)
+                {
+                    for (int j = 0; (j < w) && (jmin + j < jmax); j++)
+                    {
+                        string antt = "";
+                        if (Module1.CommentObject(data[jmin + j, imin + i], ref antt))
+                        {
+                            g.DrawString(antt, Font, Brushes.Red, j * 32, i * 32);
+                        }
+                    }
+                }
+            }
+
+            if (rcselect)
+            {
+                g.DrawRectangle(Pens.Red, (rcX1 - jmin) * 32, (rcY1 - imin) * 32, (rcX2 - rcX1 + 1) * 32 - 1, (rcY2 - rcY1 + 1) * 32 - 1);
+            }
+
+            if (pb_clicked)
+            {
+                bool brushrect = brushcheckBox.Checked && (brushlistBox1.SelectedIndex == 1);
+                bool toolrect = !brushcheckBox.Checked && ((brushstyle == 2) || ((brushstyle == 8) && !rcselect));
+
+                if (brushrect || toolrect)
+                {
+                    g.DrawRectangle(Pens.Blue, (Math.Min(oldX, drX) - jmin) * 32, (Math.Min(oldY, drY) - imin) * 32,
+                                    (Math.Abs(drX - oldX) + 1) * 32 - 1, (Math.Abs(drY - oldY) + 1) * 32 - 1);
+                }
+
+                if (!brushcheckBox.Checked && (brushstyle == 0) && dragging)
+                {
+                    DrawObject(g, data[oldX, oldY], new Rectangle((X - jmin) * 32, (Y - imin) * 32, 0, 0));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 次に書き込まれるオブジェクト: ブラシ使用中は brushdata、それ以外は selecteddata。
+        /// </summary>
+        private void brushpictureBox_Paint(object sender, PaintEventArgs e)
+        {
+            DrawObject(e.Graphics, brushcheckBox.Checked ? brushdata : selecteddata, new Rectangle(0, 0, 0, 0));
+        }
+
+        /// <summary>
+        /// SelectObjectcomboBox で選んだ種類のオブジェクトを 34 ピクセルのマスに 3 列で並べ、押したマスに枠を描く。
+        /// </summary>
+        private void SelectPanelpictureBox_Paint(object sender, PaintEventArgs e)
+        {
+            string[] lsm = Module1.GetListBoxText(SelectObjectcomboBox.SelectedIndex, Module1.fieldmode);
+
+            for (int k = 0; (lsm != null) && (k < lsm.Length); k++)
+            {
+                Rectangle rect = new Rectangle();
+                int kind = 0;
+
+                if (Module1.SelectImage(SelectObjectcomboBox.SelectedIndex, k, ref rect, ref kind, Module1.fieldmode) && (bmp[kind] != null))
+                {
+                    e.Graphics.DrawImage(bmp[kind], new Rectangle(k % 3 * 34 + 1, k / 3 * 34 + 1, 32, 32), rect, GraphicsUnit.Pixel);
+                }
+            }
+
+            e.Graphics.DrawRectangle(Pens.Red, spX * 34, spY * 34, 33, 33);
         }
 
         /// <summary>
@@ -2777,48 +3216,7 @@ namespace マリオ風アクションマップエディタβ
 
                     MappictureBox.BackColor = BGColor;
 
-                    // Same normalization as for a new file: a count of 0 becomes 1 with the flag
-                    // set and a 20 by 15 size.
-                    jmax = sopt.mapchip_num * 30;
-                    imax = sopt.mapset_y_num * 30;
-                    sopt.msx1 = 0;
-                    sopt.msy1 = 0;
-
-                    if (sopt.mapchip_num == 0)
-                    {
-                        jmax = 20;
-                        sopt.mapchip_num = 1;
-                        sopt.msx1 = 1;
-                    }
-
-                    if (sopt.mapset_y_num == 0)
-                    {
-                        imax = 15;
-                        sopt.mapset_y_num = 1;
-                        sopt.msy1 = 1;
-                    }
-
-                    int kkk, kkk2, kkk3, kkkh, kkk2h, kkk3h;
-
-                    kkk = 9 - (WIDTH_SIZE / 32);
-                    hScrollBar1.Maximum = jmax + kkk;
-                    kkk2 = WIDTH_SIZE / 32;
-
-                    if (hScrollBar1.Value > jmax - kkk2)
-                    {
-                        kkk3 = WIDTH_SIZE / 32;
-                        hScrollBar1.Value = jmax - kkk3;
-                    }
-
-                    kkkh = 9 - (HEIGHT_SIZE / 32);
-                    vScrollBar1.Maximum = imax + kkkh;
-                    kkk2h = HEIGHT_SIZE / 32;
-
-                    if (vScrollBar1.Value > imax - kkk2h)
-                    {
-                        kkk3h = HEIGHT_SIZE / 32;
-                        vScrollBar1.Value = imax - kkk3h;
-                    }
+                    SetMapSize();
 
                     // Rebuilds the text view when it is the one showing, so it reflects the new
                     // size.
@@ -3457,6 +3855,61 @@ namespace マリオ風アクションマップエディタβ
                 int vmax3;
                 vmax3 = HEIGHT_SIZE / 32;
                 vScrollBar1.Value = imax - vmax3;
+            }
+        }
+
+        private void イメージファイルディレクトリ設定ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            dlg.Description = "オブジェクト画像のあるフォルダを選んでください。";
+            dlg.SelectedPath = imgfname;
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                imgfname = dlg.SelectedPath;
+                LoadImages();
+                MappictureBox.Invalidate();
+                SelectPanelpictureBox.Invalidate();
+                brushpictureBox.Invalidate();
+            }
+        }
+
+        private void 背景画像設定ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "画像ファイル(*.bmp;*.png;*.jpg;*.gif)|*.bmp;*.png;*.jpg;*.gif";
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                bgimgname = dlg.FileName;
+                bgimg = new Bitmap(bgimgname);
+                loadbgimg = true;
+                MappictureBox.Invalidate();
+            }
+        }
+
+        private void BgimgcheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            MappictureBox.Invalidate();
+        }
+
+        /// <summary>
+        /// 古いキャラエディット用テキストを Module1.Save_CharEdit で書き換え、同じファイルに書き戻す。
+        /// </summary>
+        private unsafe void キャラエディット書き換えToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "テキストファイル(*.txt)|*.txt";
+
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                string[] src = File.ReadAllLines(dlg.FileName, Encoding.GetEncoding("Shift_JIS"));
+                int n = src.Length;
+
+                strchar = new string[n + 4];    //Save_CharEdit が挿入する4行分の余白
+                src.CopyTo(strchar, 0);
+                Module1.Save_CharEdit(strchar, &n);
+                File.WriteAllLines(dlg.FileName, new ArraySegment<string>(strchar, 0, n), Encoding.GetEncoding("Shift_JIS"));
             }
         }
 

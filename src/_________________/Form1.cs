@@ -183,10 +183,6 @@ namespace マリオ風アクションマップエディタβ
                 foreach (string line in File.ReadAllLines(ini))
                 {
                     int eq = line.IndexOf('=');
-                    if (eq < 0)
-                    {
-                        continue;
-                    }
                     string key = line.Substring(0, eq);
                     string val = line.Substring(eq + 1);
                     int k = Array.IndexOf(imgkeys, key);

@@ -2033,21 +2033,16 @@ namespace マリオ風アクションマップエディタβ
         }
 
         /// <summary>
-        /// datanum のオブジェクトをシートから dest に描く。シートが読み込まれていなければ何も描かない。
-        /// dest の大きさが 0 のときはオブジェクト本来の大きさで描く。
+        /// datanum のオブジェクトをシートから (x, y) に本来の大きさで描く。シートが読み込まれていなければ何も描かない。
         /// </summary>
-        private void DrawObject(Graphics g, int datanum, Rectangle dest)
+        private void DrawObject(Graphics g, int datanum, int x, int y)
         {
             Rectangle rect = new Rectangle();
             int kind = 0;
 
             if (Module1.SelectObject(datanum, ref rect, ref kind, Module1.fieldmode) && (bmp[kind] != null))
             {
-                if (dest.Width == 0)
-                {
-                    dest.Size = rect.Size;
-                }
-                g.DrawImage(bmp[kind], dest, rect, GraphicsUnit.Pixel);
+                g.DrawImage(bmp[kind], new Rectangle(x, y, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
             }
         }
 
@@ -2079,7 +2074,7 @@ namespace マリオ風アクションマップエディタβ
                     }
                     else
                     {
-                        DrawObject(g, data[jmin + j, imin + i], new Rectangle(j * 32, i * 32, 0, 0));
+                        DrawObject(g, data[jmin + j, imin + i], j * 32, i * 32);
                     }
                 }
             }
@@ -2129,7 +2124,7 @@ namespace マリオ風アクションマップエディタβ
 
                 if (!brushcheckBox.Checked && (brushstyle == 0) && dragging)
                 {
-                    DrawObject(g, data[oldX, oldY], new Rectangle((X - jmin) * 32, (Y - imin) * 32, 0, 0));
+                    DrawObject(g, data[oldX, oldY], (X - jmin) * 32, (Y - imin) * 32);
                 }
             }
         }
@@ -2139,7 +2134,7 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void brushpictureBox_Paint(object sender, PaintEventArgs e)
         {
-            DrawObject(e.Graphics, brushcheckBox.Checked ? brushdata : selecteddata, new Rectangle(0, 0, 0, 0));
+            DrawObject(e.Graphics, brushcheckBox.Checked ? brushdata : selecteddata, 0, 0);
         }
 
         /// <summary>

@@ -2473,9 +2473,9 @@ namespace マリオ風アクションマップエディタβ
                                         mx1 = 0;
                                     }
 
-                                    if (mx1 > jmax)
+                                    if (mx1 > jmax - 1)
                                     {
-                                        mx1 = jmax;
+                                        mx1 = jmax - 1;
                                     }
 
                                     if (my1 < 0)
@@ -2489,8 +2489,9 @@ namespace マリオ風アクションマップエディタβ
                                     }
 
                                     Pop_undo();
-                                    data[mx1, my1] = data[oldX, oldY];
+                                    int moved = data[oldX, oldY];   //縁で止めた位置が元の位置と同じでも消えないように
                                     data[oldX, oldY] = 0;
+                                    data[mx1, my1] = moved;
                                 }
                             }
                             break;
@@ -2745,7 +2746,7 @@ namespace マリオ風アクションマップエディタβ
                 }
 
                 // The release cell becomes the new press cell, clamped to rows 0 to imax - 1 and
-                // columns 0 to jmax.
+                // columns 0 to jmax - 1.
                 X = mx1;
                 Y = my1;
 
@@ -2754,9 +2755,9 @@ namespace マリオ風アクションマップエディタβ
                     X = 0;
                 }
 
-                if (X > jmax)
+                if (X > jmax - 1)
                 {
-                    X = jmax;
+                    X = jmax - 1;
                 }
 
                 if (Y < 0)
@@ -3748,11 +3749,13 @@ namespace マリオ風アクションマップエディタβ
         private void GridtoolStripButton_Click(object sender, EventArgs e)
         {
             GridtoolStripButton.Checked = GridtoolStripButton.Checked != true;
+            MappictureBox.Invalidate();
         }
 
         private void EnphasistoolStripButton_Click(object sender, EventArgs e)
         {
             EnphasistoolStripButton.Checked = EnphasistoolStripButton.Checked != true;
+            MappictureBox.Invalidate();
         }
 
         private void Form1_DragEnter(object sender, DragEventArgs e)

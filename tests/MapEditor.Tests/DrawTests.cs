@@ -93,6 +93,46 @@ namespace MapEditor.Tests
         }
 
         [Fact]
+        public void GridAndLabelButtonsRepaintTheMap()
+        {
+            using (var ed = new Editor())
+            {
+                ed.Open(ed.Write("map.txt", Editor.StageMap(1, 1, (x, y) => " 0", "[MAPCHIP NUM] = 1")));
+                var box = ed.Get<PictureBox>("MappictureBox");
+                int paints = 0;
+                box.Paint += (s, e) => paints++;
+                foreach (string button in new[] { "GridtoolStripButton", "EnphasistoolStripButton" })
+                {
+                    box.Update();
+                    paints = 0;
+                    ed.Get<ToolStripButton>(button).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(paints > 0, button);
+                }
+            }
+        }
+
+        [Fact]
+        public void ObjectMovedPastTheRightEdgeStaysInTheLastColumn()
+        {
+            using (var ed = new Editor())
+            {
+                ed.Open(ed.Write("map.txt", Editor.StageMap(2, 2, (x, y) => x == 59 && y == 5 ? "12" : " 0", "[MAPCHIP NUM] = 2", "[MAPSET Y NUM] = 2")));
+                ed.Get<HScrollBar>("hScrollBar1").Value = 40;
+                ed.Get<PictureBox>("MappictureBox").Refresh();
+
+                ed.Call("toolStripButton1_Click");      // 選択移動: from column 59 to the right of the map, same row
+                ed.Mouse("MappictureBox_MouseDown", 19 * 32 + 5, 5 * 32 + 5);
+                ed.Mouse("MappictureBox_MouseMove", 700, 5 * 32 + 5);
+                ed.Mouse("MappictureBox_MouseUp", 700, 5 * 32 + 5);
+
+                Assert.Equal(12, ed.Data[59, 5]);
+                Assert.Equal(0, ed.Data[60, 5]);
+                Assert.StartsWith("X = 59", ed.Get<ToolStripStatusLabel>("MaptoolStripStatusLabel").Text);
+            }
+        }
+
+        [Fact]
         public void StrokeAfterAScrollLandsOnTheScrolledCell()
         {
             using (var ed = new Editor())

@@ -152,7 +152,7 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            data = new int[301, 301];
+            NewMapArrays();
             olddata = new int[10][,];
             for (int i = 0; i < 10; i++)
             {
@@ -160,15 +160,8 @@ namespace マリオ風アクションマップエディタβ
             }
             clipdata = new int[301, 301];
             clipdata[0, 0] = -1;    //クリップボードは空
-            str = new string[3112];
-            strinfo = new string[1000];
             savedfname = new string[] { "ぬるぽ", "ぬるぽ", "ぬるぽ", "ぬるぽ", "ぬるぽ" };
             bmp = new Bitmap[8];
-            sopt.DoD = new int[4][];
-            sopt.mg_beaten_enemies = new int[2];
-            sopt.Hitokoto = new string[6, 5];
-            sopt.fnamePattern = new string[6];
-            sopt.intro_comment = new string[4];
 
             //設定ファイルが無いとき(初回起動)の既定値
             imgfname = Application.StartupPath;
@@ -221,6 +214,21 @@ namespace マリオ風アクションマップエディタβ
             brushlistBox1.SelectedIndex = 0;
             SelectObjectcomboBox.SelectedIndex = 0;
             Text = version;
+        }
+
+        /// <summary>
+        /// マップ一枚分の配列 (マス、マップの行、ステージ情報の行、ステージ設定の中の配列) を新しく用意する。
+        /// </summary>
+        private void NewMapArrays()
+        {
+            data = new int[301, 301];
+            str = new string[3112];
+            strinfo = new string[1000];
+            sopt.DoD = new int[4][];
+            sopt.mg_beaten_enemies = new int[2];
+            sopt.Hitokoto = new string[6, 5];
+            sopt.fnamePattern = new string[6];
+            sopt.intro_comment = new string[4];
         }
 
         /// <summary>
@@ -878,9 +886,9 @@ namespace マリオ風アクションマップエディタβ
 
         /// <summary>
         /// Parses the field part of str into data. The field is always 20 by 15, and any earlier
-        /// stage size is reset first.
+        /// stage size is reset first. Returns false when a cell is refused.
         /// </summary>
-        private void LoadFieldFile()
+        private bool LoadFieldFile()
         {
             int i;
             int j;
@@ -934,9 +942,9 @@ namespace マリオ風アクションマップエディタβ
                                 MessageBox.Show("マップデータに規定外の文字列が入力されています。", "エラー",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                                // Returns at the first bad cell. Rows before it are already parsed
-                                // and the text view is not rebuilt.
-                                return;
+                                // Returns false at the first bad cell. Rows before it are already
+                                // parsed and the text view is not rebuilt.
+                                return false;
                             }
                             // Inverse of the letter code: 755 is 65 * 26 + 65 - 1000. For example,
                             // "PL" gives 80 * 26 + 76 - 755 = 1401.
@@ -949,6 +957,7 @@ namespace マリオ風アクションマップエディタβ
             Maptextbox.Visible = false;
             Maptextbox.Text = "   |";
             ShowFieldText();
+            return true;
         }
 
         /// <summary>
@@ -1393,21 +1402,28 @@ namespace マリオ風アクションマップエディタβ
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                fname = dlg.FileName;
-                safefname = dlg.FileName;
                 lastdirfname = Path.GetDirectoryName(dlg.FileName);
 
-                OpenMapFile();
+                OpenMapFile(dlg.FileName);
             }
         }
 
         /// <summary>
-        /// fname のマップファイルを Shift_JIS で読み込み、マップ表示にする。"<--- MAP DATA END --->" より前が
+        /// path のマップファイルを Shift_JIS で読み込み、マップ表示にする。"<--- MAP DATA END --->" より前が
         /// マップ部分 (str, lines)、その行から後がステージ情報 (strinfo, inlns)。
+        /// 規定外のマスがあれば開かず、今のマップ (マス、設定、大きさ、ファイル名) をそのまま残す。
         /// </summary>
-        private void OpenMapFile()
+        private void OpenMapFile(string path)
         {
-            string[] filelines = File.ReadAllLines(fname, Encoding.GetEncoding("Shift_JIS"));
+            string[] filelines = File.ReadAllLines(path, Encoding.GetEncoding("Shift_JIS"));
+            var keep = (fname, safefname, data, str, strinfo, sopt, lines, inlns, jmax, imax, Module1.fieldmode,
+                        hScrollBar1.Maximum, hScrollBar1.Value, vScrollBar1.Maximum, vScrollBar1.Value);
+            void Refuse() => (fname, safefname, data, str, strinfo, sopt, lines, inlns, jmax, imax, Module1.fieldmode,
+                              hScrollBar1.Maximum, hScrollBar1.Value, vScrollBar1.Maximum, vScrollBar1.Value) = keep;
+
+            fname = path;
+            safefname = path;
+            NewMapArrays();     //今のマップの配列は keep に残る
             lines = Array.IndexOf(filelines, "<--- MAP DATA END --->");
             if (lines < 0)
             {
@@ -1424,13 +1440,15 @@ namespace マリオ風アクションマップエディタβ
 
             if (Module1.fieldmode)
             {
-                LoadFieldFile();
+                if (!LoadFieldFile())
+                {
+                    Refuse();
+                    return;
+                }
                 lines = lines - 1;  //SaveFile は FIELD DATA BEGIN 行を除いた行数で書く
             }
             else
             {
-                Array.Clear(data, 0, data.Length);
-
                 //SaveFile と同じブロック配置で読み込む
                 for (int i = 0; i < lines; i++)
                 {
@@ -1444,6 +1462,7 @@ namespace マリオ風アクションマップエディタβ
                         {
                             if (!ParseCell(item[j], out data[i / (sopt.mapset_y_num * 31) * 30 + j, lmd + lm % sopt.mapset_y_num * 30 - 1]))
                             {
+                                Refuse();
                                 return;
                             }
                         }
@@ -1463,6 +1482,7 @@ namespace マリオ風アクションマップエディタβ
             PushRecentFile();
 
             Maptextbox.Visible = false;
+            MappictureBox.Visible = false;  //表示し直して VisibleChanged でパレットの種類をマップに合わせる
             MappictureBox.Visible = true;
             MappictureBox.Invalidate();
         }
@@ -1931,11 +1951,10 @@ namespace マリオ風アクションマップエディタβ
                 object[] ob1 = new object[] { "空白", "プレイヤー", "ブロック", "敵キャラ", "アイテム", "アイテムブロック", "固定オブジェクト", "可動オブジェクト", "ボスキャラ" };
                 SelectObjectcomboBox.Items.AddRange(ob1);
                 SelectObjectcomboBox.EndUpdate();                       //再描画再開
-                // Clamps the old selection so it stays inside the list. MaxDropDownItems defaults
-                // to 8, which is the last index of the nine stage groups.
-                if (before >= SelectObjectcomboBox.MaxDropDownItems)
+                // Clamps the old selection so it stays inside the list.
+                if (before >= SelectObjectcomboBox.Items.Count)
                 {
-                    before = SelectObjectcomboBox.MaxDropDownItems - 1;
+                    before = SelectObjectcomboBox.Items.Count - 1;
                 }
                 SelectObjectcomboBox.SelectedIndex = before;
             }
@@ -1949,9 +1968,9 @@ namespace マリオ風アクションマップエディタβ
                 object[] ob2 = new object[] { "空白", "プレイヤー", "フィールド" };
                 SelectObjectcomboBox.Items.AddRange(ob2);
                 SelectObjectcomboBox.EndUpdate();                       //再描画再開
-                if (before >= SelectObjectcomboBox.MaxDropDownItems)
+                if (before >= SelectObjectcomboBox.Items.Count)
                 {
-                    before = SelectObjectcomboBox.MaxDropDownItems - 1;
+                    before = SelectObjectcomboBox.Items.Count - 1;
                 }
                 SelectObjectcomboBox.SelectedIndex = before;
             }
@@ -3796,10 +3815,8 @@ namespace マリオ風アクションマップエディタβ
             string[] drops = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             string temporaryName;
             temporaryName = drops[0];
-            fname = temporaryName;
-            safefname = temporaryName;
 
-            OpenMapFile();
+            OpenMapFile(temporaryName);
         }
 
         private void GrsizecomboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -3928,10 +3945,8 @@ namespace マリオ風アクションマップエディタβ
             }
 
             string tempdir = savedfname[0];
-            fname = tempdir;
-            safefname = tempdir;
 
-            OpenMapFile();
+            OpenMapFile(tempdir);
 
         }
 
@@ -3953,10 +3968,8 @@ namespace マリオ風アクションマップエディタβ
                 }
             }
             string tempdir = savedfname[1];
-            fname = tempdir;
-            safefname = tempdir;
 
-            OpenMapFile();
+            OpenMapFile(tempdir);
         }
 
         private void なんとか2ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3976,10 +3989,8 @@ namespace マリオ風アクションマップエディタβ
             }
 
             string tempdir = savedfname[2];
-            fname = tempdir;
-            safefname = tempdir;
 
-            OpenMapFile();
+            OpenMapFile(tempdir);
         }
 
         private void なんとか3ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3999,10 +4010,8 @@ namespace マリオ風アクションマップエディタβ
             }
 
             string tempdir = savedfname[3];
-            fname = tempdir;
-            safefname = tempdir;
 
-            OpenMapFile();
+            OpenMapFile(tempdir);
         }
 
         private void なんとか4ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -4022,10 +4031,8 @@ namespace マリオ風アクションマップエディタβ
             }
 
             string tempdir = savedfname[4];
-            fname = tempdir;
-            safefname = tempdir;
 
-            OpenMapFile();
+            OpenMapFile(tempdir);
         }
 
         private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,6 +14,19 @@ namespace MapEditor.Tests
         private static List<string> TwoByTwo() => Editor.StageMap(2, 2, (x, y) =>
             x == 35 && y == 40 ? "12" : x == 3 && y == 31 ? "PL" : x == 40 && y == 2 ? "BB" : " 0",
             "[MAPCHIP NUM] = 2", "[MAPSET Y NUM] = 2", "[TIME MAX] = 300");
+
+        // A field map: 20 × 15 cells, cell(x, y) gives a cell's text.
+        private static List<string> FieldMap(Func<int, int, string> cell)
+        {
+            var lines = new List<string> { "<--- FIELD DATA BEGIN --->", "/*j    =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19 */" };
+            for (int y = 0; y < 15; y++)
+            {
+                lines.Add(string.Format("/*i={0,3:D}*/{{", y) + string.Concat(Enumerable.Range(0, 20).Select(x => cell(x, y) + ",")) + "},");
+            }
+            lines.Add("<--- MAP DATA END --->");
+            lines.Add("<---STAGE INFOMATION END --->");
+            return lines;
+        }
 
         [Fact]
         public void StageMapOpensWithItsCellsWhereTheFilePutsThem()
@@ -138,20 +152,20 @@ namespace MapEditor.Tests
         [Fact]
         public void FieldMapOpensInFieldModeAndSavesAsAFieldMap()
         {
-            var lines = new List<string> { "<--- FIELD DATA BEGIN --->", "/*j    =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19 */" };
-            for (int y = 0; y < 15; y++)
-            {
-                lines.Add(string.Format("/*i={0,3:D}*/{{", y) + string.Concat(Enumerable.Range(0, 20).Select(x => x == 4 && y == 14 ? "PL," : x == y ? "12," : " 1,")) + "},");
-            }
-            lines.Add("<--- MAP DATA END --->");
-            lines.Add("<---STAGE INFOMATION END --->");
+            var lines = FieldMap((x, y) => x == 4 && y == 14 ? "PL" : x == y ? "12" : " 1");
 
             using (var ed = new Editor())
             {
+                // Over a stage map whose palette shows 敵キャラ: the palette then lists the field's categories.
+                ed.Open(ed.Write("map.txt", TwoByTwo()));
+                var categories = ed.Get<ComboBox>("SelectObjectcomboBox");
+                categories.SelectedIndex = 3;
                 string path = ed.Write("field.txt", lines);
                 ed.Open(path);
 
                 Assert.True(Module1.fieldmode);
+                Assert.Equal(new[] { "空白", "プレイヤー", "フィールド" }, categories.Items.Cast<string>());
+                categories.SelectedIndex = 2;
                 Assert.Equal(20, ed.Get<int>("jmax"));
                 Assert.Equal(15, ed.Get<int>("imax"));
                 Assert.Equal(12, ed.Data[7, 7]);
@@ -167,13 +181,30 @@ namespace MapEditor.Tests
         {
             using (var ed = new Editor())
             {
-                string path = ed.Write("bad.txt", Editor.StageMap(1, 1, (x, y) => x == 3 && y == 3 ? "A1" : " 0", "[MAPCHIP NUM] = 1"));
+                var good = TwoByTwo();
+                string map = ed.Write("map.txt", good);
+                ed.Open(map);
+                string title = ed.Form.Text;
+
+                // A stage map through 開く, then a field map dropped on the window.
+                var bad = Editor.StageMap(1, 1, (x, y) => x == 3 && y == 3 ? "A1" : " 0", "[MAPCHIP NUM] = 1");
+                string path = ed.Write("bad.txt", bad);
+                string field = ed.Write("badfield.txt", FieldMap((x, y) => x == 3 && y == 3 ? "1x" : " 0"));
                 var seen = new List<string>();
                 Dialogs.Answer(Dialogs.File(path), Dialogs.Message(seen));
                 ed.Call("開くToolStripMenuItem_Click");
+                Dialogs.Answer(Dialogs.Message(seen));
+                ed.Call("Form1_DragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { field }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 
-                Assert.Equal(new[] { "マップデータに規定外の文字列が入力されています。" }, seen);
-                Assert.False(ed.Get<bool>("fileopen"));
+                Assert.Equal(new[] { "マップデータに規定外の文字列が入力されています。", "マップデータに規定外の文字列が入力されています。" }, seen);
+                Assert.False(Module1.fieldmode);
+                Assert.Equal(12, ed.Data[35, 40]);
+                Assert.Equal(60, ed.Get<int>("jmax"));
+                Assert.Equal(map, ed.Get<string>("fname"));
+                Assert.Equal(title, ed.Form.Text);
+                ed.Call("上書き保存ToolStripMenuItem_Click");
+                Assert.Equal(good, File.ReadAllLines(map, Editor.ShiftJis));
+                Assert.Equal(bad, File.ReadAllLines(path, Editor.ShiftJis));
             }
         }
 

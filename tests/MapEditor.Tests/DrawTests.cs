@@ -194,6 +194,70 @@ namespace MapEditor.Tests
         }
 
         [Fact]
+        public void UndoTwiceTakesBothEditsBackAndRedoGivesTheFirstAgain()
+        {
+            using (var ed = new Editor())
+            {
+                ed.Open(ed.Write("map.txt", Editor.StageMap(1, 1, (x, y) => x == 5 && y == 5 ? " 9" : " 0", "[MAPCHIP NUM] = 1")));
+                ed.Get<PictureBox>("MappictureBox").Refresh();
+                int pen = ed.Get<int>("selecteddata");
+
+                ed.Call("toolStripButton2_Click");      // ペン at (1, 1), then 消しゴム at (5, 5)
+                ed.Mouse("MappictureBox_MouseDown", 32 + 5, 32 + 5);
+                ed.Mouse("MappictureBox_MouseUp", 32 + 5, 32 + 5);
+                ed.Call("toolStripButton14_Click");
+                ed.Mouse("MappictureBox_MouseDown", 5 * 32 + 5, 5 * 32 + 5);
+                ed.Mouse("MappictureBox_MouseUp", 5 * 32 + 5, 5 * 32 + 5);
+                Assert.Equal(pen, ed.Data[1, 1]);
+                Assert.Equal(0, ed.Data[5, 5]);
+
+                var undo = ed.Get<ToolStripMenuItem>("元に戻すToolStripMenuItem");
+                undo.PerformClick();
+                undo.PerformClick();
+                Assert.Equal(0, ed.Data[1, 1]);
+                Assert.Equal(9, ed.Data[5, 5]);
+                Assert.False(undo.Enabled);
+
+                ed.Get<ToolStripMenuItem>("やり直しToolStripMenuItem").PerformClick();
+                Assert.Equal(pen, ed.Data[1, 1]);
+                Assert.Equal(9, ed.Data[5, 5]);
+            }
+        }
+
+        [Fact]
+        public void CopyPasteAndCutOfARange()
+        {
+            using (var ed = new Editor())
+            {
+                ed.Open(ed.Write("map.txt", Editor.StageMap(1, 1, (x, y) => x == 2 && y == 1 ? "12" : x == 3 && y == 2 ? "PL" : " 0", "[MAPCHIP NUM] = 1")));
+                ed.Get<PictureBox>("MappictureBox").Refresh();
+
+                ed.Call("toolStripButton19_Click");     // 範囲選択 of (2, 1) to (3, 2), コピー, then 貼り付け at (10, 10)
+                ed.Mouse("MappictureBox_MouseDown", 2 * 32 + 5, 32 + 5);
+                ed.Mouse("MappictureBox_MouseMove", 3 * 32 + 5, 2 * 32 + 5);
+                ed.Mouse("MappictureBox_MouseUp", 3 * 32 + 5, 2 * 32 + 5);
+                ed.Get<ToolStripMenuItem>("コピーCToolStripMenuItem").PerformClick();
+                ed.Mouse("MappictureBox_MouseDown", 10 * 32 + 5, 10 * 32 + 5);
+                ed.Mouse("MappictureBox_MouseUp", 10 * 32 + 5, 10 * 32 + 5);
+                ed.Get<ToolStripMenuItem>("貼り付けToolStripMenuItem").PerformClick();
+                Assert.Equal(12, ed.Data[10, 10]);
+                Assert.Equal(1401, ed.Data[11, 11]);
+                Assert.Equal(12, ed.Data[2, 1]);
+                Assert.Equal(1401, ed.Data[3, 2]);
+
+                // The pasted range is selected: 切り取り empties it, and 貼り付け at (0, 5) puts it there.
+                ed.Get<ToolStripMenuItem>("切り取りToolStripMenuItem").PerformClick();
+                Assert.Equal(0, ed.Data[10, 10]);
+                Assert.Equal(0, ed.Data[11, 11]);
+                ed.Mouse("MappictureBox_MouseDown", 5, 5 * 32 + 5);
+                ed.Mouse("MappictureBox_MouseUp", 5, 5 * 32 + 5);
+                ed.Get<ToolStripMenuItem>("貼り付けToolStripMenuItem").PerformClick();
+                Assert.Equal(12, ed.Data[0, 5]);
+                Assert.Equal(1401, ed.Data[1, 6]);
+            }
+        }
+
+        [Fact]
         public void PaletteClickSelectsTheNumberAndTheBrushShowsIt()
         {
             using (var ed = WithSheets())

@@ -1418,8 +1418,14 @@ namespace マリオ風アクションマップエディタβ
             string[] filelines = File.ReadAllLines(path, Encoding.GetEncoding("Shift_JIS"));
             var keep = (fname, safefname, data, str, strinfo, sopt, lines, inlns, jmax, imax, Module1.fieldmode,
                         hScrollBar1.Maximum, hScrollBar1.Value, vScrollBar1.Maximum, vScrollBar1.Value);
-            void Refuse() => (fname, safefname, data, str, strinfo, sopt, lines, inlns, jmax, imax, Module1.fieldmode,
-                              hScrollBar1.Maximum, hScrollBar1.Value, vScrollBar1.Maximum, vScrollBar1.Value) = keep;
+            void Refuse()
+            {
+                (fname, safefname, data, str, strinfo, sopt, lines, inlns, jmax, imax, Module1.fieldmode,
+                 hScrollBar1.Maximum, hScrollBar1.Value, vScrollBar1.Maximum, vScrollBar1.Value) = keep;
+                MappictureBox.Invalidate();     //メッセージの間に読みかけのマップで描かれた表示を描き直す
+                SelectPanelpictureBox.Invalidate();
+                brushpictureBox.Invalidate();
+            }
 
             fname = path;
             safefname = path;

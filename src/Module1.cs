@@ -3111,9 +3111,7 @@ internal class Module1 {
     }
 
     /// <summary>
-    /// Empty entries are removed before indexing, so sep[1] is the filename only when the text
-    /// before the quotes is not empty. A quoted empty name leaves only one part, and sep[1] then
-    /// throws.
+    /// sep[1] is the text between the first two quotes, so a quoted empty name gives "".
     /// </summary>
     internal static string Load_FILENAME_BACKGROUND(string[] info, int inlns)
     {
@@ -3128,7 +3126,7 @@ internal class Module1 {
             {
                 if (string.CompareOrdinal(info[i], 0, keyword, 0, keyword.Length) == 0)
                 {
-                    sep = info[i].Split(new char[] { '"' }, StringSplitOptions.RemoveEmptyEntries);
+                    sep = info[i].Split(new char[] { '"' }, StringSplitOptions.None);
                     return sep[1];
                 }
                 i++;

@@ -13,7 +13,7 @@ namespace MapEditor.Tests
         // 2 × 2 sheets: a number in the lower right sheet, two-letter cells in the lower left and upper right ones.
         private static List<string> TwoByTwo() => Editor.StageMap(2, 2, (x, y) =>
             x == 35 && y == 40 ? "12" : x == 3 && y == 31 ? "PL" : x == 40 && y == 2 ? "BB" : " 0",
-            "[MAPCHIP NUM] = 2", "[MAPSET Y NUM] = 2", "[TIME MAX] = 300");
+            "[MAPCHIP NUM] = 2", "[MAPSET Y NUM] = 2", "[TIME MAX] = 300", "[FILENAME BACKGROUND] = \"\"");
 
         // A field map: 20 × 15 cells, cell(x, y) gives a cell's text.
         private static List<string> FieldMap(Func<int, int, string> cell)
@@ -44,6 +44,7 @@ namespace MapEditor.Tests
                 Assert.Equal(60, ed.Get<int>("jmax"));
                 Assert.Equal(60, ed.Get<int>("imax"));
                 Assert.Equal(300, ed.Get<WindowsApplication2.Stage_Options>("sopt").time_max);
+                Assert.Equal("", ed.Get<WindowsApplication2.Stage_Options>("sopt").fnameBG);
                 Assert.True(ed.Get<PictureBox>("MappictureBox").Visible);
                 Assert.False(ed.Get<TextBox>("Maptextbox").Visible);
                 Assert.EndsWith("[" + path + "]", ed.Form.Text);

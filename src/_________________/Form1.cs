@@ -936,8 +936,8 @@ namespace マリオ風アクションマップエディタβ
                         // the first in A to Z.
                         if (!int.TryParse(item[x], out data[x, j - 1]))
                         {
-                            chara = item[x].ToCharArray(0, 2);
-                            if ((item[x].Length > 2) || !(chara[0] <= 90 && chara[0] >= 65))
+                            chara = item[x].PadRight(2).ToCharArray(0, 2);
+                            if ((item[x].Length != 2) || !(chara[0] <= 90 && chara[0] >= 65))
                             {
                                 MessageBox.Show("マップデータに規定外の文字列が入力されています。", "エラー",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -2552,7 +2552,7 @@ namespace マリオ風アクションマップエディタβ
                                         js2 = drX;
                                     }
 
-                                    for (int j = js2; ((j <= oldX) || (j <= drX)) && (j <= jmax); ++j)
+                                    for (int j = js2; ((j <= oldX) || (j <= drX)) && (j <= jmax - 1); ++j)
                                     {
                                         if ((i >= 0) && (j >= 0))
                                         {
@@ -2747,9 +2747,9 @@ namespace マリオ風アクションマップエディタβ
                                 qt1 = drY;
                             }
 
-                            // The brush rectangle writes brushdata without clamping to the grid,
-                            // unlike the tool version above.
-                            for (int q = qt1; (q <= oldY) || (q <= drY); ++q)
+                            // The brush rectangle writes brushdata inside the grid only, like the
+                            // tool version above.
+                            for (int q = qt1; ((q <= oldY) || (q <= drY)) && (q <= imax - 1); ++q)
                             {
                                 int qt2;
                                 if (oldX < drX)
@@ -2761,9 +2761,12 @@ namespace マリオ風アクションマップエディタβ
                                     qt2 = drX;
                                 }
 
-                                for (int w = qt2; (w <= oldX) || (w <= drX); ++w)
+                                for (int w = qt2; ((w <= oldX) || (w <= drX)) && (w <= jmax - 1); ++w)
                                 {
-                                    data[w, q] = brushdata;
+                                    if ((q >= 0) && (w >= 0))
+                                    {
+                                        data[w, q] = brushdata;
+                                    }
                                 }
                             }
                         }
@@ -3246,6 +3249,10 @@ namespace マリオ風アクションマップエディタβ
                     {
                         MappictureBox.Invalidate();
                     }
+                }
+                else
+                {
+                    SetMapSize();       //キャンセル: 0 にした枚数を 1 に戻す
                 }
             }
             else

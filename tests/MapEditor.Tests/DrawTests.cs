@@ -190,6 +190,14 @@ namespace MapEditor.Tests
                 Assert.Equal(0, ed.Data[2, 1]);
                 Assert.Equal(0, ed.Data[10, 10]);
                 Assert.Equal(80, ed.Data[11, 10]);
+
+                ed.Get<CheckBox>("brushcheckBox").Checked = true;      // ブラシの四角: from (1, 1) past the top left corner
+                ed.Get<ListBox>("brushlistBox1").SelectedIndex = 1;
+                ed.Mouse("MappictureBox_MouseDown", 32 + 5, 32 + 5);
+                ed.Mouse("MappictureBox_MouseMove", -40, -40);
+                ed.Mouse("MappictureBox_MouseUp", -40, -40);
+                Assert.Equal(ed.Get<int>("brushdata"), ed.Data[0, 0]);
+                Assert.Equal(ed.Get<int>("brushdata"), ed.Data[1, 1]);
             }
         }
 

@@ -62,6 +62,11 @@ namespace MapEditor.Tests
 
                 Assert.Equal(20, ed.Get<int>("jmax"));
                 Assert.Equal(15, ed.Get<int>("imax"));
+                // Cancelled, the options dialog leaves the one screen as it was, and the map still saves.
+                Dialogs.Answer(Dialogs.Form<StageOptionFormDialog>(null, "Cancelbutton"));
+                ed.Call("設定ToolStripMenuItem_Click");
+                ed.Call("上書き保存ToolStripMenuItem_Click");
+                Assert.Equal(lines, File.ReadAllLines(path, Editor.ShiftJis));
                 // The options dialog shows the counts as 0, and the file keeps them as 0.
                 Dialogs.Answer(Dialogs.Form<StageOptionFormDialog>(d =>
                 {
@@ -240,6 +245,7 @@ namespace MapEditor.Tests
                 cells[36] = " 3";
                 parts[1] = string.Join(",", cells);
                 rows[42] = string.Join("|", parts);
+
                 text.Lines = rows;
                 ed.Call("画像で表示ToolStripMenuItem_Click");
 

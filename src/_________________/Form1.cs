@@ -967,7 +967,6 @@ namespace マリオ風アクションマップエディタβ
         private void 新規作成ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool TRG = true;
-            sopt.info_ck = false;
             string[] hsara = new string[3];
             if ((fileopen == TRG) && (!saved_flag))
             {
@@ -995,6 +994,7 @@ namespace マリオ風アクションマップエディタβ
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
+                sopt.info_ck = false;
                 fileopen = true;
                 fname = dlg.FileName;
                 safefname = dlg.FileName;
@@ -1373,14 +1373,12 @@ namespace マリオ風アクションマップエディタβ
         }
 
         /// <summary>
-        /// Asks to discard unsaved edits, then opens the chosen file through OpenMapFile. info_ck
-        /// and pb_clicked are reset first, so no drag from the old map carries over.
+        /// Asks to discard unsaved edits, then opens the chosen file through OpenMapFile. pb_clicked
+        /// is reset first, so no drag from the old map carries over; info_ck once a file is chosen.
         /// </summary>
         private void 開くToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool trg = true;
-
-            sopt.info_ck = false;
 
             pb_clicked = false;
 
@@ -1404,6 +1402,7 @@ namespace マリオ風アクションマップエディタβ
             {
                 lastdirfname = Path.GetDirectoryName(dlg.FileName);
 
+                sopt.info_ck = false;
                 OpenMapFile(dlg.FileName);
             }
         }
@@ -1622,9 +1621,9 @@ namespace マリオ風アクションマップエディタβ
                 int PyNum;
                 PyNum = sopt.mapset_y_num * sopt.mapchip_num * 31;
 
-                // Grows lines when the sheet counts now need more rows than were loaded, so new
-                // blocks get written.
-                if (lines < PyNum)
+                // Sets lines to what the sheet counts need, so new blocks get written and the
+                // blocks of a smaller map are not.
+                if (lines != PyNum)
                 {
                     lines = sopt.mapset_y_num * sopt.mapchip_num * 31;
                 }
@@ -1907,7 +1906,7 @@ namespace マリオ風アクションマップエディタβ
 
         /// <summary>
         /// テキスト表示の各行の '|' と '|' の間のマスを data に読み戻し、マップ表示に戻す。
-        /// 規定外のマスがあればテキスト表示のまま。
+        /// 規定外のマスや欠けた行・マスがあればテキスト表示のまま。
         /// </summary>
         private void 画像で表示ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -1917,10 +1916,10 @@ namespace マリオ風アクションマップエディタβ
             //先頭の2行は列番号と区切り線
             for (int i = 0; i < imax; i++)
             {
-                string[] item = rows[i + 2].Split('|')[1].Split(',');
+                string[] item = ((i + 2 < rows.Length ? rows[i + 2] : "") + "|").Split('|')[1].Split(',');
                 for (int j = 0; j < jmax; j++)
                 {
-                    if (!ParseCell(item[j], out data[j, i]))
+                    if (!ParseCell(j < item.Length ? item[j] : "", out data[j, i]))
                     {
                         return;
                     }
@@ -3301,9 +3300,8 @@ namespace マリオ風アクションマップエディタβ
                         while (x < rcY2 + (1 - rcY1));
                     }
 
-                    // clipX is capped only when it already exceeds the grid. Otherwise it takes
-                    // the width of the selection.
-                    if (clipX > jmax)
+                    // clipX takes the width of the selection, capped at the grid.
+                    if (rcX2 + (1 - rcX1) > jmax)
                     {
                         clipX = jmax;
                     }
@@ -3312,7 +3310,7 @@ namespace マリオ風アクションマップエディタβ
                         clipX = rcX2 + (1 - rcX1);
                     }
 
-                    if (clipY > imax)
+                    if (rcY2 + (1 - rcY1) > imax)
                     {
                         clipY = imax;
                     }
@@ -3372,7 +3370,7 @@ namespace マリオ風アクションマップエディタβ
                         while (x < rcY2 + (1 - rcY1));
                     }
 
-                    if (clipX > jmax)
+                    if (rcX2 + (1 - rcX1) > jmax)
                     {
                         clipX = jmax;
                     }
@@ -3381,7 +3379,7 @@ namespace マリオ風アクションマップエディタβ
                         clipX = rcX2 + (1 - rcX1);
                     }
 
-                    if (clipY > imax)
+                    if (rcY2 + (1 - rcY1) > imax)
                     {
                         clipY = imax;
                     }
@@ -3665,6 +3663,7 @@ namespace マリオ風アクションマップエディタβ
 
                 redo = redo + 1;    //やり直し回数をひとつ増やす
                 やり直しToolStripMenuItem.Enabled = true;
+                saved_flag = false;
                 MappictureBox.Invalidate();
             }
             if ((Maptextbox.Visible == trg) && (Maptextbox.CanUndo == trg))
@@ -3718,6 +3717,7 @@ namespace マリオ風アクションマップエディタβ
                 {
                     やり直しToolStripMenuItem.Enabled = false;
                 }
+                saved_flag = false;
                 MappictureBox.Invalidate();
             }
         }
@@ -3812,8 +3812,6 @@ namespace マリオ風アクションマップエディタβ
         {
             bool trg = true;
 
-            sopt.info_ck = false;
-
             pb_clicked = false;
 
             if ((fileopen == trg) && (!saved_flag))
@@ -3829,6 +3827,7 @@ namespace マリオ風アクションマップエディタβ
             string temporaryName;
             temporaryName = drops[0];
 
+            sopt.info_ck = false;
             OpenMapFile(temporaryName);
         }
 
@@ -3944,8 +3943,6 @@ namespace マリオ風アクションマップエディタβ
         {
             bool TRG = true;
 
-            sopt.info_ck = false;
-
             pb_clicked = false;
 
             if ((fileopen == TRG) && (!saved_flag))
@@ -3959,6 +3956,7 @@ namespace マリオ風アクションマップエディタβ
 
             string tempdir = savedfname[0];
 
+            sopt.info_ck = false;
             OpenMapFile(tempdir);
 
         }
@@ -3966,8 +3964,6 @@ namespace マリオ風アクションマップエディタβ
         private void なんとか1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool TRG = true;
-
-            sopt.info_ck = false;
 
 
             pb_clicked = false;
@@ -3982,14 +3978,13 @@ namespace マリオ風アクションマップエディタβ
             }
             string tempdir = savedfname[1];
 
+            sopt.info_ck = false;
             OpenMapFile(tempdir);
         }
 
         private void なんとか2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool TRG = true;
-            sopt.info_ck = false;
-
 
             pb_clicked = false;
             if ((fileopen == TRG) && (!saved_flag))
@@ -4003,13 +3998,13 @@ namespace マリオ風アクションマップエディタβ
 
             string tempdir = savedfname[2];
 
+            sopt.info_ck = false;
             OpenMapFile(tempdir);
         }
 
         private void なんとか3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool TRG = true;
-            sopt.info_ck = false;
 
             pb_clicked = false;
 
@@ -4024,13 +4019,13 @@ namespace マリオ風アクションマップエディタβ
 
             string tempdir = savedfname[3];
 
+            sopt.info_ck = false;
             OpenMapFile(tempdir);
         }
 
         private void なんとか4ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool TRG = true;
-            sopt.info_ck = false;
 
             pb_clicked = false;
 
@@ -4045,6 +4040,7 @@ namespace マリオ風アクションマップエディタβ
 
             string tempdir = savedfname[4];
 
+            sopt.info_ck = false;
             OpenMapFile(tempdir);
         }
 

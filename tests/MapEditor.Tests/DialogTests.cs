@@ -92,6 +92,9 @@ namespace MapEditor.Tests
                     Control<NumericUpDown>(d, "BnumericUpDown").Value = 30;
                 }));
                 ed.Call("設定ToolStripMenuItem_Click");
+                // 開く, then No to discarding the changes: the options are still written.
+                Dialogs.Answer(Dialogs.Message(new List<string>(), "No"));
+                ed.Call("開くToolStripMenuItem_Click");
                 ed.Call("上書き保存ToolStripMenuItem_Click");
 
                 var lines = File.ReadAllLines(path, Editor.ShiftJis);
@@ -121,6 +124,14 @@ namespace MapEditor.Tests
 
                 ed.Call("上書き保存ToolStripMenuItem_Click");
                 Assert.Equal(3 * 31, System.Array.IndexOf(File.ReadAllLines(path, Editor.ShiftJis), "<--- MAP DATA END --->"));
+
+                // Narrowed to one sheet, the file gets one block.
+                Dialogs.Answer(
+                    Dialogs.Form<StageOptionFormDialog>(d => Control<NumericUpDown>(d, "mapchip_numnumericUpDown").Value = 1),
+                    Dialogs.Form<ShiftMapset>(null));
+                ed.Call("設定ToolStripMenuItem_Click");
+                ed.Call("上書き保存ToolStripMenuItem_Click");
+                Assert.Equal(31, System.Array.IndexOf(File.ReadAllLines(path, Editor.ShiftJis), "<--- MAP DATA END --->"));
             }
         }
     }

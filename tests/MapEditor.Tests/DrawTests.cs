@@ -226,9 +226,14 @@ namespace MapEditor.Tests
                 Assert.Equal(9, ed.Data[5, 5]);
                 Assert.False(undo.Enabled);
 
+                ed.Call("上書き保存ToolStripMenuItem_Click");
                 ed.Get<ToolStripMenuItem>("やり直しToolStripMenuItem").PerformClick();
                 Assert.Equal(pen, ed.Data[1, 1]);
                 Assert.Equal(9, ed.Data[5, 5]);
+                Assert.False(ed.Get<bool>("saved_flag"));
+                ed.Call("上書き保存ToolStripMenuItem_Click");
+                undo.PerformClick();
+                Assert.False(ed.Get<bool>("saved_flag"));
             }
         }
 
@@ -237,6 +242,18 @@ namespace MapEditor.Tests
         {
             using (var ed = new Editor())
             {
+                // First a copy of (0, 0) to (49, 1) on a wider map: the smaller copy below pastes only its own cells.
+                ed.Open(ed.Write("wide.txt", Editor.StageMap(2, 1, (x, y) => x == 2 && y == 1 ? " 9" : " 0", "[MAPCHIP NUM] = 2")));
+                ed.Get<PictureBox>("MappictureBox").Refresh();
+                ed.Call("toolStripButton19_Click");
+                ed.Mouse("MappictureBox_MouseDown", 5, 5);
+                ed.Get<HScrollBar>("hScrollBar1").Value = 30;
+                ed.Get<PictureBox>("MappictureBox").Refresh();
+                ed.Mouse("MappictureBox_MouseMove", 19 * 32 + 5, 32 + 5);
+                ed.Mouse("MappictureBox_MouseUp", 19 * 32 + 5, 32 + 5);
+                ed.Get<ToolStripMenuItem>("コピーCToolStripMenuItem").PerformClick();
+                ed.Get<HScrollBar>("hScrollBar1").Value = 0;
+
                 ed.Open(ed.Write("map.txt", Editor.StageMap(1, 1, (x, y) => x == 2 && y == 1 ? "12" : x == 3 && y == 2 ? "PL" : " 0", "[MAPCHIP NUM] = 1")));
                 ed.Get<PictureBox>("MappictureBox").Refresh();
 
@@ -250,6 +267,7 @@ namespace MapEditor.Tests
                 ed.Get<ToolStripMenuItem>("貼り付けToolStripMenuItem").PerformClick();
                 Assert.Equal(12, ed.Data[10, 10]);
                 Assert.Equal(1401, ed.Data[11, 11]);
+                Assert.Equal(0, ed.Data[12, 11]);
                 Assert.Equal(12, ed.Data[2, 1]);
                 Assert.Equal(1401, ed.Data[3, 2]);
 
@@ -262,6 +280,7 @@ namespace MapEditor.Tests
                 ed.Get<ToolStripMenuItem>("貼り付けToolStripMenuItem").PerformClick();
                 Assert.Equal(12, ed.Data[0, 5]);
                 Assert.Equal(1401, ed.Data[1, 6]);
+
             }
         }
 

@@ -246,6 +246,15 @@ namespace MapEditor.Tests
                 parts[1] = string.Join(",", cells);
                 rows[42] = string.Join("|", parts);
 
+                // A row or two cells deleted from the text give the same message.
+                Dialogs.Answer(Dialogs.Message(seen), Dialogs.Message(seen));
+                text.Lines = rows.Take(50).ToArray();
+                ed.Call("画像で表示ToolStripMenuItem_Click");
+                text.Lines = rows.Select(r => r.Replace(" 0, 0,|", "|")).ToArray();
+                ed.Call("画像で表示ToolStripMenuItem_Click");
+                Assert.Equal(3, seen.Count);
+                Assert.True(text.Visible);
+
                 text.Lines = rows;
                 ed.Call("画像で表示ToolStripMenuItem_Click");
 

@@ -994,7 +994,6 @@ namespace マリオ風アクションマップエディタβ
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                sopt.info_ck = false;
                 fileopen = true;
                 fname = dlg.FileName;
                 safefname = dlg.FileName;

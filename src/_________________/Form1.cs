@@ -688,7 +688,7 @@ namespace マリオ風アクションマップエディタβ
         /// Pushes the current grid onto the undo stack and clears redo. Every edit calls this
         /// before it changes data, so the snapshot holds the state before the edit.
         /// </summary>
-        private void Pop_undo()
+        private void Push_undo()
         {
             bool TRG = true;
             int i;
@@ -1911,7 +1911,7 @@ namespace マリオ風アクションマップエディタβ
         {
             string[] rows = Maptextbox.Lines;
 
-            Pop_undo();
+            Push_undo();
             //先頭の2行は列番号と区切り線
             for (int i = 0; i < imax; i++)
             {
@@ -2189,7 +2189,7 @@ namespace マリオ風アクションマップエディタβ
         {
             if (e.Button == MouseButtons.Left)
             {
-                Pop_undo();
+                Push_undo();
                 data[oldX, oldY] = selecteddata;
                 MappictureBox.Invalidate();
             }
@@ -2243,7 +2243,7 @@ namespace マリオ風アクションマップエディタβ
             {
                 if (brushlistBox1.SelectedIndex == 0)
                 {
-                    Pop_undo();
+                    Push_undo();
                     data[X, Y] = brushdata;
                 }
 
@@ -2259,7 +2259,7 @@ namespace マリオ風アクションマップエディタβ
                 switch (brushstyle)
                 {
                     case 1:     //ペン
-                        Pop_undo();
+                        Push_undo();
                         data[X, Y] = selecteddata;
                         break;
 
@@ -2269,12 +2269,12 @@ namespace マリオ風アクションマップエディタβ
                         break;
 
                     case 3:     //消しゴム
-                        Pop_undo();
+                        Push_undo();
                         data[X, Y] = 0;
                         break;
 
                     case 4:     //塗りつぶし
-                        Pop_undo();
+                        Push_undo();
                         Nuritubusi(selecteddata);
                         break;
 
@@ -2285,12 +2285,12 @@ namespace マリオ風アクションマップエディタβ
                         break;
 
                     case 6:     //水ペン
-                        Pop_undo();
+                        Push_undo();
                         data[X, Y] = 80;
                         break;
 
                     case 7:     //水塗りつぶし
-                        Pop_undo();
+                        Push_undo();
                         Nuritubusi(80);
                         break;
 
@@ -2511,7 +2511,7 @@ namespace マリオ風アクションマップエディタβ
                                         my1 = imax - 1;
                                     }
 
-                                    Pop_undo();
+                                    Push_undo();
                                     int moved = data[oldX, oldY];   //縁で止めた位置が元の位置と同じでも消えないように
                                     data[oldX, oldY] = 0;
                                     data[mx1, my1] = moved;
@@ -2526,7 +2526,7 @@ namespace マリオ風アクションマップエディタβ
                             // and negative cells are skipped.
                             if ((mx1 != X) || (my1 != Y))
                             {
-                                Pop_undo();
+                                Push_undo();
 
                                 int is1;
                                 if (oldY < drY)
@@ -2649,7 +2649,7 @@ namespace マリオ風アクションマップエディタβ
 
                                     int[,] saveselect = new int[rcX2 + hosei, rcY2 + hosei2];
 
-                                    Pop_undo();
+                                    Push_undo();
 
                                     int i, j;
 
@@ -2733,7 +2733,7 @@ namespace マリオ風アクションマップエディタβ
                     {
                         if ((mx1 != X) || (my1 != Y))
                         {
-                            Pop_undo();
+                            Push_undo();
 
                             int qt1;
                             if (oldY < drY)
@@ -2848,7 +2848,7 @@ namespace マリオ風アクションマップエディタβ
 
             if (SelectFormDialog.IsChanged == trg)
             {
-                Pop_undo();
+                Push_undo();
                 data[X, Y] = SelectFormDialog.datanum;
                 MappictureBox.Invalidate();
             }
@@ -2914,7 +2914,7 @@ namespace マリオ風アクションマップエディタβ
             bool hyoji = true;
             if ((MappictureBox.Visible == hyoji))
             {
-                Pop_undo();
+                Push_undo();
 
                 // With an active range selection, every cell in it is cleared. Otherwise only the
                 // last pressed cell is cleared.
@@ -3269,7 +3269,7 @@ namespace マリオ風アクションマップエディタβ
             bool hyoji = true;
             if ((MappictureBox.Visible == hyoji))
             {
-                Pop_undo();
+                Push_undo();
                 if ((brushstyle == 8) && (rcselect == hyoji))
                 {
                     int j;
@@ -3412,7 +3412,7 @@ namespace マリオ風アクションマップエディタβ
             bool hyoji = true;
             if ((MappictureBox.Visible == hyoji))
             {
-                Pop_undo();
+                Push_undo();
                 if (brushstyle == 8)
                 {
                     int j;

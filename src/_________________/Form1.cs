@@ -690,7 +690,6 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void Push_undo()
         {
-            bool TRG = true;
             int i;
             int j;
 
@@ -718,7 +717,7 @@ namespace マリオ風アクションマップエディタβ
             // disabled.
             redo = 0;   //やり直し回数を初期化
 
-            if (やり直しToolStripMenuItem.Enabled == TRG)
+            if (やり直しToolStripMenuItem.Enabled)
             {
                 やり直しToolStripMenuItem.Enabled = false;  //やり直しメニューを無効化
             }
@@ -966,9 +965,8 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void 新規作成ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool TRG = true;
             string[] hsara = new string[3];
-            if ((fileopen == TRG) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -977,7 +975,7 @@ namespace マリオ風アクションマップエディタβ
                 }
             }
 
-            if (Module1.fieldmode == TRG)
+            if (Module1.fieldmode)
             {
                 MessageBox.Show("現在のヴァージョンではフィールドマップは新規作成できません。\n" +
                                 "只今作成されるファイルはステージマップですのでご注意ください。",
@@ -1102,7 +1100,7 @@ namespace マリオ風アクションマップエディタβ
                 }
                 
 
-                if (sopt.info_ck == TRG)
+                if (sopt.info_ck)
                 {
                     Save_STAGE_INFORMATION(strinfo);
                 }
@@ -1377,11 +1375,9 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void 開くToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool trg = true;
-
             pb_clicked = false;
 
-            if ((fileopen == trg) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -1606,7 +1602,6 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void SaveFile()
         {
-            bool dum = true;
             string[] dummy = new string[36];
             char[] chara = new Char[3];
 
@@ -1683,7 +1678,7 @@ namespace マリオ風アクションマップエディタβ
 
                 // Options are merged into strinfo only when info_ck is set. The strinfo lines are
                 // written either way below.
-                if (sopt.info_ck == dum)
+                if (sopt.info_ck)
                 {
                     Save_STAGE_INFORMATION(strinfo);    //構造体の内容をステージ情報に書き込む
                 }
@@ -1691,7 +1686,7 @@ namespace マリオ風アクションマップエディタβ
 
             // Field maps get a begin marker and 20 numbered columns. They use data rows i - 1
             // directly, with no block layout.
-            if (Module1.fieldmode == dum)
+            if (Module1.fieldmode)
             {
                 int i;
                 int j, k;
@@ -1774,8 +1769,6 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void テキスト表示ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool trg = true;
-
             if (fileopen == false)
             {
                 MessageBox.Show("マップデータを開いてください。", "エラー",
@@ -1886,7 +1879,7 @@ namespace マリオ風アクションマップエディタβ
                 }
             }
 
-            if (Module1.fieldmode == trg)
+            if (Module1.fieldmode)
             {
                 ShowFieldText();
             }
@@ -1935,7 +1928,6 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void MappictureBox_VisibleChanged(object sender, EventArgs e)
         {
-            bool hyoji = true;
             vScrollBar1.Visible = MappictureBox.Visible;     //ステージマップを表示しているときのみスクロールバー表示
             hScrollBar1.Visible = MappictureBox.Visible;
             オブジェクト配置PToolStripMenuItem.Enabled = MappictureBox.Visible;
@@ -1963,7 +1955,7 @@ namespace マリオ風アクションマップエディタβ
                 SelectObjectcomboBox.SelectedIndex = before;
             }
 
-            if (Module1.fieldmode == hyoji)
+            if (Module1.fieldmode)
             {
                 int before;
                 before = SelectObjectcomboBox.SelectedIndex;
@@ -1981,7 +1973,7 @@ namespace マリオ風アクションマップエディタβ
             panel1.Visible = MappictureBox.Visible;
             panel2.Visible = MappictureBox.Visible;
 
-            if ((MappictureBox.Visible == hyoji))
+            if (MappictureBox.Visible)
             {
                 int sel;
                 // clipdata[0, 0] == -1 is taken to mean an empty clipboard, so paste stays
@@ -2197,7 +2189,6 @@ namespace マリオ風アクションマップエディタβ
 
         private void MappictureBox_MouseDown(object sender, MouseEventArgs e)
         {
-            bool hyoji = true;
             int x = e.X, y = e.Y;
             char[] chara = new Char[3];
 
@@ -2239,7 +2230,7 @@ namespace マリオ風アクションマップエディタβ
 
             // The brush checkbox takes over from the tool buttons. List index 0 paints brushdata
             // per cell and index 1 drags a rectangle.
-            if ((brushcheckBox.Checked == hyoji) && (e.Button == MouseButtons.Left))
+            if (brushcheckBox.Checked && (e.Button == MouseButtons.Left))
             {
                 if (brushlistBox1.SelectedIndex == 0)
                 {
@@ -2326,14 +2317,13 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void MappictureBox_MouseMove(object sender, MouseEventArgs e)
         {
-            bool hyoji = true;
             int x = e.X;
             int y = e.Y;
 
             int mx1 = jmin + (x / 32);
             int my1 = imin + (y / 32);
 
-            if ((brushcheckBox.Checked == hyoji) && (e.Button == MouseButtons.Left))
+            if (brushcheckBox.Checked && (e.Button == MouseButtons.Left))
             {
                 if (brushlistBox1.SelectedIndex == 0)
                 {
@@ -2470,7 +2460,6 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void MappictureBox_MouseUp(object sender, MouseEventArgs e)
         {
-            bool hyoji = true;
             int x = e.X;
             int y = e.Y;
             char[] chara;
@@ -2640,7 +2629,7 @@ namespace マリオ風アクションマップエディタβ
 
                                     rcselect = true;
                                 }
-                                else if (rcselect == hyoji)
+                                else if (rcselect)
                                 {
                                     // Sized with two extra cells per axis, so indexes from 0 to
                                     // rcX2 - rcX1 and rcY2 - rcY1 fit.
@@ -2729,7 +2718,7 @@ namespace マリオ風アクションマップエディタβ
                 else
                 {
                     //範囲選択
-                    if ((brushcheckBox.Checked == hyoji) && (brushlistBox1.SelectedIndex == 1))
+                    if (brushcheckBox.Checked && (brushlistBox1.SelectedIndex == 1))
                     {
                         if ((mx1 != X) || (my1 != Y))
                         {
@@ -2837,7 +2826,6 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void オブジェクト配置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool trg = true;
             //オブジェクトリストを開く
             SelectFormDialog fr = new SelectFormDialog();
             fr.Text = "オブジェクトの選択";
@@ -2846,7 +2834,7 @@ namespace マリオ風アクションマップエディタβ
 
             fr.ShowDialog();
 
-            if (SelectFormDialog.IsChanged == trg)
+            if (SelectFormDialog.IsChanged)
             {
                 Push_undo();
                 data[X, Y] = SelectFormDialog.datanum;
@@ -2861,7 +2849,6 @@ namespace マリオ風アクションマップエディタβ
 
         private void ブラシの選択ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            bool trg = true;
             SelectFormDialog fr = new SelectFormDialog();
 
             fr.Text = "ブラシの選択";
@@ -2869,7 +2856,7 @@ namespace マリオ風アクションマップエディタβ
             fr.SendFormParentdata(imgfname, bmp);
 
             fr.ShowDialog();
-            if (SelectFormDialog.IsChanged == trg)
+            if (SelectFormDialog.IsChanged)
             {
                 brushdata = SelectFormDialog.datanum;
                 brushpictureBox.Invalidate();
@@ -2911,14 +2898,13 @@ namespace マリオ風アクションマップエディタβ
 
         private void オブジェクト削除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool hyoji = true;
-            if ((MappictureBox.Visible == hyoji))
+            if (MappictureBox.Visible)
             {
                 Push_undo();
 
                 // With an active range selection, every cell in it is cleared. Otherwise only the
                 // last pressed cell is cleared.
-                if ((brushstyle == 8) && (rcselect == hyoji))
+                if ((brushstyle == 8) && rcselect)
                 {
                     int j;
                     int x = 0, hosei1;
@@ -2956,7 +2942,7 @@ namespace マリオ風アクションマップエディタβ
                 MappictureBox.Invalidate();
             }
 
-            if ((Maptextbox.Visible == hyoji) && (Maptextbox.SelectionLength > 0))
+            if (Maptextbox.Visible && (Maptextbox.SelectionLength > 0))
             {
                 Maptextbox.SelectedText = "";
             }
@@ -2983,9 +2969,9 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void 設定ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool hyoji = true, sw;
+            bool sw;
 
-            if (fileopen && (Module1.fieldmode != hyoji))
+            if (fileopen && !Module1.fieldmode)
             {
                 // The dialog sees the file's form of the counts, where 0 means a single screen, so
                 // the stored 1 is turned back into 0 first.
@@ -3003,7 +2989,7 @@ namespace マリオ風アクションマップエディタβ
                 so.SendFormParentdata(sopt);
                 so.ShowDialog();
 
-                if (StageOptionFormDialog.Ischanged == hyoji)
+                if (StageOptionFormDialog.Ischanged)
                 {
                     int oldw;
 
@@ -3238,12 +3224,12 @@ namespace マリオ風アクションマップエディタβ
 
                     // Rebuilds the text view when it is the one showing, so it reflects the new
                     // size.
-                    if (Maptextbox.Visible == hyoji)
+                    if (Maptextbox.Visible)
                     {
                         テキスト表示ToolStripMenuItem_Click(sender, e);
                     }
 
-                    if (MappictureBox.Visible == hyoji)
+                    if (MappictureBox.Visible)
                     {
                         MappictureBox.Invalidate();
                     }
@@ -3266,11 +3252,10 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void 切り取りToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool hyoji = true;
-            if ((MappictureBox.Visible == hyoji))
+            if (MappictureBox.Visible)
             {
                 Push_undo();
-                if ((brushstyle == 8) && (rcselect == hyoji))
+                if ((brushstyle == 8) && rcselect)
                 {
                     int j;
                     int x = 0, tss;
@@ -3329,7 +3314,7 @@ namespace マリオ風アクションマップエディタβ
                 MappictureBox.Invalidate();
             }
 
-            if (Maptextbox.Visible == hyoji)
+            if (Maptextbox.Visible)
             {
                 Maptextbox.Cut();
                 貼り付けToolStripMenuItem.Enabled = true;
@@ -3338,10 +3323,9 @@ namespace マリオ風アクションマップエディタβ
 
         private void コピーCToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool hyoji = true;
-            if ((MappictureBox.Visible == hyoji))
+            if (MappictureBox.Visible)
             {
-                if ((brushstyle == 8) && (rcselect == hyoji))
+                if ((brushstyle == 8) && rcselect)
                 {
                     int j;
                     int x = 0, temp;
@@ -3396,7 +3380,7 @@ namespace マリオ風アクションマップエディタβ
                 貼り付けToolStripMenuItem.Enabled = true;
             }
 
-            if (Maptextbox.Visible == hyoji)
+            if (Maptextbox.Visible)
             {
                 Maptextbox.Copy();
                 貼り付けToolStripMenuItem.Enabled = true;
@@ -3409,8 +3393,7 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void 貼り付けToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool hyoji = true;
-            if ((MappictureBox.Visible == hyoji))
+            if (MappictureBox.Visible)
             {
                 Push_undo();
                 if (brushstyle == 8)
@@ -3471,7 +3454,7 @@ namespace マリオ風アクションマップエディタβ
                 MappictureBox.Invalidate();
             }
 
-            if (Maptextbox.Visible == hyoji)
+            if (Maptextbox.Visible)
             {
                 Maptextbox.Paste(Clipboard.GetText());
             }
@@ -3635,8 +3618,7 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void 元に戻すToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool trg = true;
-            if ((MappictureBox.Visible == trg))
+            if (MappictureBox.Visible)
             {
                 int i;
                 int[,] dummy = new int[301, 301];
@@ -3665,7 +3647,7 @@ namespace マリオ風アクションマップエディタβ
                 saved_flag = false;
                 MappictureBox.Invalidate();
             }
-            if ((Maptextbox.Visible == trg) && (Maptextbox.CanUndo == trg))
+            if (Maptextbox.Visible && Maptextbox.CanUndo)
             {
                 Maptextbox.Undo();
             }
@@ -3679,9 +3661,7 @@ namespace マリオ風アクションマップエディタβ
 
         private void やり直しToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool trg = true;
-
-            if (MappictureBox.Visible == trg)
+            if (MappictureBox.Visible)
             {
                 int i;
                 int[,] dummy = new int[301, 301];
@@ -3733,8 +3713,7 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool trg = true;
-            if ((fileopen == trg) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -3809,11 +3788,9 @@ namespace マリオ風アクションマップエディタβ
 
         private void Form1_DragDrop(object sender, DragEventArgs e)
         {
-            bool trg = true;
-
             pb_clicked = false;
 
-            if ((fileopen == trg) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -3940,11 +3917,9 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void なんとか0ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool TRG = true;
-
             pb_clicked = false;
 
-            if ((fileopen == TRG) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -3962,12 +3937,9 @@ namespace マリオ風アクションマップエディタβ
 
         private void なんとか1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool TRG = true;
-
-
             pb_clicked = false;
 
-            if ((fileopen == TRG) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -3983,10 +3955,8 @@ namespace マリオ風アクションマップエディタβ
 
         private void なんとか2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool TRG = true;
-
             pb_clicked = false;
-            if ((fileopen == TRG) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -4003,11 +3973,9 @@ namespace マリオ風アクションマップエディタβ
 
         private void なんとか3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool TRG = true;
-
             pb_clicked = false;
 
-            if ((fileopen == TRG) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -4024,11 +3992,9 @@ namespace マリオ風アクションマップエディタβ
 
         private void なんとか4ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool TRG = true;
-
             pb_clicked = false;
 
-            if ((fileopen == TRG) && (!saved_flag))
+            if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
                    "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -4053,8 +4019,7 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void TestplaytoolStripButton_Click(object sender, EventArgs e)
         {
-            bool TRG = true;
-            if ((fileopen == TRG) && (Module1.fieldmode != TRG))
+            if (fileopen && !Module1.fieldmode)
             {
                 OpenFileDialog dlg = new OpenFileDialog();
                 //ロード対象のファイルのフィルタを設定する

@@ -87,7 +87,6 @@ namespace マリオ風アクションマップエディタβ
         private bool loadimage;
         private bool loadbgimg;
         private string[] strchar;
-        private static int dummy;
         public Stage_Options sopt;
 
         /// <summary>
@@ -816,7 +815,6 @@ namespace マリオ風アクションマップエディタβ
             }
 
             Maptextbox.AppendText("|---.\r\n  0|");
-            dummy = 3;
 
             //文字列の挿入
             for (i = 1; i < lines; i++)
@@ -856,7 +854,6 @@ namespace マリオ風アクションマップエディタβ
                     str[i] = buf;
                 }
             }
-            dummy = 4;
 
             for (int j = 1; j <= imax; j++)
             {
@@ -879,8 +876,6 @@ namespace マリオ風アクションマップエディタβ
                     Maptextbox.AppendText(tmp);
                 }
             }
-
-            dummy = 5;
         }
 
         /// <summary>
@@ -896,8 +891,6 @@ namespace マリオ風アクションマップエディタβ
             char[] splitseparator = new char[] { '{', '}' };
             char[] splitseparator2 = new char[] { ',' };
             char[] chara = new char[3];
-            string[] hsize = new string[3];
-            string[] vsize = new string[lines];
 
             jmax = 20;	//初期化
             imax = 15;
@@ -914,8 +907,6 @@ namespace マリオ風アクションマップエディタβ
                 for (i = 0; i < 301; i++)
                     data[i, j] = 0;
             }
-
-            dummy = 1;
 
             //文字列の分解
             for (i = 1; i < lines; i++)
@@ -952,7 +943,6 @@ namespace マリオ風アクションマップエディタβ
                     }
                 }
             }
-            dummy = 2;
             Maptextbox.Visible = false;
             Maptextbox.Text = "   |";
             ShowFieldText();

@@ -835,16 +835,12 @@ namespace マリオ風アクションマップエディタβ
                         }
                         else
                         {
-                            Int32 format;
-
                             // Splits the value into two letters with the code described at
                             // selecteddata. For example, 1027 gives 'B' and 'B'.
-                            format = (data[j, (k - 1)] - 1000) / 26 + 65;
                             char[] chara = new char[3];
-                            chara[0] = (char)format;
+                            chara[0] = (char)((data[j, (k - 1)] - 1000) / 26 + 65);
 
-                            format = (data[j, (k - 1)] - 1000) % 26 + 65;
-                            chara[1] = (char)format;
+                            chara[1] = (char)((data[j, (k - 1)] - 1000) % 26 + 65);
                             buf = buf.Insert(buf.Length, chara[0].ToString());
                             buf = buf.Insert(buf.Length, chara[1].ToString());
                             buf = buf.Insert(buf.Length, ",");
@@ -1195,13 +1191,9 @@ namespace マリオ風アクションマップエディタβ
                                 itemStrs[0] = (char)((data[mmx, mmy] - 1000) / 26 + 65);
                                 itemStrs[1] = (char)((data[mmx, mmy] - 1000) % 26 + 65);
 
-                                char zw1;
-                                char zw2;
-                                zw1 = itemStrs[0];
-                                buf = buf.Insert(buf.Length, zw1.ToString());
+                                buf = buf.Insert(buf.Length, itemStrs[0].ToString());
 
-                                zw2 = itemStrs[1];
-                                buf = buf.Insert(buf.Length, zw2.ToString());
+                                buf = buf.Insert(buf.Length, itemStrs[1].ToString());
 
                                 buf = buf.Insert(buf.Length, ",");
                             }
@@ -1644,13 +1636,9 @@ namespace マリオ風アクションマップエディタβ
                             {
                                 chara[0] = (char)((data[hplace, ww] - 1000) / 26 + 65);
                                 chara[1] = (char)((data[hplace, ww] - 1000) % 26 + 65);
-                                char ach1;
-                                char ach2;
-                                ach1 = chara[0];
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, ach1.ToString());
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, chara[0].ToString());
 
-                                ach2 = chara[1];
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, ach2.ToString());
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, chara[1].ToString());
 
                                 dummy[1] = dummy[1].Insert(dummy[1].Length, ",");
 
@@ -1706,13 +1694,9 @@ namespace マリオ風アクションマップエディタβ
                             {
                                 chara[0] = (char)((data[j, j2] - 1000) / 26 + 65);
                                 chara[1] = (char)((data[j, j2] - 1000) % 26 + 65);
-                                char ach1;
-                                char ach2;
-                                ach1 = chara[0];
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, ach1.ToString());
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, chara[0].ToString());
 
-                                ach2 = chara[1];
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, ach2.ToString());
+                                dummy[1] = dummy[1].Insert(dummy[1].Length, chara[1].ToString());
 
                                 dummy[1] = dummy[1].Insert(dummy[1].Length, ",");
                             }
@@ -1819,13 +1803,9 @@ namespace マリオ風アクションマップエディタβ
                                 chara[0] = (char)((data[gmx, gmy] - 1000) / 26 + 65);
                                 chara[1] = (char)((data[gmx, gmy] - 1000) % 26 + 65);
 
-                                char _c;
-                                char _d;
-                                _c = chara[0];
-                                buf = buf.Insert(buf.Length, _c.ToString());
+                                buf = buf.Insert(buf.Length, chara[0].ToString());
 
-                                _d = chara[1];
-                                buf = buf.Insert(buf.Length, _d.ToString());
+                                buf = buf.Insert(buf.Length, chara[1].ToString());
 
                                 buf = buf.Insert(buf.Length, ",");
 
@@ -2201,21 +2181,15 @@ namespace マリオ風アクションマップエディタβ
             // file.
             if (data[X, Y] <= 99)
             {
-                int dat;
-                dat = data[X, Y];
-                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + dat.ToString();
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + data[X, Y].ToString();
             }
             else
             {
                 chara[0] = (char)((data[X, Y] - 1000) / 26 + 65);
                 chara[1] = (char)((data[X, Y] - 1000) % 26 + 65);
-                char c1;
-                char c2;
-                c1 = chara[0];
-                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + c1.ToString();
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + chara[0].ToString();
 
-                c2 = chara[1];
-                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + c2.ToString();
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + chara[1].ToString();
             }
 
             // The brush checkbox takes over from the tool buttons. List index 0 paints brushdata
@@ -2786,21 +2760,15 @@ namespace マリオ風アクションマップエディタβ
 
                 if (data[X, Y] <= 99)
                 {
-                    int hash1;
-                    hash1 = data[X, Y];
-                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + hash1.ToString();
+                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + data[X, Y].ToString();
                 }
                 else
                 {
                     chara[0] = (char)((data[X, Y] - 1000) / 26 + 65);
                     chara[1] = (char)((data[X, Y] - 1000) % 26 + 65);
-                    char ac1;
-                    char ac2;
-                    ac1 = chara[0];
-                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + ac1.ToString();
+                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + chara[0].ToString();
 
-                    ac2 = chara[1];
-                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + ac2.ToString();
+                    MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + chara[1].ToString();
                 }
 
                 pb_clicked = false;
@@ -2868,21 +2836,15 @@ namespace マリオ風アクションマップエディタβ
 
             if (selecteddata <= 99)
             {
-                int ahah;
-                ahah = selecteddata;
-                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + ahah.ToString();
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + selecteddata.ToString();
             }
             else
             {
                 chara[0] = (char)((selecteddata - 1000) / 26 + 65);
                 chara[1] = (char)((selecteddata - 1000) % 26 + 65);
-                char zw1;
-                char zw2;
-                zw1 = chara[0];
-                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + zw1.ToString();
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + chara[0].ToString();
 
-                zw2 = chara[1];
-                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + zw2.ToString();
+                MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + chara[1].ToString();
             }
         }
 
@@ -3489,21 +3451,15 @@ namespace マリオ風アクションマップエディタβ
 
                     if (selecteddata <= 99)
                     {
-                        int te;
-                        te = selecteddata;
-                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + te.ToString();
+                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + selecteddata.ToString();
                     }
                     else
                     {
                         chara[0] = (char)((selecteddata - 1000) / 26 + 65);
                         chara[1] = (char)((selecteddata - 1000) % 26 + 65);
-                        char b1;
-                        char b2;
-                        b1 = chara[0];
-                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + b1.ToString();
+                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + chara[0].ToString();
 
-                        b2 = chara[1];
-                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + b2.ToString();
+                        MaptoolStripStatusLabel.Text = MaptoolStripStatusLabel.Text + chara[1].ToString();
                     }
                 }
             }
@@ -3723,9 +3679,7 @@ namespace マリオ風アクションマップエディタβ
                 // Empty recent slots, marked "ぬるぽ", are left out of the file.
                 if (savedfname[i] != "ぬるぽ")
                 {
-                    int num;
-                    num = i;
-                    sw.WriteLine("PATH" + num + "=" + savedfname[i]);
+                    sw.WriteLine("PATH" + i + "=" + savedfname[i]);
                 }
             }
             sw.WriteLine("Imgdir=" + imgfname);
@@ -3790,11 +3744,9 @@ namespace マリオ風アクションマップエディタβ
             }
 
             string[] drops = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-            string temporaryName;
-            temporaryName = drops[0];
 
             sopt.info_ck = false;
-            OpenMapFile(temporaryName);
+            OpenMapFile(drops[0]);
         }
 
         private void GrsizecomboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -3918,10 +3870,8 @@ namespace マリオ風アクションマップエディタβ
                 }
             }
 
-            string tempdir = savedfname[0];
-
             sopt.info_ck = false;
-            OpenMapFile(tempdir);
+            OpenMapFile(savedfname[0]);
 
         }
 
@@ -3937,10 +3887,8 @@ namespace マリオ風アクションマップエディタβ
                     return;
                 }
             }
-            string tempdir = savedfname[1];
-
             sopt.info_ck = false;
-            OpenMapFile(tempdir);
+            OpenMapFile(savedfname[1]);
         }
 
         private void なんとか2ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3955,10 +3903,8 @@ namespace マリオ風アクションマップエディタβ
                 }
             }
 
-            string tempdir = savedfname[2];
-
             sopt.info_ck = false;
-            OpenMapFile(tempdir);
+            OpenMapFile(savedfname[2]);
         }
 
         private void なんとか3ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3974,10 +3920,8 @@ namespace マリオ風アクションマップエディタβ
                 }
             }
 
-            string tempdir = savedfname[3];
-
             sopt.info_ck = false;
-            OpenMapFile(tempdir);
+            OpenMapFile(savedfname[3]);
         }
 
         private void なんとか4ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -3993,10 +3937,8 @@ namespace マリオ風アクションマップエディタβ
                 }
             }
 
-            string tempdir = savedfname[4];
-
             sopt.info_ck = false;
-            OpenMapFile(tempdir);
+            OpenMapFile(savedfname[4]);
         }
 
         private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

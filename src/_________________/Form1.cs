@@ -747,18 +747,14 @@ namespace マリオ風アクションマップエディタβ
                     Fill(x, y - 1, pre);
                 }
 
-                int mr;
                 //右、同色であれば再帰呼び出し
-                mr = (WIDTH_SIZE / 32) - 1;
-                if (x < (jmin + mr) && data[x + 1, y] == pre)
+                if (x < (jmin + (WIDTH_SIZE / 32) - 1) && data[x + 1, y] == pre)
                 {
                     Fill(x + 1, y, pre);
                 }
 
                 //下、同色であれば再帰呼び出し
-                int mu;
-                mu = (HEIGHT_SIZE / 32) - 1;
-                if (y < (imin + mu) && data[x, y + 1] == pre)
+                if (y < (imin + (HEIGHT_SIZE / 32) - 1) && data[x, y + 1] == pre)
                 {
                     Fill(x, y + 1, pre);
                 }
@@ -1112,25 +1108,15 @@ namespace マリオ風アクションマップエディタβ
                 // Both scroll bars get a Maximum of size + 9 - visible cells. With the default
                 // LargeChange of 10, the top Value is then size - visible, so the view stops at
                 // the last cell. For example, 30 + 9 - 20 = 19 allows values up to 10.
-                hScrollBar1.Maximum = jmax - 11;
-                vScrollBar1.Maximum = imax - 6;
-                int sss, sss2;
-                sss = 9 - WIDTH_SIZE / 32;
-                hScrollBar1.Maximum = jmax + sss;
-                sss2 = WIDTH_SIZE / 32;
-                if (hScrollBar1.Value > jmax - sss2)
+                hScrollBar1.Maximum = jmax + 9 - WIDTH_SIZE / 32;
+                if (hScrollBar1.Value > jmax - WIDTH_SIZE / 32)
                 {
-                    int kkk = WIDTH_SIZE / 32;
-                    hScrollBar1.Value = jmax - kkk;
+                    hScrollBar1.Value = jmax - WIDTH_SIZE / 32;
                 }
-                int sssh, sss2h;
-                sssh = 9 - HEIGHT_SIZE / 32;
-                vScrollBar1.Maximum = imax + sssh;
-                sss2h = HEIGHT_SIZE / 32;
-                if (vScrollBar1.Value > imax - sss2h)
+                vScrollBar1.Maximum = imax + 9 - HEIGHT_SIZE / 32;
+                if (vScrollBar1.Value > imax - HEIGHT_SIZE / 32)
                 {
-                    int kkkh = HEIGHT_SIZE / 32;
-                    vScrollBar1.Value = imax - kkkh;
+                    vScrollBar1.Value = imax - HEIGHT_SIZE / 32;
                 }
 
 
@@ -1555,26 +1541,18 @@ namespace マリオ風アクションマップエディタβ
                 sopt.msy1 = 1;
             }
 
-            int kkk, kkk2, kkk3, kkkh, kkk2h, kkk3h;
+            hScrollBar1.Maximum = jmax + 9 - (WIDTH_SIZE / 32);
 
-            kkk = 9 - (WIDTH_SIZE / 32);
-            hScrollBar1.Maximum = jmax + kkk;
-            kkk2 = WIDTH_SIZE / 32;
-
-            if (hScrollBar1.Value > jmax - kkk2)
+            if (hScrollBar1.Value > jmax - WIDTH_SIZE / 32)
             {
-                kkk3 = WIDTH_SIZE / 32;
-                hScrollBar1.Value = jmax - kkk3;
+                hScrollBar1.Value = jmax - WIDTH_SIZE / 32;
             }
 
-            kkkh = 9 - (HEIGHT_SIZE / 32);
-            vScrollBar1.Maximum = imax + kkkh;
-            kkk2h = HEIGHT_SIZE / 32;
+            vScrollBar1.Maximum = imax + 9 - (HEIGHT_SIZE / 32);
 
-            if (vScrollBar1.Value > imax - kkk2h)
+            if (vScrollBar1.Value > imax - HEIGHT_SIZE / 32)
             {
-                kkk3h = HEIGHT_SIZE / 32;
-                vScrollBar1.Value = imax - kkk3h;
+                vScrollBar1.Value = imax - HEIGHT_SIZE / 32;
             }
         }
 
@@ -2381,16 +2359,12 @@ namespace マリオ風アクションマップエディタβ
                     // reachable Value described for the scroll bars.
                     if ((brushstyle == 0) || (brushstyle == 8) || (brushstyle == 2))
                     {
-                        int jm, jm2;
-                        int im, im2;
                         if (mx1 <= jmin - 1 && hScrollBar1.Value > 0)
                         {
-                            jm = hScrollBar1.Value - 1;
-                            hScrollBar1.Value = jm;
+                            hScrollBar1.Value = hScrollBar1.Value - 1;
                         }
 
-                        jm2 = WIDTH_SIZE / 32;
-                        if (mx1 >= jmin + jm2)
+                        if (mx1 >= jmin + WIDTH_SIZE / 32)
                         {
                             if (hScrollBar1.Value < hScrollBar1.Maximum - 9)
                             {
@@ -2400,12 +2374,10 @@ namespace マリオ風アクションマップエディタβ
 
                         if (my1 <= imin - 1 && vScrollBar1.Value > 0)
                         {
-                            im = vScrollBar1.Value - 1;
-                            vScrollBar1.Value = im;
+                            vScrollBar1.Value = vScrollBar1.Value - 1;
                         }
 
-                        im2 = HEIGHT_SIZE / 32;
-                        if (my1 >= imin + im2)
+                        if (my1 >= imin + HEIGHT_SIZE / 32)
                         {
                             if (vScrollBar1.Value < vScrollBar1.Maximum - 9)
                             {
@@ -3773,29 +3745,18 @@ namespace マリオ風アクションマップエディタβ
 
             //ステージマップの縁(白い部分)を編集可能状態にする
 
-            int hmax, hmax2;
-            hmax = 9 - (WIDTH_SIZE / 32);
-            hScrollBar1.Maximum = jmax + hmax;
-            hmax2 = WIDTH_SIZE / 32;
+            hScrollBar1.Maximum = jmax + 9 - (WIDTH_SIZE / 32);
 
-            if (hScrollBar1.Value > jmax - hmax2)
+            if (hScrollBar1.Value > jmax - WIDTH_SIZE / 32)
             {
-                int hmax3;
-                hmax3 = WIDTH_SIZE / 32;
-                hScrollBar1.Value = jmax - hmax3;
+                hScrollBar1.Value = jmax - WIDTH_SIZE / 32;
             }
 
-            int vmax;
-            vmax = 9 - (HEIGHT_SIZE / 32);
-            vScrollBar1.Maximum = imax + vmax;
-            int vmax2;
-            vmax2 = HEIGHT_SIZE / 32;
+            vScrollBar1.Maximum = imax + 9 - (HEIGHT_SIZE / 32);
 
-            if (vScrollBar1.Value > imax - vmax2)
+            if (vScrollBar1.Value > imax - HEIGHT_SIZE / 32)
             {
-                int vmax3;
-                vmax3 = HEIGHT_SIZE / 32;
-                vScrollBar1.Value = imax - vmax3;
+                vScrollBar1.Value = imax - HEIGHT_SIZE / 32;
             }
         }
 

@@ -1001,14 +1001,7 @@ namespace マリオ風アクションマップエディタβ
                 inlns = 1;
                 sopt.info_ck = true;
                 Load_STAGE_INFORMATION(strinfo);
-                int[] ParamInt3;
-                ParamInt3 = sopt.BGC_src;
-                System.Drawing.Color BGColor = System.Drawing.Color.FromArgb(
-                                                                             ParamInt3[0],
-                                                                             ParamInt3[1],
-                                                                             ParamInt3[2]);        //0-3
-
-                MappictureBox.BackColor = BGColor;                                                   //背景色の設定
+                MappictureBox.BackColor = Color.FromArgb(sopt.BGC_src[0], sopt.BGC_src[1], sopt.BGC_src[2]);    //背景色の設定
 
                 /*   マップチップ種類数の編集・解除   */
 
@@ -1923,27 +1916,13 @@ namespace マリオ風アクションマップエディタβ
 
             if (MappictureBox.Visible)
             {
-                int sel;
                 // clipdata[0, 0] == -1 is taken to mean an empty clipboard, so paste stays
                 // disabled.
-                if (clipdata[0, 0] == -1)
-                {
-                    sel = 0;
-                }
-                else
-                {
-                    sel = 1;
-                }
-                bool bbb;
-                bool bbb2;
-                bool furer5 = sel != 0;
-                貼り付けToolStripMenuItem.Enabled = furer5;
+                貼り付けToolStripMenuItem.Enabled = clipdata[0, 0] != -1;
 
-                bbb2 = undo > 0;
-                元に戻すToolStripMenuItem.Enabled = bbb2;
+                元に戻すToolStripMenuItem.Enabled = undo > 0;
 
-                bbb = redo > 0;
-                やり直しToolStripMenuItem.Enabled = bbb;
+                やり直しToolStripMenuItem.Enabled = redo > 0;
             }
 
             // In the text view, paste, undo and redo follow the system clipboard and the TextBox's
@@ -2493,31 +2472,25 @@ namespace マリオ風アクションマップエディタβ
                                 // it moves the contents.
                                 if (rcselect == false)
                                 {
-                                    int rt1;
                                     if (oldX < drX)
                                     {
-                                        rt1 = oldX;
+                                        rcX1 = oldX;
                                     }
                                     else
                                     {
-                                        rt1 = drX;
+                                        rcX1 = drX;
                                     }
 
-                                    rcX1 = rt1;
-
-                                    int rt2;
                                     // Whichever of the two ends was taken as the minimum, the
                                     // other becomes the maximum.
                                     if (rcX1 == drX)
                                     {
-                                        rt2 = oldX;
+                                        rcX2 = oldX;
                                     }
                                     else
                                     {
-                                        rt2 = drX;
+                                        rcX2 = drX;
                                     }
-
-                                    rcX2 = rt2;
 
                                     if (rcX1 < 0)
                                     {
@@ -2529,29 +2502,23 @@ namespace マリオ風アクションマップエディタβ
                                         rcX2 = jmax - 1;
                                     }
 
-                                    int r21;
                                     if (oldY < drY)
                                     {
-                                        r21 = oldY;
+                                        rcY1 = oldY;
                                     }
                                     else
                                     {
-                                        r21 = drY;
+                                        rcY1 = drY;
                                     }
 
-                                    rcY1 = r21;
-
-                                    int r22;
                                     if (rcY1 == drY)
                                     {
-                                        r22 = oldY;
+                                        rcY2 = oldY;
                                     }
                                     else
                                     {
-                                        r22 = drY;
+                                        rcY2 = drY;
                                     }
-
-                                    rcY2 = r22;
 
                                     if (rcY1 < 0)
                                     {
@@ -2569,10 +2536,7 @@ namespace マリオ風アクションマップエディタβ
                                 {
                                     // Sized with two extra cells per axis, so indexes from 0 to
                                     // rcX2 - rcX1 and rcY2 - rcY1 fit.
-                                    int hosei2 = 2 - rcY1;
-                                    int hosei = 2 - rcX1;
-
-                                    int[,] saveselect = new int[rcX2 + hosei, rcY2 + hosei2];
+                                    int[,] saveselect = new int[rcX2 + (2 - rcX1), rcY2 + (2 - rcY1)];
 
                                     Push_undo();
 
@@ -2831,15 +2795,13 @@ namespace マリオ風アクションマップエディタβ
                 if ((brushstyle == 8) && rcselect)
                 {
                     int j;
-                    int x = 0, hosei1;
-                    int hosei2 = 1 - rcY1;
-                    if (0 < rcY2 + hosei2)
+                    int x = 0;
+                    if (0 < rcY2 + (1 - rcY1))
                     {
                         do
                         {
                             j = 0;
-                            hosei1 = 1 - rcX1;
-                            if (0 < rcX2 + hosei1)
+                            if (0 < rcX2 + (1 - rcX1))
                             {
                                 do
                                 {
@@ -2893,8 +2855,6 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void 設定ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool sw;
-
             if (fileopen && !Module1.fieldmode)
             {
                 // The dialog sees the file's form of the counts, where 0 means a single screen, so
@@ -2963,24 +2923,10 @@ namespace マリオ風アクションマップエディタβ
 
                     if ((neww != oldw) || (newh != oldh))
                     {
-                        sw = neww != oldw;
-
-                        int w3;
-
-                        if (newh == oldh)
-                        {
-                            w3 = 0;
-                        }
-                        else
-                        {
-                            w3 = 1;
-                        }
-
-                        bool hhh = w3 != 0;
                         ShiftMapset fr = new ShiftMapset();
-                        fr.SendFormParentdata(sw, hhh);
+                        fr.SendFormParentdata(neww != oldw, newh != oldh);
 
-                        int ichange, jchange, k, ksw;
+                        int ichange, jchange, k;
 
                         fr.ShowDialog();
 
@@ -2995,10 +2941,9 @@ namespace マリオ風アクションマップエディタβ
 
                                 if (jchange >= 0)
                                 {
-                                    ksw = oldh - 1;
                                     for (ichange = jchange - neww + oldw; jchange >= 0; jchange -= 1)
                                     {
-                                        for (k = ksw; k >= 0; --k)
+                                        for (k = oldh - 1; k >= 0; --k)
                                         {
                                             if (ichange >= 0)
                                             {
@@ -3135,14 +3080,7 @@ namespace マリオ風アクションマップエディタβ
                     sopt.fnameStoryIMG = StageOptionFormDialog.fso.fnameStoryIMG;      //203
                     sopt.fnameStoryBGM = StageOptionFormDialog.fso.fnameStoryBGM;      //204
                     sopt.gameover = StageOptionFormDialog.fso.gameover;                //205
-                    int[] ParamInt3;
-                    ParamInt3 = sopt.BGC_src;
-                    System.Drawing.Color BGColor = System.Drawing.Color.FromArgb(
-                                                                                 ParamInt3[0],
-                                                                                 ParamInt3[1],
-                                                                                 ParamInt3[2]);         //0-3
-
-                    MappictureBox.BackColor = BGColor;
+                    MappictureBox.BackColor = Color.FromArgb(sopt.BGC_src[0], sopt.BGC_src[1], sopt.BGC_src[2]);
 
                     SetMapSize();
 
@@ -3182,15 +3120,13 @@ namespace マリオ風アクションマップエディタβ
                 if ((brushstyle == 8) && rcselect)
                 {
                     int j;
-                    int x = 0, tss;
-                    int tempsize = 1 - rcY1;
-                    if (0 < rcY2 + tempsize)
+                    int x = 0;
+                    if (0 < rcY2 + (1 - rcY1))
                     {
                         do
                         {
                             j = 0;
-                            tss = 1 - rcX1;
-                            if (0 < rcX2 + tss)
+                            if (0 < rcX2 + (1 - rcX1))
                             {
                                 do
                                 {
@@ -3252,15 +3188,13 @@ namespace マリオ風アクションマップエディタβ
                 if ((brushstyle == 8) && rcselect)
                 {
                     int j;
-                    int x = 0, temp;
-                    int tempsize = 1 - rcY1;
-                    if (0 < rcY2 + tempsize)
+                    int x = 0;
+                    if (0 < rcY2 + (1 - rcY1))
                     {
                         do
                         {
                             j = 0;
-                            temp = 1 - rcX1;
-                            if (0 < rcX2 + temp)
+                            if (0 < rcX2 + (1 - rcX1))
                             {
                                 do
                                 {
@@ -3455,31 +3389,15 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void BrushButton(int brush)
         {
-            bool sss;
-            bool sds;
-            bool asd;
-            bool iui;
-            bool kik;
-            bool lol;
-            bool mom;
-            bool ww;
             toolStripButton1.Checked = (brush == 0);
-            ww = brush == 1;
-            toolStripButton2.Checked = ww;
-            mom = brush == 2;
-            toolStripButton3.Checked = mom;
-            lol = brush == 3;
-            toolStripButton14.Checked = lol;
-            kik = brush == 4;
-            toolStripButton15.Checked = kik;
-            iui = brush == 5;
-            toolStripButton16.Checked = iui;
-            asd = brush == 6;
-            toolStripButton17.Checked = asd;
-            sds = brush == 7;
-            toolStripButton18.Checked = sds;
-            sss = brush == 8;
-            toolStripButton19.Checked = sss;
+            toolStripButton2.Checked = (brush == 1);
+            toolStripButton3.Checked = (brush == 2);
+            toolStripButton14.Checked = (brush == 3);
+            toolStripButton15.Checked = (brush == 4);
+            toolStripButton16.Checked = (brush == 5);
+            toolStripButton17.Checked = (brush == 6);
+            toolStripButton18.Checked = (brush == 7);
+            toolStripButton19.Checked = (brush == 8);
             brushstyle = brush;
         }
         private void toolStripButton1_Click(object sender, EventArgs e)

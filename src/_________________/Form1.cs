@@ -947,7 +947,7 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void 新規作成ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string[] hsara = new string[3];
+            string[] linebuf = new string[3];
             if (fileopen && (!saved_flag))
             {
                 if (MessageBox.Show("保存されていないデータは破棄されますがよろしいですか？",
@@ -994,7 +994,7 @@ namespace マリオ風アクションマップエディタβ
                 // Room for the map text lines. This caps lines, which is ysets * xsets * 31, at
                 // 3112.
                 str = new string[3112];
-                hsara[0] = "/*j   =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29 */";
+                linebuf[0] = "/*j   =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29 */";
                 strinfo[0] = "<--- MAP DATA END --->";
                 // The info starts as only the end marker. Loading from it gives every option its
                 // default value.
@@ -1044,33 +1044,33 @@ namespace マリオ風アクションマップエディタβ
                     }
                 }
 
-                hsara[1] = "";
+                linebuf[1] = "";
 
                 for (uint tmp = 30; tmp > 0; --tmp)
                 {
-                    hsara[1] = hsara[1].Insert(hsara[1].Length, " 0,");
+                    linebuf[1] = linebuf[1].Insert(linebuf[1].Length, " 0,");
                 }
 
                 // Lines are written block by block. The row label is the row within the block plus
-                // 30 times its vertical sheet, mcy % ysets.
+                // 30 times its vertical sheet, group % ysets.
                 for (int i = 0; i < lines; ++i)
                 {
-                    int mcy;
-                    mcy = i / 31;
-                    var cymod = i - mcy * 31;
+                    int group;
+                    group = i / 31;
+                    var slot = i - group * 31;
 
-                    if (cymod == 0)
+                    if (slot == 0)
                     {
-                        sv.WriteLine(hsara[0]);
+                        sv.WriteLine(linebuf[0]);
                     }
                     else
                     {
-                        str[i] = hsara[1];
+                        str[i] = linebuf[1];
 
-                        hsara[2] = hsara[1].Insert(0, "{");
-                        hsara[2] = hsara[2].Insert(0, string.Format("/*i={0,3:D}*/", cymod + mcy % sopt.mapset_y_num * 30 - 1));
-                        hsara[2] = hsara[2].Insert(hsara[2].Length, "},");
-                        sv.WriteLine(hsara[2]);
+                        linebuf[2] = linebuf[1].Insert(0, "{");
+                        linebuf[2] = linebuf[2].Insert(0, string.Format("/*i={0,3:D}*/", slot + group % sopt.mapset_y_num * 30 - 1));
+                        linebuf[2] = linebuf[2].Insert(linebuf[2].Length, "},");
+                        sv.WriteLine(linebuf[2]);
                     }
                 }
                 
@@ -1135,44 +1135,41 @@ namespace マリオ風アクションマップエディタβ
                 //文字列の挿入
                 for (int i = 1; i < lines; i++)
                 {
-                    int mcy;
-                    mcy = i / 31;
-                    var cymod = i - mcy * 31;
+                    int group;
+                    group = i / 31;
+                    var slot = i - group * 31;
 
-                    if (cymod != 0)
+                    if (slot != 0)
                     {
                         string buf;
                         buf = "";
 
                         for (int k = 0; k < 30; k++)
                         {
-                            int sswtype;
-                            char[] itemStrs;
-                            sswtype = sopt.mapset_y_num;
 
-                            int mmx;
-                            int mmy;
+                            int mx;
+                            int my;
                             // Block columns come first in file order. The horizontal sheet is i /
-                            // (ysets * 31), and within it the vertical sheet is mcy % ysets. With
+                            // (ysets * 31), and within it the vertical sheet is group % ysets. With
                             // ysets = 2 and i = 63 this gives column 30 + k and row 0.
-                            mmx = i / (sswtype * 31) * 30 + k;
-                            mmy = cymod + mcy % sswtype * 30 - 1;
+                            mx = i / (sopt.mapset_y_num * 31) * 30 + k;
+                            my = slot + group % sopt.mapset_y_num * 30 - 1;
 
 
 
-                            if (data[mmx, mmy] <= 99)
+                            if (data[mx, my] <= 99)
                             {
-                                buf = buf.Insert(buf.Length, string.Format("{0,2:D},", data[mmx, mmy]));
+                                buf = buf.Insert(buf.Length, string.Format("{0,2:D},", data[mx, my]));
                             }
                             else
                             {
-                                itemStrs = new char[3];
-                                itemStrs[0] = (char)((data[mmx, mmy] - 1000) / 26 + 65);
-                                itemStrs[1] = (char)((data[mmx, mmy] - 1000) % 26 + 65);
+                                char[] chara = new char[3];
+                                chara[0] = (char)((data[mx, my] - 1000) / 26 + 65);
+                                chara[1] = (char)((data[mx, my] - 1000) % 26 + 65);
 
-                                buf = buf.Insert(buf.Length, itemStrs[0].ToString());
+                                buf = buf.Insert(buf.Length, chara[0].ToString());
 
-                                buf = buf.Insert(buf.Length, itemStrs[1].ToString());
+                                buf = buf.Insert(buf.Length, chara[1].ToString());
 
                                 buf = buf.Insert(buf.Length, ",");
                             }
@@ -1183,47 +1180,47 @@ namespace マリオ風アクションマップエディタβ
                 }
 
 
-                int sswim;
-                sswim = 1;
+                int row;
+                row = 1;
 
-                if (sswim <= imax)
+                if (row <= imax)
                 {
-                    int templiner;
+                    int maprow;
 
                     do
                     {
-                        templiner = sswim - 1;
-                        int yswitchSize;
-                        // Picks the str line for map row sswim inside the first column of sheets.
+                        maprow = row - 1;
+                        int strline;
+                        // Picks the str line for map row maprow inside the first column of sheets.
                         // Later columns of sheets are found ysets * 31 lines further on.
-                        yswitchSize = (templiner / 30 + sswim) / 31 % sopt.mapset_y_num + sswim;
+                        strline = (maprow / 30 + row) / 31 % sopt.mapset_y_num + row;
                         //9位の文字列を表示してつなげる
-                        Maptextbox.AppendText(str[yswitchSize]);
-                        int jm;
-                        jm = 1;
+                        Maptextbox.AppendText(str[strline]);
+                        int sheet;
+                        sheet = 1;
 
-                        if (jm < jmax / 30)
+                        if (sheet < jmax / 30)
                         {
                             do
                             {
-                                Maptextbox.AppendText(str[sopt.mapset_y_num * jm * 31 + yswitchSize]);
-                                jm = jm + 1;
+                                Maptextbox.AppendText(str[sopt.mapset_y_num * sheet * 31 + strline]);
+                                sheet = sheet + 1;
                             }
-                            while (jm < jmax / 30);
+                            while (sheet < jmax / 30);
                         }
 
-                        string tmpbuf;
-                        tmpbuf = string.Format("|{0,3:D}.", templiner);
-                        Maptextbox.AppendText(tmpbuf);
+                        string label;
+                        label = string.Format("|{0,3:D}.", maprow);
+                        Maptextbox.AppendText(label);
 
-                        if (sswim != imax)
+                        if (row != imax)
                         {
-                            tmpbuf = string.Format("\r\n{0,3:D}|", sswim);
-                            Maptextbox.AppendText(tmpbuf);
+                            label = string.Format("\r\n{0,3:D}|", row);
+                            Maptextbox.AppendText(label);
                         }
-                        sswim = sswim + 1;
+                        row = row + 1;
                     }
-                    while (sswim <= imax);
+                    while (row <= imax);
                 }
                 /* テキスト表示ここまで */
                 Maptextbox.Visible = true;
@@ -1413,15 +1410,15 @@ namespace マリオ風アクションマップエディタβ
                 //SaveFile と同じブロック配置で読み込む
                 for (int i = 0; i < lines; i++)
                 {
-                    int lm = i / 31;
-                    int lmd = i % 31;
+                    int group = i / 31;
+                    int slot = i % 31;
 
-                    if (lmd != 0)
+                    if (slot != 0)
                     {
                         string[] item = str[i].Split('{', '}')[1].Split(',');
                         for (int j = 0; j < 30; j++)
                         {
-                            if (!ParseCell(item[j], out data[i / (sopt.mapset_y_num * 31) * 30 + j, lmd + lm % sopt.mapset_y_num * 30 - 1]))
+                            if (!ParseCell(item[j], out data[i / (sopt.mapset_y_num * 31) * 30 + j, slot + group % sopt.mapset_y_num * 30 - 1]))
                             {
                                 Refuse();
                                 return;
@@ -1555,7 +1552,7 @@ namespace マリオ風アクションマップエディタβ
         /// </summary>
         private void SaveFile()
         {
-            string[] dummy = new string[36];
+            string[] linebuf = new string[36];
             char[] chara = new Char[3];
 
             //ファイルを上書きして書き込む
@@ -1563,65 +1560,63 @@ namespace マリオ風アクションマップエディタβ
 
             if (Module1.fieldmode == false)
             {
-                dummy[0] = "/*j    =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29 */";
+                linebuf[0] = "/*j    =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19,20,21,22,23,24,25,26,27,28,29 */";
 
-                int PyNum;
-                PyNum = sopt.mapset_y_num * sopt.mapchip_num * 31;
+                int maplines;
+                maplines = sopt.mapset_y_num * sopt.mapchip_num * 31;
 
                 // Sets lines to what the sheet counts need, so new blocks get written and the
                 // blocks of a smaller map are not.
-                if (lines != PyNum)
+                if (lines != maplines)
                 {
-                    lines = sopt.mapset_y_num * sopt.mapchip_num * 31;
+                    lines = maplines;
                 }
 
                 for (int i = 0; i < lines; ++i)
                 {
-                    int lm;
-                    lm = i / 31;
-                    var lmd = i - lm * 31;
+                    int group;
+                    group = i / 31;
+                    var slot = i - group * 31;
 
-                    if (lmd == 0)
+                    if (slot == 0)
                     {
-                        sw.WriteLine(dummy[0]);
+                        sw.WriteLine(linebuf[0]);
                     }
                     else
                     {
-                        dummy[1] = "";
+                        linebuf[1] = "";
                         for (int j = 0; j < 30; j++)
                         {
-                            int hplace;
-                            int jtype;
-                            int ww;
-                            jtype = sopt.mapset_y_num;
+                            int mx;
+                            int my;
                             // The same block-to-cell mapping as the text view, so load and save
                             // use the same layout.
-                            hplace = i / (jtype * 31) * 30 + j;
-                            ww = lmd + lm % jtype * 30 - 1;
+                            mx = i / (sopt.mapset_y_num * 31) * 30 + j;
+                            my = slot + group % sopt.mapset_y_num * 30 - 1;
 
-                            if (data[hplace, ww] <= 99)
+                            if (data[mx, my] <= 99)
                             {
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, string.Format("{0,2:D},", data[hplace, ww]));
+                                linebuf[1] = linebuf[1].Insert(linebuf[1].Length, string.Format("{0,2:D},", data[mx, my]));
                             }
                             else
                             {
-                                chara[0] = (char)((data[hplace, ww] - 1000) / 26 + 65);
-                                chara[1] = (char)((data[hplace, ww] - 1000) % 26 + 65);
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, chara[0].ToString());
+                                chara[0] = (char)((data[mx, my] - 1000) / 26 + 65);
+                                chara[1] = (char)((data[mx, my] - 1000) % 26 + 65);
+                                linebuf[1] = linebuf[1].Insert(linebuf[1].Length, chara[0].ToString());
 
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, chara[1].ToString());
+                                linebuf[1] = linebuf[1].Insert(linebuf[1].Length, chara[1].ToString());
 
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, ",");
+                                linebuf[1] = linebuf[1].Insert(linebuf[1].Length, ",");
 
                             }
                         }
 
-                        str[i] = dummy[1];
+                        str[i] = linebuf[1];
 
-                        dummy[1] = dummy[1].Insert(0, "{");
-                        dummy[1] = dummy[1].Insert(0, string.Format("/*i={0,3:D}*/", lmd + lm % sopt.mapset_y_num * 30 - 1));
-                        dummy[1] = dummy[1].Insert(dummy[1].Length, "},");
-                        sw.WriteLine(dummy[1]);
+                        linebuf[1] = linebuf[1].Insert(0, "{");
+                        linebuf[1] = linebuf[1].Insert(0, string.Format("/*i={0,3:D}*/", slot + group % sopt.mapset_y_num * 30 - 1));
+                        linebuf[1] = linebuf[1].Insert(linebuf[1].Length, "},");
+                        sw.WriteLine(linebuf[1]);
                     }
                 }
 
@@ -1641,7 +1636,7 @@ namespace マリオ風アクションマップエディタβ
                 int j, k;
                 sw.WriteLine("<--- FIELD DATA BEGIN --->");
 
-                dummy[0] = "/*j    =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19 */";
+                linebuf[0] = "/*j    =   0, 1, 2, 3, 4, 5, 6, 7, 8, 9,10,11,12,13,14,15,16,17,18,19 */";
 
                 for (i = 0; i < lines; ++i)
                 {
@@ -1649,51 +1644,51 @@ namespace マリオ風アクションマップエディタβ
 
                     if (k == 0)
                     {
-                        sw.WriteLine(dummy[0]);
+                        sw.WriteLine(linebuf[0]);
                     }
                     else
                     {
-                        dummy[1] = "";
+                        linebuf[1] = "";
                         for (j = 0; j < 20; j++)
                         {
                             int j2 = i - 1;
                             if (data[j, j2] <= 99)
                             {
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, string.Format("{0,2:D},", data[j, j2]));
+                                linebuf[1] = linebuf[1].Insert(linebuf[1].Length, string.Format("{0,2:D},", data[j, j2]));
                             }
                             else
                             {
                                 chara[0] = (char)((data[j, j2] - 1000) / 26 + 65);
                                 chara[1] = (char)((data[j, j2] - 1000) % 26 + 65);
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, chara[0].ToString());
+                                linebuf[1] = linebuf[1].Insert(linebuf[1].Length, chara[0].ToString());
 
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, chara[1].ToString());
+                                linebuf[1] = linebuf[1].Insert(linebuf[1].Length, chara[1].ToString());
 
-                                dummy[1] = dummy[1].Insert(dummy[1].Length, ",");
+                                linebuf[1] = linebuf[1].Insert(linebuf[1].Length, ",");
                             }
                         }
 
-                        str[i] = dummy[1];
+                        str[i] = linebuf[1];
 
-                        dummy[1] = dummy[1].Insert(0, "{");
-                        dummy[1] = dummy[1].Insert(0, string.Format("/*i={0,3:D}*/", k - 1));
-                        dummy[1] = dummy[1].Insert(dummy[1].Length, "},");
-                        sw.WriteLine(dummy[1]);
+                        linebuf[1] = linebuf[1].Insert(0, "{");
+                        linebuf[1] = linebuf[1].Insert(0, string.Format("/*i={0,3:D}*/", k - 1));
+                        linebuf[1] = linebuf[1].Insert(linebuf[1].Length, "},");
+                        sw.WriteLine(linebuf[1]);
                     }
                 }
             }
 
-            int kla;
-            kla = 0;
+            int n;
+            n = 0;
             if (0 < inlns)
             {
                 do
                 {
-                    sw.WriteLine(strinfo[kla]);
-                    kla = kla + 1;
+                    sw.WriteLine(strinfo[n]);
+                    n = n + 1;
                 }
 
-                while (kla < inlns);
+                while (n < inlns);
             }
 
             // Set before the file is closed. An exception from Close would still leave the map
@@ -1748,9 +1743,9 @@ namespace マリオ風アクションマップエディタβ
                 //文字列の挿入
                 for (i = 1; i < sopt.mapset_y_num * sopt.mapchip_num * 31; i++)
                 {
-                    int gmcy;
-                    gmcy = i / 31;
-                    k = i - gmcy * 31;
+                    int group;
+                    group = i / 31;
+                    k = i - group * 31;
                     if (k != 0)
                     {
                         buf = "";
@@ -1758,21 +1753,19 @@ namespace マリオ風アクションマップエディタβ
                         for (int j = 0; j < 30; j++)
                         {
                             char[] chara = new Char[3];
-                            int gswtype;
-                            gswtype = sopt.mapset_y_num;
-                            int gmx;
-                            int gmy;
-                            gmx = i / (gswtype * 31) * 30 + j;
-                            gmy = k + gmcy % sopt.mapset_y_num * 30 - 1;
+                            int mx;
+                            int my;
+                            mx = i / (sopt.mapset_y_num * 31) * 30 + j;
+                            my = k + group % sopt.mapset_y_num * 30 - 1;
 
-                            if (data[gmx, gmy] <= 99)
+                            if (data[mx, my] <= 99)
                             {
-                                buf = buf.Insert(buf.Length, string.Format("{0,2:D},", data[gmx, gmy]));
+                                buf = buf.Insert(buf.Length, string.Format("{0,2:D},", data[mx, my]));
                             }
                             else
                             {
-                                chara[0] = (char)((data[gmx, gmy] - 1000) / 26 + 65);
-                                chara[1] = (char)((data[gmx, gmy] - 1000) % 26 + 65);
+                                chara[0] = (char)((data[mx, my] - 1000) / 26 + 65);
+                                chara[1] = (char)((data[mx, my] - 1000) % 26 + 65);
 
                                 buf = buf.Insert(buf.Length, chara[0].ToString());
 
@@ -1790,32 +1783,32 @@ namespace マリオ風アクションマップエディタβ
                 //文字列の挿入
                 for (i = 1; i <= imax; i++)
                 {
-                    int gtemp;
-                    gtemp = i - 1;
-                    int gswy;
-                    gswy = (gtemp / 30 + i) / 31 % sopt.mapset_y_num + i;
-                    Maptextbox.AppendText(str[gswy]);
-                    int gj;
-                    gj = 1;
+                    int maprow;
+                    maprow = i - 1;
+                    int strline;
+                    strline = (maprow / 30 + i) / 31 % sopt.mapset_y_num + i;
+                    Maptextbox.AppendText(str[strline]);
+                    int sheet;
+                    sheet = 1;
 
-                    if (gj < jmax / 30)
+                    if (sheet < jmax / 30)
                     {
                         do
                         {
-                            Maptextbox.AppendText(str[sopt.mapset_y_num * gj * 31 + gswy]);
-                            gj = gj + 1;
+                            Maptextbox.AppendText(str[sopt.mapset_y_num * sheet * 31 + strline]);
+                            sheet = sheet + 1;
                         }
-                        while (gj < jmax / 30);
+                        while (sheet < jmax / 30);
                     }
 
-                    string gbuf;
-                    gbuf = string.Format("|{0,3:D}.", gtemp);
-                    Maptextbox.AppendText(gbuf);
+                    string label;
+                    label = string.Format("|{0,3:D}.", maprow);
+                    Maptextbox.AppendText(label);
 
                     if (i != imax)
                     {
-                        gbuf = string.Format("\r\n{0,3:D}|", i);
-                        Maptextbox.AppendText(gbuf);
+                        label = string.Format("\r\n{0,3:D}|", i);
+                        Maptextbox.AppendText(label);
                     }
                 }
             }
@@ -3457,9 +3450,9 @@ namespace マリオ風アクションマップエディタβ
             if (MappictureBox.Visible)
             {
                 int i;
-                int[,] dummy = new int[301, 301];
+                int[,] tempgrid = new int[301, 301];
 
-                Array.Copy(data, dummy, data.Length);
+                Array.Copy(data, tempgrid, data.Length);
                 Array.Copy(olddata[0], data, data.Length);
 
                 for (i = 0; i < 9; i++)
@@ -3467,7 +3460,7 @@ namespace マリオ風アクションマップエディタβ
                     Array.Copy(olddata[i + 1], olddata[i], olddata[i + 1].Length);
                 }
 
-                Array.Copy(dummy, olddata[9], dummy.Length );
+                Array.Copy(tempgrid, olddata[9], tempgrid.Length );
 
 
 
@@ -3500,12 +3493,12 @@ namespace マリオ風アクションマップエディタβ
             if (MappictureBox.Visible)
             {
                 int i;
-                int[,] dummy = new int[301, 301];
+                int[,] tempgrid = new int[301, 301];
 
 
                 // Redo takes the grid stored in slot 9 by the last undo, moves the other snapshots
                 // back one slot, and puts the current grid in slot 0.
-                Array.Copy(olddata[9], dummy, dummy.Length);
+                Array.Copy(olddata[9], tempgrid, tempgrid.Length);
                 
 
                 for (i = 9; i >= 1; i = i - 1)
@@ -3514,7 +3507,7 @@ namespace マリオ風アクションマップエディタβ
                 }
 
                 Array.Copy(data, olddata[0], olddata[0].Length); 
-                Array.Copy(dummy, data, data.Length);
+                Array.Copy(tempgrid, data, data.Length);
 
                 if (undo < 10)
                 {

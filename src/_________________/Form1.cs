@@ -2425,29 +2425,29 @@ namespace マリオ風アクションマップエディタβ
                             {
                                 Push_undo();
 
-                                int is1;
+                                int top;
                                 if (oldY < drY)
                                 {
-                                    is1 = oldY;
+                                    top = oldY;
                                 }
                                 else
                                 {
-                                    is1 = drY;
+                                    top = drY;
                                 }
 
-                                for (int i = is1; ((i <= oldY) || (i <= drY)) && (i <= imax - 1); ++i)
+                                for (int i = top; ((i <= oldY) || (i <= drY)) && (i <= imax - 1); ++i)
                                 {
-                                    int js2;
+                                    int left;
                                     if (oldX < drX)
                                     {
-                                        js2 = oldX;
+                                        left = oldX;
                                     }
                                     else
                                     {
-                                        js2 = drX;
+                                        left = drX;
                                     }
 
-                                    for (int j = js2; ((j <= oldX) || (j <= drX)) && (j <= jmax - 1); ++j)
+                                    for (int j = left; ((j <= oldX) || (j <= drX)) && (j <= jmax - 1); ++j)
                                     {
                                         if ((i >= 0) && (j >= 0))
                                         {
@@ -2617,35 +2617,35 @@ namespace マリオ風アクションマップエディタβ
                         {
                             Push_undo();
 
-                            int qt1;
+                            int top;
                             if (oldY < drY)
                             {
-                                qt1 = oldY;
+                                top = oldY;
                             }
                             else
                             {
-                                qt1 = drY;
+                                top = drY;
                             }
 
                             // The brush rectangle writes brushdata inside the grid only, like the
                             // tool version above.
-                            for (int q = qt1; ((q <= oldY) || (q <= drY)) && (q <= imax - 1); ++q)
+                            for (int i = top; ((i <= oldY) || (i <= drY)) && (i <= imax - 1); ++i)
                             {
-                                int qt2;
+                                int left;
                                 if (oldX < drX)
                                 {
-                                    qt2 = oldX;
+                                    left = oldX;
                                 }
                                 else
                                 {
-                                    qt2 = drX;
+                                    left = drX;
                                 }
 
-                                for (int w = qt2; ((w <= oldX) || (w <= drX)) && (w <= jmax - 1); ++w)
+                                for (int j = left; ((j <= oldX) || (j <= drX)) && (j <= jmax - 1); ++j)
                                 {
-                                    if ((q >= 0) && (w >= 0))
+                                    if ((i >= 0) && (j >= 0))
                                     {
-                                        data[w, q] = brushdata;
+                                        data[j, i] = brushdata;
                                     }
                                 }
                             }
@@ -2788,7 +2788,7 @@ namespace マリオ風アクションマップエディタβ
                 if ((brushstyle == 8) && rcselect)
                 {
                     int j;
-                    int x = 0;
+                    int i = 0;
                     if (0 < rcY2 + (1 - rcY1))
                     {
                         do
@@ -2798,17 +2798,17 @@ namespace マリオ風アクションマップエディタβ
                             {
                                 do
                                 {
-                                    if (((rcY1 + x) >= 0) && ((x + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
+                                    if (((rcY1 + i) >= 0) && ((i + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
                                     {
-                                        data[rcX1 + j, rcY1 + x] = 0;
+                                        data[rcX1 + j, rcY1 + i] = 0;
                                     }
                                     j = j + 1;
                                 }
                                 while (j < rcX2 + (1 - rcX1));
                             }
-                            x = x + 1;
+                            i = i + 1;
                         }
-                        while (x < rcY2 + (1 - rcY1));
+                        while (i < rcY2 + (1 - rcY1));
                     }
                 }
                 else
@@ -3113,7 +3113,7 @@ namespace マリオ風アクションマップエディタβ
                 if ((brushstyle == 8) && rcselect)
                 {
                     int j;
-                    int x = 0;
+                    int i = 0;
                     if (0 < rcY2 + (1 - rcY1))
                     {
                         do
@@ -3123,18 +3123,18 @@ namespace マリオ風アクションマップエディタβ
                             {
                                 do
                                 {
-                                    if (((rcY1 + x) >= 0) && ((x + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
+                                    if (((rcY1 + i) >= 0) && ((i + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
                                     {
-                                        clipdata[j, x] = data[rcX1 + j, rcY1 + x];
-                                        data[rcX1 + j, rcY1 + x] = 0;
+                                        clipdata[j, i] = data[rcX1 + j, rcY1 + i];
+                                        data[rcX1 + j, rcY1 + i] = 0;
                                     }
                                     j = j + 1;
                                 }
                                 while (j < rcX2 + (1 - rcX1));
                             }
-                            x = x + 1;
+                            i = i + 1;
                         }
-                        while (x < rcY2 + (1 - rcY1));
+                        while (i < rcY2 + (1 - rcY1));
                     }
 
                     // clipX takes the width of the selection, capped at the grid.
@@ -3181,7 +3181,7 @@ namespace マリオ風アクションマップエディタβ
                 if ((brushstyle == 8) && rcselect)
                 {
                     int j;
-                    int x = 0;
+                    int i = 0;
                     if (0 < rcY2 + (1 - rcY1))
                     {
                         do
@@ -3191,17 +3191,17 @@ namespace マリオ風アクションマップエディタβ
                             {
                                 do
                                 {
-                                    if (((rcY1 + x) >= 0) && ((x + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
+                                    if (((rcY1 + i) >= 0) && ((i + rcY1) <= imax) && ((rcX1 + j) >= 0) && ((j + rcX1) <= jmax))
                                     {
-                                        clipdata[j, x] = data[rcX1 + j, rcY1 + x];
+                                        clipdata[j, i] = data[rcX1 + j, rcY1 + i];
                                     }
                                     j = j + 1;
                                 }
                                 while (j < rcX2 + (1 - rcX1));
                             }
-                            x = x + 1;
+                            i = i + 1;
                         }
-                        while (x < rcY2 + (1 - rcY1));
+                        while (i < rcY2 + (1 - rcY1));
                     }
 
                     if (rcX2 + (1 - rcX1) > jmax)
@@ -3250,7 +3250,7 @@ namespace マリオ風アクションマップエディタβ
                 if (brushstyle == 8)
                 {
                     int j;
-                    int x = 0;
+                    int i = 0;
                     if (0 < clipY)
                     {
                         do
@@ -3260,17 +3260,17 @@ namespace マリオ風アクションマップエディタβ
                             {
                                 do
                                 {
-                                    if (((Y + x) >= 0) && ((Y + x) <= imax) && ((X + j) >= 0) && ((X + j) <= jmax) && (clipdata[j, x] != 0))
+                                    if (((Y + i) >= 0) && ((Y + i) <= imax) && ((X + j) >= 0) && ((X + j) <= jmax) && (clipdata[j, i] != 0))
                                     {
-                                        data[X + j, Y + x] = clipdata[j, x];
+                                        data[X + j, Y + i] = clipdata[j, i];
                                     }
                                     j = j + 1;
                                 }
                                 while (j < clipX);
                             }
-                            x = x + 1;
+                            i = i + 1;
                         }
-                        while (x < clipY);
+                        while (i < clipY);
                     }
 
                     rcX1 = X;
@@ -3332,17 +3332,17 @@ namespace マリオ風アクションマップエディタβ
             int x = e.X, y = e.Y;
             string[] lsm;
             char[] chara;
-            int temp3;
+            int index;
             lsm = Module1.GetListBoxText(SelectObjectcomboBox.SelectedIndex, Module1.fieldmode);
             if (e.Button == MouseButtons.Left)
             {
                 // Turns a click into a list index in the same three-column layout, for example
                 // (40, 70) gives 2 * 3 + 1 = 7.
-                temp3 = ((y / 34) * 3) + x / 34;
+                index = ((y / 34) * 3) + x / 34;
 
-                if (temp3 < (lsm.Length))
+                if (index < (lsm.Length))
                 {
-                    selecteddata = Module1.SelectObjectNum(SelectObjectcomboBox.SelectedIndex, temp3, Module1.fieldmode);
+                    selecteddata = Module1.SelectObjectNum(SelectObjectcomboBox.SelectedIndex, index, Module1.fieldmode);
                     brushpictureBox.Invalidate();
 
                     chara = new Char[3];

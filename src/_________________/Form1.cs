@@ -381,12 +381,11 @@ namespace マリオ風アクションマップエディタβ
                 inlns = inlns + 1;
             }
 
-            int[] ParamInt2;
             int[] ParamInt3;
             object[] ParamObj4;
             string ParamStr;
-            string tmp, tmp2;
-            string strsrc, strsrc2;
+            string tmp;
+            string strsrc;
             int n;
 
             strsrc = "[USE BACKGROUND IMAGE]";
@@ -401,17 +400,16 @@ namespace マリオ風アクションマップエディタβ
                 tmp = "[FILENAME BACKGROUND] = \"" + sopt.fnameBG + "\"";
                 inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //1
             }
-            strsrc2 = "[USE BACKGROUND IMAGE2]";
-            tmp2 = string.Format("[USE BACKGROUND IMAGE2] = {0:D}", sopt.usebgimg2);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns; //0
+            strsrc = "[USE BACKGROUND IMAGE2]";
+            tmp = string.Format("[USE BACKGROUND IMAGE2] = {0:D}", sopt.usebgimg2);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //0
 
             if (sopt.usebgimg2 != 0)
             {
-                strsrc2 = "[FILENAME BACKGROUND2]";
-                tmp2 = "[FILENAME BACKGROUND2] = \"" + sopt.fnameBG2 + "\"";
-                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns; //1
+                strsrc = "[FILENAME BACKGROUND2]";
+                tmp = "[FILENAME BACKGROUND2] = \"" + sopt.fnameBG2 + "\"";
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //1
             }
-            string strFreeMapset, ParamStrFreeMapset;
             strsrc = "[BACKGROUND COLOR]";
             ParamInt3 = sopt.BGC_src;
             ParamStr = string.Format("[BACKGROUND COLOR] = {0:D}, {1:D}, {2:D}",
@@ -452,32 +450,32 @@ namespace マリオ風アクションマップエディタβ
                 sopt.mapchip_num = 1;
             }
 
-            strFreeMapset = "[MAPSET Y NUM]";
+            strsrc = "[MAPSET Y NUM]";
             // Same round trip for the vertical count, using msy1.
             if (sopt.msy1 == 1)
             {
                 sopt.mapset_y_num = 0;
             }
-            ParamStrFreeMapset = strFreeMapset + string.Format(" = {0:D}", sopt.mapset_y_num);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strFreeMapset, ParamStrFreeMapset, 0, false) + inlns; //8
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.mapset_y_num);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //8
             if (sopt.msy1 == 1)
             {
                 sopt.mapset_y_num = 1;
             }
 
-            strsrc2 = "[NEXT STAGE]";
-            tmp2 = string.Format("[NEXT STAGE] = {0:D}", sopt.next_stage);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns;     //9
+            strsrc = "[NEXT STAGE]";
+            tmp = string.Format("[NEXT STAGE] = {0:D}", sopt.next_stage);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;     //9
 
-            strsrc2 = "[NEXT STAGE2]";
-            tmp2 = string.Format("[NEXT STAGE2] = {0:D}", sopt.next_stage2);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns;     //10
+            strsrc = "[NEXT STAGE2]";
+            tmp = string.Format("[NEXT STAGE2] = {0:D}", sopt.next_stage2);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;     //10
 
 
 
             for (int i = 0; i < 4; i++)
             {
-                strsrc2 = "[DESTINATION OF DOKAN " + (i + 1) + "]";
+                strsrc = "[DESTINATION OF DOKAN " + (i + 1) + "]";
                 // string.Format takes the array as its params argument, so the four boxed values
                 // fill {0} to {3}.
                 ParamObj4 = new object[] { (i + 1),
@@ -485,9 +483,9 @@ namespace マリオ風アクションマップエディタβ
                                            sopt.DoD[i][1],
                                            sopt.DoD[i][2] };
 
-                tmp2 = string.Format("[DESTINATION OF DOKAN {0:D}] = {1:D}, {2:D}, {3:D}",
+                tmp = string.Format("[DESTINATION OF DOKAN {0:D}] = {1:D}, {2:D}, {3:D}",
                                                                ParamObj4);
-                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc2, tmp2, 0, false) + inlns; //10~13
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //10~13
             }
 
             strsrc = "[BACKGROUND MUSIC]";
@@ -511,10 +509,8 @@ namespace マリオ風アクションマップエディタβ
 
 
             strsrcT1 = "[INFO TEXT COLOR 2]";
-            // ParamInt2 holds a three-element colour here despite its name. Only indexes 0 to 2
-            // are read.
-            ParamInt2 = sopt.infotextcolor2;
-            ParamStr = string.Format("[INFO TEXT COLOR 2] = {0:D}, {1:D}, {2:D}", ParamInt2[0], ParamInt2[1], ParamInt2[2]);
+            ParamInt3 = sopt.infotextcolor2;
+            ParamStr = string.Format("[INFO TEXT COLOR 2] = {0:D}, {1:D}, {2:D}", ParamInt3[0], ParamInt3[1], ParamInt3[2]);
             inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //19
 
 
@@ -669,18 +665,18 @@ namespace マリオ風アクションマップエディタβ
                 while (t > 0);
             }
 
-            strFreeMapset = "[FILENAME STORY]";
-            ParamStrFreeMapset = strFreeMapset + " = \"" + sopt.fnameStoryIMG + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strFreeMapset, ParamStrFreeMapset, 0, false) + inlns; //191
+            strsrc = "[FILENAME STORY]";
+            ParamStr = strsrc + " = \"" + sopt.fnameStoryIMG + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //191
 
-            strFreeMapset = "[BGM STORY]";
-            ParamStrFreeMapset = strFreeMapset + " = \"" + sopt.fnameStoryBGM + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strFreeMapset, ParamStrFreeMapset, 0, false) + inlns; //192
+            strsrc = "[BGM STORY]";
+            ParamStr = strsrc + " = \"" + sopt.fnameStoryBGM + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //192
 
 
-            strFreeMapset = "[GAMEOVER]";
-            ParamStrFreeMapset = strFreeMapset + string.Format(" = {0:D}", sopt.gameover);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strFreeMapset, ParamStrFreeMapset, 0, false) + inlns; //193
+            strsrc = "[GAMEOVER]";
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.gameover);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //193
         }
 
         /// <summary>

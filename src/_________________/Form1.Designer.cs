@@ -25,11 +25,11 @@ namespace マリオ風アクションマップエディタβ
             this.名前を付けて保存ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.最近開いたファイルToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.なんとか0ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.なんとか1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.なんとか2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.なんとか3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.なんとか4ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.最近開いたファイル0ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.最近開いたファイル1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.最近開いたファイル2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.最近開いたファイル3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.最近開いたファイル4ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
             this.終了XToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.編集EToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -208,55 +208,55 @@ namespace マリオ風アクションマップエディタβ
             // 最近開いたファイルToolStripMenuItem
             // 
             this.最近開いたファイルToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.なんとか0ToolStripMenuItem,
-            this.なんとか1ToolStripMenuItem,
-            this.なんとか2ToolStripMenuItem,
-            this.なんとか3ToolStripMenuItem,
-            this.なんとか4ToolStripMenuItem});
+            this.最近開いたファイル0ToolStripMenuItem,
+            this.最近開いたファイル1ToolStripMenuItem,
+            this.最近開いたファイル2ToolStripMenuItem,
+            this.最近開いたファイル3ToolStripMenuItem,
+            this.最近開いたファイル4ToolStripMenuItem});
             this.最近開いたファイルToolStripMenuItem.Enabled = false;
             this.最近開いたファイルToolStripMenuItem.Name = "最近開いたファイルToolStripMenuItem";
             this.最近開いたファイルToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
             this.最近開いたファイルToolStripMenuItem.Text = "最近開いたファイル";
             // 
-            // なんとか0ToolStripMenuItem
+            // 最近開いたファイル0ToolStripMenuItem
             // 
-            this.なんとか0ToolStripMenuItem.Name = "なんとか0ToolStripMenuItem";
-            this.なんとか0ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
-            this.なんとか0ToolStripMenuItem.Text = "なんとか0";
-            this.なんとか0ToolStripMenuItem.Visible = false;
-            this.なんとか0ToolStripMenuItem.Click += new System.EventHandler(this.なんとか0ToolStripMenuItem_Click);
+            this.最近開いたファイル0ToolStripMenuItem.Name = "最近開いたファイル0ToolStripMenuItem";
+            this.最近開いたファイル0ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
+            this.最近開いたファイル0ToolStripMenuItem.Text = "なんとか0";
+            this.最近開いたファイル0ToolStripMenuItem.Visible = false;
+            this.最近開いたファイル0ToolStripMenuItem.Click += new System.EventHandler(this.最近開いたファイル0ToolStripMenuItem_Click);
             // 
-            // なんとか1ToolStripMenuItem
+            // 最近開いたファイル1ToolStripMenuItem
             // 
-            this.なんとか1ToolStripMenuItem.Name = "なんとか1ToolStripMenuItem";
-            this.なんとか1ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
-            this.なんとか1ToolStripMenuItem.Text = "なんとか1";
-            this.なんとか1ToolStripMenuItem.Visible = false;
-            this.なんとか1ToolStripMenuItem.Click += new System.EventHandler(this.なんとか1ToolStripMenuItem_Click);
+            this.最近開いたファイル1ToolStripMenuItem.Name = "最近開いたファイル1ToolStripMenuItem";
+            this.最近開いたファイル1ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
+            this.最近開いたファイル1ToolStripMenuItem.Text = "なんとか1";
+            this.最近開いたファイル1ToolStripMenuItem.Visible = false;
+            this.最近開いたファイル1ToolStripMenuItem.Click += new System.EventHandler(this.最近開いたファイル1ToolStripMenuItem_Click);
             // 
-            // なんとか2ToolStripMenuItem
+            // 最近開いたファイル2ToolStripMenuItem
             // 
-            this.なんとか2ToolStripMenuItem.Name = "なんとか2ToolStripMenuItem";
-            this.なんとか2ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
-            this.なんとか2ToolStripMenuItem.Text = "なんとか2";
-            this.なんとか2ToolStripMenuItem.Visible = false;
-            this.なんとか2ToolStripMenuItem.Click += new System.EventHandler(this.なんとか2ToolStripMenuItem_Click);
+            this.最近開いたファイル2ToolStripMenuItem.Name = "最近開いたファイル2ToolStripMenuItem";
+            this.最近開いたファイル2ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
+            this.最近開いたファイル2ToolStripMenuItem.Text = "なんとか2";
+            this.最近開いたファイル2ToolStripMenuItem.Visible = false;
+            this.最近開いたファイル2ToolStripMenuItem.Click += new System.EventHandler(this.最近開いたファイル2ToolStripMenuItem_Click);
             // 
-            // なんとか3ToolStripMenuItem
+            // 最近開いたファイル3ToolStripMenuItem
             // 
-            this.なんとか3ToolStripMenuItem.Name = "なんとか3ToolStripMenuItem";
-            this.なんとか3ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
-            this.なんとか3ToolStripMenuItem.Text = "なんとか3";
-            this.なんとか3ToolStripMenuItem.Visible = false;
-            this.なんとか3ToolStripMenuItem.Click += new System.EventHandler(this.なんとか3ToolStripMenuItem_Click);
+            this.最近開いたファイル3ToolStripMenuItem.Name = "最近開いたファイル3ToolStripMenuItem";
+            this.最近開いたファイル3ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
+            this.最近開いたファイル3ToolStripMenuItem.Text = "なんとか3";
+            this.最近開いたファイル3ToolStripMenuItem.Visible = false;
+            this.最近開いたファイル3ToolStripMenuItem.Click += new System.EventHandler(this.最近開いたファイル3ToolStripMenuItem_Click);
             // 
-            // なんとか4ToolStripMenuItem
+            // 最近開いたファイル4ToolStripMenuItem
             // 
-            this.なんとか4ToolStripMenuItem.Name = "なんとか4ToolStripMenuItem";
-            this.なんとか4ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
-            this.なんとか4ToolStripMenuItem.Text = "なんとか4";
-            this.なんとか4ToolStripMenuItem.Visible = false;
-            this.なんとか4ToolStripMenuItem.Click += new System.EventHandler(this.なんとか4ToolStripMenuItem_Click);
+            this.最近開いたファイル4ToolStripMenuItem.Name = "最近開いたファイル4ToolStripMenuItem";
+            this.最近開いたファイル4ToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
+            this.最近開いたファイル4ToolStripMenuItem.Text = "なんとか4";
+            this.最近開いたファイル4ToolStripMenuItem.Visible = false;
+            this.最近開いたファイル4ToolStripMenuItem.Click += new System.EventHandler(this.最近開いたファイル4ToolStripMenuItem_Click);
             // 
             // toolStripSeparator11
             // 
@@ -1315,11 +1315,11 @@ namespace マリオ風アクションマップエディタβ
         private System.Windows.Forms.ToolStripButton toolStripButton19;
         private System.Windows.Forms.ComboBox GrsizecomboBox;
         private System.Windows.Forms.ToolStripMenuItem 最近開いたファイルToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem なんとか1ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem なんとか2ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem なんとか3ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem なんとか4ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem なんとか0ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 最近開いたファイル1ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 最近開いたファイル2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 最近開いたファイル3ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 最近開いたファイル4ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 最近開いたファイル0ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
         private System.Windows.Forms.ToolStripMenuItem グリッド表示GToolStripMenuItem;

@@ -167,7 +167,7 @@ namespace マリオ風アクションマップエディタβ
             imgptfname = new string[] { "player.png", "block.png", "enemy.png", "enemy2.png", "boss.png", "item.png", "object.png", "field.png" };
 
             string[] imgkeys = { "MASAOimg", "BLOCKimg", "ENEMYimg", "ENEMY2img", "BOSSimg", "ITEMimg", "OBJECTimg", "FIELDOimg" };
-            ToolStripMenuItem[] recent = { なんとか0ToolStripMenuItem, なんとか1ToolStripMenuItem, なんとか2ToolStripMenuItem, なんとか3ToolStripMenuItem, なんとか4ToolStripMenuItem };
+            ToolStripMenuItem[] recent = { 最近開いたファイル0ToolStripMenuItem, 最近開いたファイル1ToolStripMenuItem, 最近開いたファイル2ToolStripMenuItem, 最近開いたファイル3ToolStripMenuItem, 最近開いたファイル4ToolStripMenuItem };
             string ini = Application.StartupPath + "\\Masao3MapEditor.ini";
 
             if (File.Exists(ini))
@@ -1228,7 +1228,7 @@ namespace マリオ風アクションマップエディタβ
         }
 
         /// <summary>
-        /// fname を最近開いたファイルの先頭に置き、なんとか0～4 のメニューを合わせる。
+        /// fname を最近開いたファイルの先頭に置き、最近開いたファイル0～4 のメニューを合わせる。
         /// </summary>
         private void PushRecentFile()
         {
@@ -1257,19 +1257,19 @@ namespace マリオ風アクションマップエディタβ
                     switch (isrt)
                     {
                         case 0:                             //0
-                            なんとか1ToolStripMenuItem.Text = savedfname[idx];
+                            最近開いたファイル1ToolStripMenuItem.Text = savedfname[idx];
                             break;
 
                         case 1:                             //1
-                            なんとか2ToolStripMenuItem.Text = savedfname[idx];
+                            最近開いたファイル2ToolStripMenuItem.Text = savedfname[idx];
                             break;
 
                         case 2:                             //2
-                            なんとか3ToolStripMenuItem.Text = savedfname[idx];
+                            最近開いたファイル3ToolStripMenuItem.Text = savedfname[idx];
                             break;
 
                         case 3:                             //3
-                            なんとか4ToolStripMenuItem.Text = savedfname[idx];
+                            最近開いたファイル4ToolStripMenuItem.Text = savedfname[idx];
                             break;
                         default:
                             break;
@@ -1292,23 +1292,23 @@ namespace マリオ風アクションマップエディタβ
                         switch (isrt)
                         {
                             case 0:                             //0
-                                なんとか1ToolStripMenuItem.Visible = true;
-                                なんとか1ToolStripMenuItem.Text = savedfname[i];
+                                最近開いたファイル1ToolStripMenuItem.Visible = true;
+                                最近開いたファイル1ToolStripMenuItem.Text = savedfname[i];
                                 break;
 
                             case 1:                             //1
-                                なんとか2ToolStripMenuItem.Visible = true;
-                                なんとか2ToolStripMenuItem.Text = savedfname[i];
+                                最近開いたファイル2ToolStripMenuItem.Visible = true;
+                                最近開いたファイル2ToolStripMenuItem.Text = savedfname[i];
                                 break;
 
                             case 2:                             //2
-                                なんとか3ToolStripMenuItem.Visible = true;
-                                なんとか3ToolStripMenuItem.Text = savedfname[i];
+                                最近開いたファイル3ToolStripMenuItem.Visible = true;
+                                最近開いたファイル3ToolStripMenuItem.Text = savedfname[i];
                                 break;
 
                             case 3:                             //3
-                                なんとか4ToolStripMenuItem.Visible = true;
-                                なんとか4ToolStripMenuItem.Text = savedfname[i];
+                                最近開いたファイル4ToolStripMenuItem.Visible = true;
+                                最近開いたファイル4ToolStripMenuItem.Text = savedfname[i];
                                 break;
                             default:
                                 break;
@@ -1318,8 +1318,8 @@ namespace マリオ風アクションマップエディタβ
             }
 
             savedfname[0] = fname;
-            なんとか0ToolStripMenuItem.Visible = true;
-            なんとか0ToolStripMenuItem.Text = savedfname[0];
+            最近開いたファイル0ToolStripMenuItem.Visible = true;
+            最近開いたファイル0ToolStripMenuItem.Text = savedfname[0];
             最近開いたファイルToolStripMenuItem.Enabled = true;
         }
 
@@ -3725,7 +3725,7 @@ namespace マリオ風アクションマップエディタβ
         /// <summary>
         /// Each recent-file item opens its slot after the same unsaved-changes check as Open.
         /// </summary>
-        private void なんとか0ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 最近開いたファイル0ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             pb_clicked = false;
 
@@ -3743,7 +3743,7 @@ namespace マリオ風アクションマップエディタβ
 
         }
 
-        private void なんとか1ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 最近開いたファイル1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             pb_clicked = false;
 
@@ -3759,7 +3759,7 @@ namespace マリオ風アクションマップエディタβ
             OpenMapFile(savedfname[1]);
         }
 
-        private void なんとか2ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 最近開いたファイル2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             pb_clicked = false;
             if (fileopen && (!saved_flag))
@@ -3775,7 +3775,7 @@ namespace マリオ風アクションマップエディタβ
             OpenMapFile(savedfname[2]);
         }
 
-        private void なんとか3ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 最近開いたファイル3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             pb_clicked = false;
 
@@ -3792,7 +3792,7 @@ namespace マリオ風アクションマップエディタβ
             OpenMapFile(savedfname[3]);
         }
 
-        private void なんとか4ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 最近開いたファイル4ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             pb_clicked = false;
 

@@ -126,8 +126,8 @@ namespace MapEditor.Tests
 
                 Assert.Equal(lines, File.ReadAllLines(b, Editor.ShiftJis));
                 Assert.Equal(new[] { b, a, "ぬるぽ" }, ed.Get<string[]>("savedfname").Take(3));
-                Assert.Equal(b, ed.Get<ToolStripMenuItem>("なんとか0ToolStripMenuItem").Text);
-                Assert.Equal(a, ed.Get<ToolStripMenuItem>("なんとか1ToolStripMenuItem").Text);
+                Assert.Equal(b, ed.Get<ToolStripMenuItem>("最近開いたファイル0ToolStripMenuItem").Text);
+                Assert.Equal(a, ed.Get<ToolStripMenuItem>("最近開いたファイル1ToolStripMenuItem").Text);
                 Assert.EndsWith("[" + b + "]", ed.Form.Text);
             }
         }
@@ -144,7 +144,7 @@ namespace MapEditor.Tests
                 ed.Open(b);
 
                 // a is listed second; opening it moves it to the top without a second entry.
-                ed.Call("なんとか1ToolStripMenuItem_Click");
+                ed.Call("最近開いたファイル1ToolStripMenuItem_Click");
                 Assert.Equal(5, ed.Data[0, 0]);
                 Assert.Equal(new[] { a, b, "ぬるぽ" }, ed.Get<string[]>("savedfname").Take(3));
 

@@ -34,10 +34,10 @@ namespace MapEditor.Tests
 
             using (var ed = new Editor(keepSettings: true))
             {
-                var item = ed.Get<ToolStripMenuItem>("なんとか0ToolStripMenuItem");
+                var item = ed.Get<ToolStripMenuItem>("最近開いたファイル0ToolStripMenuItem");
                 Assert.Equal(map, item.Text);
                 Assert.True(item.Available);
-                Assert.False(ed.Get<ToolStripMenuItem>("なんとか1ToolStripMenuItem").Available);
+                Assert.False(ed.Get<ToolStripMenuItem>("最近開いたファイル1ToolStripMenuItem").Available);
                 Assert.True(ed.Get<ToolStripMenuItem>("最近開いたファイルToolStripMenuItem").Enabled);
                 Assert.Equal(dir, ed.Get<string>("lastdirfname"));
                 Assert.Equal(Application.StartupPath, ed.Get<string>("imgfname"));

@@ -2981,7 +2981,7 @@ internal class Module1 {
         }
 
         //未使用メッセージ行用にnullを扱えるようにしておく
-        Array.Clear(temp_info, temppoint, 100 - temppoint);
+        Array.Clear(temp_info, temppoint, temp_info.Length - temppoint);
 
         //一言メッセージ文字列配列返却の準備
         string[] return_info = new string[temppoint];
@@ -3244,7 +3244,7 @@ internal class Module1 {
         int res = 0;
         int[] val = new int[5];
         string keyword = "[PLAYABLE CHARS]";
-        int pow2;
+        int bit;
 
         //該当行検索
         j = 0;
@@ -3288,9 +3288,9 @@ internal class Module1 {
                 {
                     do
                     {
-                        pow2 = val[i] == 0 ? 0:1;
+                        bit = val[i] == 0 ? 0:1;
                         // pow(2,i) is exact for small i, so the cast gives 1<<i.
-                        res |= (int)(pow(2, i) * pow2);
+                        res |= (int)(pow(2, i) * bit);
                         i++;
                     }
                     while (i < a);

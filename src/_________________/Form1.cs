@@ -502,16 +502,16 @@ namespace マリオ風アクションマップエディタβ
                 inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;  //16, 17
             }
 
-            string strsrcT1 = "[INFO TEXT COLOR 1]";
+            strsrc = "[INFO TEXT COLOR 1]";
             ParamInt3 = sopt.infotextcolor1;
             ParamStr = string.Format("[INFO TEXT COLOR 1] = {0:D}, {1:D}, {2:D}", ParamInt3[0], ParamInt3[1], ParamInt3[2]);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //18
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //18
 
 
-            strsrcT1 = "[INFO TEXT COLOR 2]";
+            strsrc = "[INFO TEXT COLOR 2]";
             ParamInt3 = sopt.infotextcolor2;
             ParamStr = string.Format("[INFO TEXT COLOR 2] = {0:D}, {1:D}, {2:D}", ParamInt3[0], ParamInt3[1], ParamInt3[2]);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //19
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //19
 
 
             for (int i = 0; i < 6; i++)
@@ -520,117 +520,117 @@ namespace マリオ風アクションマップエディタβ
                 {
                     if (j == 0)
                     {
-                        strsrcT1 = "[HITOKOTO" + (i + 1) + " NAME]";
+                        strsrc = "[HITOKOTO" + (i + 1) + " NAME]";
                     }
                     else
                     {
-                        strsrcT1 = "[HITOKOTO" + (i + 1) + " " + j + "]";
+                        strsrc = "[HITOKOTO" + (i + 1) + " " + j + "]";
                     }
-                    ParamStr = strsrcT1 + " = \"" + sopt.Hitokoto[i, j] + "\"";
-                    inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //20-49
+                    ParamStr = strsrc + " = \"" + sopt.Hitokoto[i, j] + "\"";
+                    inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //20-49
                 }
             }
 
-            strsrcT1 = "[IMAGE SIZE ENEMY]";
+            strsrc = "[IMAGE SIZE ENEMY]";
             ParamStr = string.Format("[IMAGE SIZE ENEMY] = {0:D}", sopt.size_enemy);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //50
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //50
 
 
-            strsrcT1 = "[FILENAME BLOCK]";
+            strsrc = "[FILENAME BLOCK]";
             ParamStr = "[FILENAME BLOCK] = \"" + sopt.fnamePattern[0] + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //51
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //51
 
-            strsrcT1 = "[FILENAME ENEMY]";
+            strsrc = "[FILENAME ENEMY]";
             ParamStr = "[FILENAME ENEMY] = \"" + sopt.fnamePattern[1] + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //52
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //52
 
-            strsrcT1 = "[FILENAME ENEMY2]";
+            strsrc = "[FILENAME ENEMY2]";
             ParamStr = "[FILENAME ENEMY2] = \"" + sopt.fnamePattern[2] + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //53
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //53
 
-            strsrcT1 = "[FILENAME BOSS]";
+            strsrc = "[FILENAME BOSS]";
             ParamStr = "[FILENAME BOSS] = \"" + sopt.fnamePattern[3] + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //54
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //54
 
-            strsrcT1 = "[FILENAME ITEM]";
+            strsrc = "[FILENAME ITEM]";
             ParamStr = "[FILENAME ITEM] = \"" + sopt.fnamePattern[4] + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //55
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //55
 
-            strsrcT1 = "[FILENAME OBJECT]";
+            strsrc = "[FILENAME OBJECT]";
             ParamStr = "[FILENAME OBJECT] = \"" + sopt.fnamePattern[5] + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //56
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //56
 
-            strsrcT1 = "[DRAW WATER]";
-            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.draw_water);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //57
+            strsrc = "[DRAW WATER]";
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.draw_water);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //57
 
-            strsrcT1 = "[STRING TIME]";
+            strsrc = "[STRING TIME]";
             ParamStr = "[STRING TIME] = \"" + sopt.str_time + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //58
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //58
 
-            strsrcT1 = "[STRING SCORE]";
+            strsrc = "[STRING SCORE]";
             ParamStr = "[STRING SCORE] = \"" + sopt.str_score + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //59
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //59
 
-            strsrcT1 = "[STRING HIGHSCORE]";
+            strsrc = "[STRING HIGHSCORE]";
             ParamStr = "[STRING HIGHSCORE] = \"" + sopt.str_highscore + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //60
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //60
 
-            strsrcT1 = "[STRING BLOCKOIN]";
+            strsrc = "[STRING BLOCKOIN]";
             ParamStr = "[STRING BLOCKOIN] = \"" + sopt.str_blockoin + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //61
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //61
 
-            strsrcT1 = "[STRING HP]";
+            strsrc = "[STRING HP]";
             ParamStr = "[STRING HP] = \"" + sopt.str_HP + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //62
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //62
 
-            strsrcT1 = "[DISPLAY REDCOINS]";
-            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.display_redcoins);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //63
+            strsrc = "[DISPLAY REDCOINS]";
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.display_redcoins);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //63
 
-            strsrcT1 = "[POINT HP]";
+            strsrc = "[POINT HP]";
             ParamStr = string.Format("[POINT HP] = {0:D}, {1:D}", sopt.pt_HP.X, sopt.pt_HP.Y);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //64
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //64
 
 
-            strsrcT1 = "[STRING STAGETITLE]";
+            strsrc = "[STRING STAGETITLE]";
             ParamStr = "[STRING STAGETITLE] = \"" + sopt.stagetitle + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //115
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //115
 
             for (int i = 0; i < 4; i++)
             {
-                strsrcT1 = "[INTRO COMMENT " + (i + 1) + "]";
-                ParamStr = strsrcT1 + " = \"" + sopt.intro_comment[i] + "\"";
-                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns;  //116-119
+                strsrc = "[INTRO COMMENT " + (i + 1) + "]";
+                ParamStr = strsrc + " = \"" + sopt.intro_comment[i] + "\"";
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //116-119
             }
 
-            strsrcT1 = "[FILENAME INTRO]";
+            strsrc = "[FILENAME INTRO]";
             ParamStr = "[FILENAME INTRO] = \"" + sopt.fnameIntro + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //120
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //120
 
-            strsrcT1 = "[BGM INTRO]";
+            strsrc = "[BGM INTRO]";
             ParamStr = "[BGM INTRO] = \"" + sopt.fnameBGMIntro + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //121
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //121
 
-            strsrcT1 = "[DROPPED ITEM]";
-            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.dropped_item);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //122
+            strsrc = "[DROPPED ITEM]";
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.dropped_item);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //122
 
-            strsrcT1 = "[DROPPED ITEM OPTION]";
-            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.dropped_item_option);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //123
+            strsrc = "[DROPPED ITEM OPTION]";
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.dropped_item_option);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //123
 
-            strsrcT1 = "[HARD MODE]";
-            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.hard_mode);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //124
+            strsrc = "[HARD MODE]";
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.hard_mode);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //124
 
-            strsrcT1 = "[CHANGETOCHAR]";
-            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.changetochar);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //125
+            strsrc = "[CHANGETOCHAR]";
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.changetochar);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //125
 
-            strsrcT1 = "[INSERT STORY]";
-            ParamStr = strsrcT1 + string.Format(" = {0:D}", sopt.story);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, 0, false) + inlns; //126
+            strsrc = "[INSERT STORY]";
+            ParamStr = strsrc + string.Format(" = {0:D}", sopt.story);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //126
 
             n = 0;
             // At least five story lines are always written, with a single space for each one
@@ -638,16 +638,16 @@ namespace マリオ風アクションマップエディタβ
             // STORY]" line.
             while ((n < sopt.str_story.Length) || (n < 5))
             {
-                strsrcT1 = "[STRING STORY]";
+                strsrc = "[STRING STORY]";
                 if (n < sopt.str_story.Length)
                 {
-                    ParamStr = strsrcT1 + " = \"" + sopt.str_story[n] + "\"";
+                    ParamStr = strsrc + " = \"" + sopt.str_story[n] + "\"";
                 }
                 else
                 {
-                    ParamStr = strsrcT1 + " = \" \"";
+                    ParamStr = strsrc + " = \" \"";
                 }
-                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, n, false) + inlns; //127-191
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, n, false) + inlns; //127-191
                 n = n + 1;
             }
             // After the real lines, 101 - n more calls go out with the flag set to true and the
@@ -657,9 +657,9 @@ namespace マリオ風アクションマップエディタβ
                 int t = 101 - n;
                 do
                 {
-                    strsrcT1 = "[STRING STORY]";
+                    strsrc = "[STRING STORY]";
                     ParamStr = "test";
-                    inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrcT1, ParamStr, sopt.str_story.Length, true) + inlns;
+                    inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, sopt.str_story.Length, true) + inlns;
                     t = t - 1;
                 }
                 while (t > 0);

@@ -384,31 +384,30 @@ namespace マリオ風アクションマップエディタβ
             int[] ParamInt3;
             object[] ParamObj4;
             string ParamStr;
-            string tmp;
             string strsrc;
             int n;
 
             strsrc = "[USE BACKGROUND IMAGE]";
-            tmp = string.Format("[USE BACKGROUND IMAGE] = {0:D}", sopt.usebgimg);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //0
+            ParamStr = string.Format("[USE BACKGROUND IMAGE] = {0:D}", sopt.usebgimg);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //0
 
             // The file name entry is written only when the image is in use. An unused file name
             // keeps whatever line the info already had.
             if (sopt.usebgimg != 0)
             {
                 strsrc = "[FILENAME BACKGROUND]";
-                tmp = "[FILENAME BACKGROUND] = \"" + sopt.fnameBG + "\"";
-                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //1
+                ParamStr = "[FILENAME BACKGROUND] = \"" + sopt.fnameBG + "\"";
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //1
             }
             strsrc = "[USE BACKGROUND IMAGE2]";
-            tmp = string.Format("[USE BACKGROUND IMAGE2] = {0:D}", sopt.usebgimg2);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //0
+            ParamStr = string.Format("[USE BACKGROUND IMAGE2] = {0:D}", sopt.usebgimg2);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //0
 
             if (sopt.usebgimg2 != 0)
             {
                 strsrc = "[FILENAME BACKGROUND2]";
-                tmp = "[FILENAME BACKGROUND2] = \"" + sopt.fnameBG2 + "\"";
-                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //1
+                ParamStr = "[FILENAME BACKGROUND2] = \"" + sopt.fnameBG2 + "\"";
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //1
             }
             strsrc = "[BACKGROUND COLOR]";
             ParamInt3 = sopt.BGC_src;
@@ -464,12 +463,12 @@ namespace マリオ風アクションマップエディタβ
             }
 
             strsrc = "[NEXT STAGE]";
-            tmp = string.Format("[NEXT STAGE] = {0:D}", sopt.next_stage);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;     //9
+            ParamStr = string.Format("[NEXT STAGE] = {0:D}", sopt.next_stage);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;     //9
 
             strsrc = "[NEXT STAGE2]";
-            tmp = string.Format("[NEXT STAGE2] = {0:D}", sopt.next_stage2);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;     //10
+            ParamStr = string.Format("[NEXT STAGE2] = {0:D}", sopt.next_stage2);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;     //10
 
 
 
@@ -483,23 +482,23 @@ namespace マリオ風アクションマップエディタβ
                                            sopt.DoD[i][1],
                                            sopt.DoD[i][2] };
 
-                tmp = string.Format("[DESTINATION OF DOKAN {0:D}] = {1:D}, {2:D}, {3:D}",
+                ParamStr = string.Format("[DESTINATION OF DOKAN {0:D}] = {1:D}, {2:D}, {3:D}",
                                                                ParamObj4);
-                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns; //10~13
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns; //10~13
             }
 
             strsrc = "[BACKGROUND MUSIC]";
-            tmp = "[BACKGROUND MUSIC] = \"" + sopt.fnameBGM + "\"";
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;       //14
+            ParamStr = "[BACKGROUND MUSIC] = \"" + sopt.fnameBGM + "\"";
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;       //14
             strsrc = "[BACKGROUND MUSIC VOLUME]";
-            tmp = string.Format("[BACKGROUND MUSIC VOLUME] = {0:D}", sopt.bgm_volume);
-            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;  //15
+            ParamStr = string.Format("[BACKGROUND MUSIC VOLUME] = {0:D}", sopt.bgm_volume);
+            inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //15
 
             for (int i = 0; i < 2; i++)
             {
                 strsrc = "[MISSIONGATE " + (i + 1) + " BEATEN ENEMIES NUM]";
-                tmp = string.Format("[MISSIONGATE {0:D} BEATEN ENEMIES NUM] = {1:D}", (i + 1), sopt.mg_beaten_enemies[i]);
-                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, tmp, 0, false) + inlns;  //16, 17
+                ParamStr = string.Format("[MISSIONGATE {0:D} BEATEN ENEMIES NUM] = {1:D}", (i + 1), sopt.mg_beaten_enemies[i]);
+                inlns = Module1.Save_STAGE_OPTION(info, inlns, strsrc, ParamStr, 0, false) + inlns;  //16, 17
             }
 
             strsrc = "[INFO TEXT COLOR 1]";

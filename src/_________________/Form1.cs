@@ -1141,7 +1141,6 @@ namespace マリオ風アクションマップエディタβ
 
                         for (int k = 0; k < 30; k++)
                         {
-
                             int mx;
                             int my;
                             // Block columns come first in file order. The horizontal sheet is i /
